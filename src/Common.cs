@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 
-using C5;
 
 namespace TALVEBEX
 {

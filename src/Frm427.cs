@@ -1,4 +1,3 @@
-using CSkin;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Web.Script.Serialization;

@@ -1,20 +1,12 @@
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Media;
-using YYDynlib;
 using System.Data.OleDb;
 using System.Runtime;
-using CCWin;
 
 using System.Diagnostics.Eventing.Reader;
 using System.Security.Principal;
-using LAN200;
-using LAN751;
 
-using EAIEAIGlobalVariable = global::LAN471.EAIGlobalVariable;
-using EAIEAIGlobalVariableClass1 = global::LAN471.EAIGlobalVariableClass1;
-using LanguageType = global::LAN771_External_Control.LanguageType;
-using LAN471;
 
 
 namespace TALVEBEX

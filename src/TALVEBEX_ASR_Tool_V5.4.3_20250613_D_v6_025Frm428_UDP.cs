@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
-using CSkin;
 using System.Data.OleDb;
 using System.Net.Sockets;
 using System.Web.Script.Serialization;

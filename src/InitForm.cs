@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace TALVEBEX
+{
+    /// <summary>
+    /// The start window: lists the product windows. Choosing one opens it and hides this window;
+    /// each product window shows a new InitForm when "choose another product" closes it.
+    /// </summary>
+    public partial class InitForm : Form
+    {
+        /// <summary>Each product in the build: the name listed and the window it opens.</summary>
+        internal static readonly List<KeyValuePair<string, Func<Form>>> Products = new List<KeyValuePair<string, Func<Form>>>
+        {
+        };
+
+        public InitForm()
+        {
+            InitializeComponent();
+            foreach (KeyValuePair<string, Func<Form>> product in Products)
+                listProducts.Items.Add(product.Key);
+        }
+
+        private void BtnOpen_Click(object sender, EventArgs e)
+        {
+            if (listProducts.SelectedIndex < 0)
+                return;
+            Form productForm = Products[listProducts.SelectedIndex].Value();
+            productForm.Show();
+            this.Hide();
+        }
+
+        // Closed by the user rather than hidden for a product: the program ends.
+        private void InitForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Application.Exit();
+        }
+    }
+}

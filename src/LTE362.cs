@@ -1,6 +1,4 @@
 #pragma warning restore CA1416 // 验证平台兼容性
-using C5;
-using CSkin;
 using TALVEBEX;
 using System;
 using System.Collections.Concurrent;

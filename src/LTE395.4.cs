@@ -297,6 +297,7 @@ namespace TALVEBEX
                     // Selection is locked before Open; if Open throws, the catch unlocks it again.
                     SerialSelecteEnabledChange(false);
                     serialPort1.Open();
+                    MonoSerialEvents.Start(serialPort1);
                     comport_opend = true;
                     NeedReOpenPort = false;
                     // The flag is cleared together with the panel so that the next toggle shows
@@ -534,6 +535,7 @@ namespace TALVEBEX
                 // with the port free.
                 InitForm ChooseForm = new InitForm();
                 ChooseForm.Show();
+                isChooseTool = true;
                 this.Close();
             }
             catch (Exception Ec)

@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using CCWin;
 using System.IO.Ports;
 using System.Security.Permissions;
 using System.Security.Cryptography;

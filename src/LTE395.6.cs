@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CSkin;
 using System.Text.RegularExpressions;
 namespace TALVEBEX
 {

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using TALVEBEX.集控;
 using TALVEBEX.Properties;
-using CSkin;
 
 namespace TALVEBEX {
     public partial class LTE395 : NormalFromClass {

@@ -226,11 +226,10 @@ namespace TALVEBEX
         {
             try
             {
-                // Control.BeginInvoke runs the save on the thread that owns the controls, and
-                // EndInvoke blocks the caller until it has finished. A worker thread can therefore
-                // save the form, and the settings are written when this returns.
-                IAsyncResult asyncResult = comboBox_combaud.BeginInvoke(new NormalFromClass.SpecialDelegate(AsynchrounousSaveParmeter));
-                comboBox_combaud.EndInvoke(asyncResult);
+                // Control.Invoke runs the save on the thread that owns the controls and blocks the
+                // caller until it has finished. A worker thread can therefore save the form, and
+                // the settings are written when this returns.
+                comboBox_combaud.Invoke(new NormalFromClass.SpecialDelegate(AsynchrounousSaveParmeter));
             }
             catch (Exception ee)
             {

@@ -359,9 +359,7 @@ namespace TALVEBEX
                 // even after an exception.
                 if (isThreadAlive) return;
                 isThreadAlive = true;
-                IAsyncResult RetValue;
-                RetValue = comboBox_comport.BeginInvoke(new SpecialDelegate(RefreshSerialPort));
-                comboBox_comport.EndInvoke(RetValue);
+                comboBox_comport.Invoke(new SpecialDelegate(RefreshSerialPort));
             }
             catch (Exception Ec)
             {

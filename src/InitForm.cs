@@ -14,6 +14,7 @@ namespace TALVEBEX
         internal static readonly List<KeyValuePair<string, Func<Form>>> Products = new List<KeyValuePair<string, Func<Form>>>
         {
             new KeyValuePair<string, Func<Form>>("TAS_GPS_395", () => new LTE395()),
+            new KeyValuePair<string, Func<Form>>("TAS-LTE-362", () => new LTE362()),
         };
 
         public InitForm()

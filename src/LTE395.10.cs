@@ -248,6 +248,8 @@ namespace TALVEBEX
         /// <summary>
         /// Writes the serial settings and channel 4 (the setters this form has), then saves them
         /// in the device with AT&amp;W. Failed commands collect in strError and are printed at the end.
+        /// Channels 1-3 and the SMS, other-information, APN, polling and GPS boxes of the first
+        /// page have no setter in this form, so they are not written.
         /// </summary>
         private void StartSetParam()
         {

@@ -92,7 +92,7 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    strError += "【Socket4 Mqtt服务器  设置失败】\r\n";
+                    strError += "【Socket4 Mqtt ClientID 设置失败】\r\n";
                 }
                 cmd = "AT+USERPWD=\"" + GetTextBoxText(mqttuserid4) + "\",\"" + GetTextBoxText(mqttpassword4) + "\",4";
                 SerialPortWrite(cmd, true);
@@ -175,7 +175,7 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    strError += "【通道4 接收超时使能 设置失败】\r\n";
+                    strError += "【通道4 协议心跳 设置失败】\r\n";
                 }
                 cmd = "AT+TCPHEX=" + Convert.ToInt32(GetCheckBoxChecked(DataConvert4)).ToString() + ",4";
                 SerialPortWrite(cmd, true);

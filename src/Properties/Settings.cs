@@ -13,9 +13,9 @@ namespace TALVEBEX.Properties
 
         /// <summary>
         /// Where the UDP windows send what the code broadcasts to 255.255.255.255 (the default);
-        /// set it to 127.0.0.2 to reach the UDP stand-in on this machine.
+        /// set it to 127.0.0.2 in TALVEBEX.exe.config (App.config) to reach the UDP stand-in.
         /// </summary>
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
         public string BroadcastIP
         {

@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.IO.Ports;
-using CCWin;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Drawing;
-using CCWin.Win32;
-using 		C5;
 
 
 using System.Windows.Forms.DataVisualization.Charting;

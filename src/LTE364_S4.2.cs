@@ -8,7 +8,6 @@ using System.Threading;
 using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 using System.IO.Ports;
-using CSkin;
 using System.Security.Cryptography;
 
 namespace TALVEBEX
@@ -259,7 +258,7 @@ namespace TALVEBEX
                     {
                         if (dataCollect.dP[j].CboEn == 1)
                         {
-                            DataPointClass_364_S4 tmp = new DataPointClass_364_S4();
+                            DataPointClass_S4 tmp = new DataPointClass_S4();
                             tmp = dataCollect.dP[i];
                             dataCollect.dP[i] = dataCollect.dP[j];
                             dataCollect.dP[j] = tmp;
@@ -446,7 +445,7 @@ namespace TALVEBEX
         /// string through the port's own encoding, unlike the terminal send below, which converts
         /// to GB2312.
         /// </summary>
-        private bool SerialPortWrite(string text, bool isCmd)
+        private bool SerialPortWrite(string text, bool delaydataOut)
         {
             try
             {
@@ -467,7 +466,7 @@ namespace TALVEBEX
                     Printf("未打开串口\r\n");
                     return false;
                 }
-                if (isCmd)
+                if (delaydataOut)
                     text = text + "\r\n";//命令要加回车
                 if (serialPort1.IsOpen)
                 {
@@ -674,6 +673,7 @@ namespace TALVEBEX
                     // All settings are applied before Open. If Open throws, the catch leaves the
                     // port marked closed and the selectors enabled.
                     serialPort1.Open();
+                    MonoSerialEvents.Start(serialPort1);
                     isSerialPortOpen = true;
                     panel_comport.Visible = false;
                     panelComportVisible = false;

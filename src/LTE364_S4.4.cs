@@ -8,25 +8,6 @@ namespace TALVEBEX
     public partial class LTE364_S4 : Form
     {
 
-        System.Text.RegularExpressions.Regex regex;
-        System.Text.RegularExpressions.Match match;
-        private PublicFunctionClass_364_S4 pFunction = new PublicFunctionClass_364_S4();
-        private DataCollectClass_364_S4 dataCollect = new DataCollectClass_364_S4();
-
-
-        /// <summary>
-        /// Error texts from every parse step are appended here in order, so one read can report
-        /// many missing settings together.
-        /// </summary>
-        private string strComRecv;
-        private string strError;
-        private int chanCtrlIndex;
-        /// <summary>
-        /// Index 0 holds channel 1 and index 1 holds channel 2. Both entries must be created before
-        /// any parse runs, because every parse writes into them.
-        /// </summary>
-        private ChannelParameterClass_364_S4[] chanParmArry = new ChannelParameterClass_364_S4[2];
-
         private void analyse_mqtt_info(string strComRecv)
         {
             try

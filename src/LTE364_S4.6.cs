@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Web.UI;
 using System.Resources;
 using System.Text.RegularExpressions;
-using TALVEBEX.LTE364Con;
 using System.Net.NetworkInformation;
-using C5;
 namespace TALVEBEX
 {
     public partial class LTE364_S4 : Form

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Threading;
-using C5;
 using System.Drawing;
 using System;
 using System.IO.Ports;
@@ -17,11 +16,11 @@ namespace TALVEBEX
         Thread thdTrigger;
         Thread myThread;
         Thread eventThread;
-        EquipList equipList;
-        PublicFunctionClass_364_S4 pFunction;
-        DataCollectClass_364_S4 dataCollect;
+        EquipList_CAN500 equipList;
+        PublicFunctionClass_892F pFunction;
+        DataCollectClass dataCollect;
         BackgroundWorker backgroundWorker1;
-        UserControl2_364_S4 pUControl; 
+        UserControl2_892F pUControl; 
         Label labeldatapoint;
         Label labelchannel2;
         Label labelchannel1;
@@ -55,8 +54,8 @@ namespace TALVEBEX
         public Label button1;
         Label labelpublic;
         Button button3;
-        UserControl3_364_S4 dataPoint1;
-        UserControl1_364_S4 chanControl;
+        UserControl3 dataPoint1;
+        UserControl1 chanControl;
         Button label1;
         Button label2;
 
@@ -86,7 +85,7 @@ namespace TALVEBEX
         private string strError = "";
         int chanNum = 2;
         int chanCtrlIndex = 2;
-        ChannelParameterClass_364_S4[] chanParmArry = new ChannelParameterClass_364_S4[2];
+        ChannelParameterClass1[] chanParmArry = new ChannelParameterClass1[2];
         int dPIndex = 0;
         public int uart1 = 0;	//导轨串口1配置
         public int uart2 = 0;	//导轨串口2配置
@@ -101,7 +100,7 @@ namespace TALVEBEX
             for (int i = 0; i < 2; i++)
             {
                 if (chanParmArry[i] == null)
-                    chanParmArry[i] = new ChannelParameterClass_364_S4();
+                    chanParmArry[i] = new ChannelParameterClass1();
             }
             if (MyConfig.UnMarkProduct)
             {
@@ -142,21 +141,21 @@ namespace TALVEBEX
                 {
                     if (chanParmArry[i] == null)
                     {
-                        chanParmArry[i] = new ChannelParameterClass_364_S4();
+                        chanParmArry[i] = new ChannelParameterClass1();
                     }
                     chanParmArry[i].ModbusCacheListInit();
                 }
                 if (pFunction == null)
                 {
-                    pFunction = new PublicFunctionClass_364_S4();
+                    pFunction = new PublicFunctionClass_892F();
                 }
                 if (equipList == null)
                 {
-                    equipList = new EquipList();
+                    equipList = new EquipList_CAN500();
                 }
                 if (dataCollect == null)
                 {
-                    dataCollect = new DataCollectClass_364_S4();
+                    dataCollect = new DataCollectClass();
                 }
                 chanControl.RefreshControl(chanParmArry[0]);
                 pUControl.RefreshControl(pFunction);

@@ -68,9 +68,9 @@ namespace TALVEBEX
             this.button3 = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Button();
-            this.chanControl = new TALVEBEX.UserControl1_364_S4();
-            this.dataPoint1 = new TALVEBEX.UserControl3_364_S4();
-            this.pUControl = new TALVEBEX.UserControl2_364_S4();
+            this.chanControl = new TALVEBEX.UserControl1();
+            this.dataPoint1 = new TALVEBEX.UserControl3();
+            this.pUControl = new TALVEBEX.UserControl2_892F();
             this.panel_comport.SuspendLayout();
             this.SuspendLayout();
             // 

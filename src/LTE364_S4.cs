@@ -1,8 +1,4 @@
 using 
-ZentaVio_HSL;
-using 
-SuperSocket.WebSocket;
-using 
 System;
 using 
 System.Collections.Generic;

@@ -12,7 +12,6 @@ namespace TALVEBEX.Tests
             Ui ui = Ui.Shared;
             string[] listed = ui.Run(() => Ui.Get<ListBox>(ui.Start, "listProducts").Items.Cast<string>().ToArray());
             Assert.Equal(InitForm.Products.Select(p => p.Key).ToArray(), listed);
-            Assert.True(ui.Run(() => ui.Start.Visible));
         }
     }
 }

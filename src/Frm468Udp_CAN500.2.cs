@@ -1100,7 +1100,7 @@ namespace TALVEBEX
             if (versionNum > 20220403)
             {
                 //CIPHEAD
-                tempstr = GetString("\\+CIPHEAD:", "\\+MODUBSGW:", str_all);
+                tempstr = GetString("\\+CIPHEAD:", "\\+MODBUSGW:", str_all);
                 for (int i = 0; i < 1; i++)
                 {
                     reg = new System.Text.RegularExpressions.Regex("\\r\\n" + (i + 1).ToString() + ":(\\d)\\r\\n");
@@ -1129,7 +1129,7 @@ namespace TALVEBEX
                 if (versionNum >= 20230625)
                 {
                     //ModbusCache
-                    tempstr = GetString("\\+MODUBSGW:", "\\+REGREMAP:", str_all);
+                    tempstr = GetString("\\+MODBUSGW:", "\\+REGREMAP:", str_all);
                     for (int i = 0; i < 1; i++)
                     {
                         reg = new System.Text.RegularExpressions.Regex("\\r\\n" + (i + 1).ToString() + ":(\\d),(\\d),(\\d*),(\\d*)");
@@ -1182,7 +1182,7 @@ namespace TALVEBEX
                 else
                 {
                     //ModbusCache
-                    tempstr = GetString("\\+MODUBSGW:", "\\+MODBUSLIST1:", str_all);
+                    tempstr = GetString("\\+MODBUSGW:", "\\+MODBUSLIST1:", str_all);
                     for (int i = 0; i < 1; i++)
                     {
                         reg = new System.Text.RegularExpressions.Regex("\\r\\n" + (i + 1).ToString() + ":(\\d),(\\d),(\\d*),(\\d*)");

@@ -629,6 +629,18 @@ namespace TALVEBEX
             LoadLableBackColor(LblPort2, SystemColors.Control);
         }
 
+        private void LblPort3_MouseEnter(object sender, EventArgs e)
+        {
+            LoadLableBackColor(LblPort3, SystemColors.ActiveCaption);
+        }
+
+        private void LblPort3_MouseLeave(object sender, EventArgs e)
+        {
+            // Port 3 is index 2 and stays highlighted while selected.
+            if (chanCtrlIndex != 2)
+            LoadLableBackColor(LblPort3, SystemColors.Control);
+        }
+
         /// <summary>
         /// Returns to the tool chooser. isChooseTool is set before closing so FormClosing does not
         /// end the whole process.
@@ -659,6 +671,11 @@ namespace TALVEBEX
             {
                 System.Environment.Exit(0);
             }
+        }
+
+        private void Frm468Udp_CAN500_FormClosed(object sender, FormClosedEventArgs e)
+        {
+
         }
 
         private void cEquipList_Load(object sender, EventArgs e)

@@ -214,7 +214,7 @@ namespace TALVEBEX
             this.LblPort3.TabIndex = 24;
             this.LblPort3.Text = "CAN口2";
             this.LblPort3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.LblPort3.Click += new System.EventHandler(this.label3_Click);
+            this.LblPort3.Click += new System.EventHandler(this.LblPort3_Click);
             this.LblPort3.MouseEnter += new System.EventHandler(this.LblPort3_MouseEnter);
             this.LblPort3.MouseLeave += new System.EventHandler(this.LblPort3_MouseLeave);
             // 
@@ -288,8 +288,5 @@ namespace TALVEBEX
         }
 
         #endregion
-
-        private delegate void DelegateInt(int selected);
-        private delegate void DelegateLable(System.Windows.Forms.Label name);
     }
 }

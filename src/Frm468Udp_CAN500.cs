@@ -353,13 +353,13 @@ namespace TALVEBEX
                         Array.Copy(byteFirst, wanderData, (byteFirst.Length));
                         Array.Copy(tail, 0, wanderData, byteFirst.Length, 6);
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                        socket.SendTo(wanderData, wanderData.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8082));
+                        socket.SendTo(wanderData, wanderData.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), 8082));
                     }
                     else
                     {
                         byte[] byteFirst = Encoding.UTF8.GetBytes(Data);
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                        socket.SendTo(byteFirst, byteFirst.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8082));
+                        socket.SendTo(byteFirst, byteFirst.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), 8082));
                     }
                     // This reset must follow the send so that the next WaitStr only sees replies
                     // to this command, not text left from earlier traffic.
@@ -383,7 +383,7 @@ namespace TALVEBEX
                     cEquipList.PrintLog(data);
                     byte[] byteFirst = Encoding.UTF8.GetBytes(data);
                     socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                    socket.SendTo(byteFirst, byteFirst.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8082));
+                    socket.SendTo(byteFirst, byteFirst.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), 8082));
                     // As in SpecialSendHandle, the reset after sending limits the next search to
                     // replies to this broadcast.
                     udpRecvIndex = 0;
@@ -548,8 +548,10 @@ namespace TALVEBEX
                 string findEquip = Encoding.UTF8.GetString(udpRecvBuf, 0, udpRecvIndex);
                 string[] separateStr = { "OK" };
                 // Each device reply ends in "OK", so splitting on it gives one chunk per device.
-                // Empty chunks are removed, and the list is sized to the number of chunks.
+                // Chunks without a device record (the line end after the last "OK") are dropped,
+                // and the list is sized to the number of chunks left.
                 string[] sArr = findEquip.Split(separateStr, StringSplitOptions.RemoveEmptyEntries);
+                sArr = Array.FindAll(sArr, s => s.Contains("+EquipmentIP:"));
 
                 equipList = new EquipList_CAN500(sArr.Length);
                 int j = 0;

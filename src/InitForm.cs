@@ -13,6 +13,7 @@ namespace TALVEBEX
         /// <summary>Each product in the build: the name listed and the window it opens.</summary>
         internal static readonly List<KeyValuePair<string, Func<Form>>> Products = new List<KeyValuePair<string, Func<Form>>>
         {
+            new KeyValuePair<string, Func<Form>>("TAS-CAN-500", () => { Frm468Udp_CAN500 f = new Frm468Udp_CAN500(); f.CloseFrom += i => UdpProductClosed(f); return f; }),
         };
 
         public InitForm()
@@ -29,6 +30,19 @@ namespace TALVEBEX
             Form productForm = Products[listProducts.SelectedIndex].Value();
             productForm.Show();
             this.Hide();
+        }
+
+        /// <summary>
+        /// The UDP windows raise CloseFrom when "choose product" ends them (on the UI thread) and
+        /// again when their listener thread ends: the first closes the window and shows a start
+        /// window; a later one, or one from another thread, leaves it alone.
+        /// </summary>
+        internal static void UdpProductClosed(Form productForm)
+        {
+            if (productForm.IsDisposed || productForm.InvokeRequired)
+                return;
+            productForm.Close();
+            new InitForm().Show();
         }
 
         // Closed by the user rather than hidden for a product: the program ends.

@@ -460,7 +460,13 @@ namespace DeviceStandIn
                 byte[] d = data.Take(n).ToArray();
                 string text = Encoding.UTF8.GetString(d);
                 string reply = null;
-                if (text.TrimStart().StartsWith("at+tas", StringComparison.OrdinalIgnoreCase))
+                if (text == "over")
+                {
+                    // stands in for the LAN, where a window hears its own broadcast "over"
+                    // (sent on "choose product"); that wakes its listener so that it ends
+                    reply = "over";
+                }
+                else if (text.TrimStart().StartsWith("at+tas", StringComparison.OrdinalIgnoreCase))
                 {
                     dev.Log(text.Trim());
                     reply = string.Join("\r\n", tas) + "\r\nOK\r\n";

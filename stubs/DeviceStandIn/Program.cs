@@ -31,6 +31,8 @@
 //                              argument, when the file has several +TAG lines; a single line is
 //                              simply replaced)
 //   @column <TAG>              AT+TAG=value,n sets column n of the single "+TAG: v1,v2" line
+//   @store <TAG> <template>    AT+TAG=k,a1,a2,... is stored as k,<template> with {n} = an
+//                              without quotes (the form the device reports it in)
 //   @suffix <TAG>              AT+TAG=k,rest is stored as "+TAGk: rest"
 //   @reply <CMD> <line>        fixed reply line for the command CMD (repeat for more lines)
 //   @error <prefix>            commands starting with prefix answer ERROR
@@ -76,6 +78,7 @@ namespace DeviceStandIn
         public List<string> Start = new List<string>();
         public List<string> Cgmr = new List<string>();
         public Dictionary<string, int[]> Keys = new Dictionary<string, int[]>();
+        public Dictionary<string, string> Stores = new Dictionary<string, string>();
         public HashSet<string> Columns = new HashSet<string>();
         public HashSet<string> Suffix = new HashSet<string>();
         public Dictionary<string, List<string>> Replies = new Dictionary<string, List<string>>();
@@ -102,6 +105,7 @@ namespace DeviceStandIn
                         case "@cgmr": m.Cgmr.Add(arg); break;
                         case "@key": m.Keys[first] = rest.Split(',').Select(s => int.Parse(s.Trim())).ToArray(); break;
                         case "@column": m.Columns.Add(first); break;
+                        case "@store": m.Stores[first] = rest; break;
                         case "@suffix": m.Suffix.Add(first); break;
                         case "@reply":
                             if (!m.Replies.ContainsKey(first)) m.Replies[first] = new List<string>();
@@ -272,6 +276,12 @@ namespace DeviceStandIn
         void Store(string tag, string args)
         {
             List<string> a = Args(args);
+            string template;
+            if (m.Stores.TryGetValue(tag, out template) && a.Count > 1)
+            {
+                args = a[0] + "," + Regex.Replace(template, @"\{(\d+)\}", mt => { int i = int.Parse(mt.Groups[1].Value); return i < a.Count ? a[i].Trim('"') : ""; });
+                a = Args(args);
+            }
             if (m.Suffix.Contains(tag) && a.Count > 1)
             {
                 tag = tag + a[0];

@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using CCWin;
-using CCWin.SkinClass;
-using UCMLibData;
 
 namespace TALVEBEX
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Threading;
-using C5;
 using System.Text.RegularExpressions;
 using System.Net.NetworkInformation;
 

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
-using C5;
 using System.Net.Sockets;
 using System.IO;
 

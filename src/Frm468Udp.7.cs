@@ -12,9 +12,6 @@ namespace TALVEBEX
         private static bool stopThdUdpListen = false;
         private static byte[] udpRecvBuf = new byte[100000];
 
-        private delegate void DelegateInt(int selected);
-        private delegate void DelegateLable(Label name);
-
         /// <summary>
         /// Labels act as buttons; LblPort1 starts highlighted with ActiveCaption.
         /// </summary>
@@ -38,9 +35,9 @@ namespace TALVEBEX
             this.LblClearLog = new Label();
             this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
             this.choose = new Label();
-            this.pUControl1 = new pUControl();
-            this.chanControl = new UserPortParameterClass();
-            this.cEquipList = new ControlEquipList();
+            this.pUControl1 = new pUControl_CAN500();
+            this.chanControl = new UserPortParameterClass_CAN500();
+            this.cEquipList = new ControlEquipList_CAN500();
             this.label1 = new Label();
             this.label2 = new Label();
             this.SuspendLayout();

@@ -1,4 +1,3 @@
-using CSkin;
 using TALVEBEX.Properties;
 using System;
 using System.ComponentModel;
@@ -22,11 +21,11 @@ namespace TALVEBEX
 
         private const int maxErrorCount = 3;
 
-        private EquipList equipList;
-        private EquipClass equipTemp;
+        private EquipList_CAN500 equipList;
+        private EquipClass_CAN500 equipTemp;
 
-        private PublicFunctionClass pFunction;
-        private UserPortParameterClass chanControl;         //通道参数设置        
+        private PublicFunctionClass_CAN500 pFunction;
+        private UserPortParameterClass_CAN500 chanControl;         //通道参数设置        
 
         private Label LblPort1;
         private Label LblPort2;
@@ -41,17 +40,17 @@ namespace TALVEBEX
         private Label LblSetParm;
         private Label LblRestart;
         private Label LblPublic;
-        public ControlEquipList cEquipList;
+        public ControlEquipList_CAN500 cEquipList;
         private Label LblFactory;
         private Label LblClearLog;
         public Button button1;
         private SerialPort serialPort1;
         public Label choose;
-        private pUControl pUControl1;
+        private pUControl_CAN500 pUControl1;
         private Label label1;
         private Label label2;
 
-        private ChannelParameterClass[] chanParmArry = new ChannelParameterClass[8] { null, null, null, null, null, null, null, null };//总控制器初始化，产生一个全局变量，用于控制每个串口的相关内容
+        private ChannelParameterClass_CAN500[] chanParmArry = new ChannelParameterClass_CAN500[8] { null, null, null, null, null, null, null, null };//总控制器初始化，产生一个全局变量，用于控制每个串口的相关内容
 
         //过滤缓冲区设置
         private int udpRecvIndex = 0;         //接收缓冲区中已收到数据的长度
@@ -164,7 +163,7 @@ namespace TALVEBEX
                 "RFCEN",
                 "CGMR"
             };
-            errorArray = new bool[42] {
+            errorArray = new bool[43] {
                 false,false,false,false,
                 false,false,false,false,
                 false,false,false,false,
@@ -175,7 +174,7 @@ namespace TALVEBEX
                 false,false,false,false,
                 false,false,false,false,
                 false,false,false,false,
-                false,false
+                false,false,false
             };
         }
         /// <summary>
@@ -198,12 +197,12 @@ namespace TALVEBEX
                 {
                     if (chanParmArry[x] == null)
                     {
-                        chanParmArry[x] = new ChannelParameterClass();
+                        chanParmArry[x] = new ChannelParameterClass_CAN500();
                     }
                     chanParmArry[x].ModbusCacheListInit();
                 }
-                if (pFunction == null) { pFunction = new PublicFunctionClass(); }
-                if (equipList == null) { equipList = new EquipList(); }
+                if (pFunction == null) { pFunction = new PublicFunctionClass_CAN500(); }
+                if (equipList == null) { equipList = new EquipList_CAN500(); }
 
                 chanControl.RefreshControl(chanParmArry[0]);
                 pUControl1.RefreshControl(pFunction);
@@ -368,7 +367,7 @@ namespace TALVEBEX
                 }
                 if (equipTemp.isEncrypt)
                 {
-                    FrmLogin_468 f = new FrmLogin_468();
+                    FrmLogin_CAN500 f = new FrmLogin_CAN500();
                     f.TopMost = true;
                     f.StartPosition = FormStartPosition.Manual;
                     f.Location = this.Location;
@@ -504,7 +503,7 @@ namespace TALVEBEX
                             using (UdpClient udpClient = new UdpClient(new IPEndPoint(ipAddress, port)))
                             {
                                 udpClient.EnableBroadcast = true; // 启用广播
-                                udpClient.Connect("255.255.255.255", port); // 广播地址                                                                  
+                                udpClient.Connect(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), port); // 广播地址                                                                  
                                 udpClient.Send(sendBuf, sendBuf.Length); // 发送数据
                             }
                         }
@@ -528,7 +527,7 @@ namespace TALVEBEX
                             using (UdpClient udpClient = new UdpClient(new IPEndPoint(ipAddress, port)))
                             {
                                 udpClient.EnableBroadcast = true; // 启用广播
-                                udpClient.Connect("255.255.255.255", port); // 广播地址                                                                  
+                                udpClient.Connect(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), port); // 广播地址                                                                  
                                 udpClient.Send(sendBuf_at, sendBuf_at.Length); // 发送数据
                             }
                         }
@@ -569,7 +568,7 @@ namespace TALVEBEX
                         using (UdpClient udpClient = new UdpClient(new IPEndPoint(ipAddress, port)))
                         {
                             udpClient.EnableBroadcast = true; // 启用广播
-                            udpClient.Connect("255.255.255.255", port); // 广播地址                                                                  
+                            udpClient.Connect(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), port); // 广播地址                                                                  
                             udpClient.Send(sendBuf, sendBuf.Length); // 发送数据
                         }
                     }
@@ -744,7 +743,7 @@ namespace TALVEBEX
                 string[] separators = new string[] { "OK" };
                 if (!recvString.Contains("OK"))
                 {
-                    equipList = new EquipList(0);
+                    equipList = new EquipList_CAN500(0);
                     
                 }
                 else
@@ -752,7 +751,7 @@ namespace TALVEBEX
                     string[] equipStrArray = recvString.Split(separators, StringSplitOptions.RemoveEmptyEntries)
                         .Where(item => item.Contains("EquipmentIP") && item.Contains("ENCRYPT"))
                         .Distinct().ToArray();
-                    equipList = new EquipList(equipStrArray.Length);
+                    equipList = new EquipList_CAN500(equipStrArray.Length);
                     int i = 0;
                     foreach (string tpItem in equipStrArray)
                     {

@@ -828,7 +828,20 @@ namespace TALVEBEX
                 chanParmArry[0] = chanControl.GetControl();
             if (chanCtrlIndex == 3)
                 pFunction = pUControl1.GetControl();
-            string text =
+            string text = ConvertPublicToString(pFunction);
+            for (int i = 0; i < chanParmArry.Length; i++)
+            {
+                text += ConvertChannelToString(chanParmArry[i], i + 1);
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// 公共参数的导出行（Frm468Udp 也用）
+        /// </summary>
+        internal static string ConvertPublicToString(PublicFunctionClass_CAN500 pFunction)
+        {
+            return
                 "+STATIC/DHCP:" + pFunction.CboDhcp + "\r\n" +
                 "IP:" + pFunction.TxtLocalIp + "\r\n" +
                 "GW:" + pFunction.TxtGateway + "\r\n" +
@@ -836,70 +849,73 @@ namespace TALVEBEX
                 "DNS:" + pFunction.TxtDns + "\r\n" +
                 "+RESTTIME:" + pFunction.TxtRestTime + "\r\n" +
                 "+DEVICEID:\"" + pFunction.TxtDeviceid + "\"\r\n";
-            for (int i = 0; i < chanParmArry.Length; i++)
+        }
+
+        /// <summary>
+        /// 一个串口通道的导出行，通道号 chan 从 1 开始（Frm468Udp 也用）
+        /// </summary>
+        internal static string ConvertChannelToString(ChannelParameterClass_CAN500 c, int chan)
+        {
+            string n = chan.ToString();
+            string text =
+                "+UARTCFG:" + n + "," + UConvert.ReturnBaudRateString(c.CboBaudRate) + "," + c.CboDataLen + "," + c.CboParity + "," + c.CboStopBit + "\r\n" +
+                "+CACHE:" + n + "," + c.CboCache + "\r\n" +
+                "+UARTTIME:" + n + "," + c.TxtPacketTime + "\r\n" +
+                "+REGIS:" + n + "," + c.CboRegisMode + "," + c.CboRegisInfo + "," + Convert.ToInt32(c.ChekRegisHex) + ",\"" + c.TxtRegisData + "\"\r\n" +
+                "+KEEPALIVE:" + n + "," + c.CboHeartEn + "," + Convert.ToInt32(c.ChkHeartHex) + ",\"" + c.TxtHeartData + "\"," + c.TxtHeartTime + "\r\n" +
+                "+SOCKET:" + n + "," + c.CboWorkMode + "," + c.TxtLocalPort + "," + c.TxtTargetPort + ",\"" + c.TxtTargetIp + "\"\r\n" +
+                "+DTUCLOUD:" + n + ",\"" + c.TxtDtuId + "\",\"" + c.TxtDtuPwd + "\"\r\n" +
+                "+TCPMODBUS:" + n + "," + c.CboDataConvert + "\r\n" +
+                "+ACKTIME:" + n + "," + c.TxtAckTime + "\r\n" +
+                "+PORTTIME:" + n + "," + c.TxtPortTime + "\r\n" +
+                "+DSCTIME:" + n + "," + c.TxtDscTime + "\r\n" +
+                "+LOG:" + n + "," + c.CboNetState + "," + c.CboStartUp + "," + c.CboException + "\r\n" +
+                "+POLL:" + n + "," + c.pollMode + "," + c.pollTime + "\r\n";
+            for (int j = 0; j < 10; j++)
             {
-                ChannelParameterClass_CAN500 c = chanParmArry[i];
-                string n = (i + 1).ToString();
-                text +=
-                    "+UARTCFG:" + n + "," + UConvert.ReturnBaudRateString(c.CboBaudRate) + "," + c.CboDataLen + "," + c.CboParity + "," + c.CboStopBit + "\r\n" +
-                    "+CACHE:" + n + "," + c.CboCache + "\r\n" +
-                    "+UARTTIME:" + n + "," + c.TxtPacketTime + "\r\n" +
-                    "+REGIS:" + n + "," + c.CboRegisMode + "," + c.CboRegisInfo + "," + Convert.ToInt32(c.ChekRegisHex) + ",\"" + c.TxtRegisData + "\"\r\n" +
-                    "+KEEPALIVE:" + n + "," + c.CboHeartEn + "," + Convert.ToInt32(c.ChkHeartHex) + ",\"" + c.TxtHeartData + "\"," + c.TxtHeartTime + "\r\n" +
-                    "+SOCKET:" + n + "," + c.CboWorkMode + "," + c.TxtLocalPort + "," + c.TxtTargetPort + ",\"" + c.TxtTargetIp + "\"\r\n" +
-                    "+DTUCLOUD:" + n + ",\"" + c.TxtDtuId + "\",\"" + c.TxtDtuPwd + "\"\r\n" +
-                    "+TCPMODBUS:" + n + "," + c.CboDataConvert + "\r\n" +
-                    "+ACKTIME:" + n + "," + c.TxtAckTime + "\r\n" +
-                    "+PORTTIME:" + n + "," + c.TxtPortTime + "\r\n" +
-                    "+DSCTIME:" + n + "," + c.TxtDscTime + "\r\n" +
-                    "+LOG:" + n + "," + c.CboNetState + "," + c.CboStartUp + "," + c.CboException + "\r\n" +
-                    "+POLL:" + n + "," + c.pollMode + "," + c.pollTime + "\r\n";
-                for (int j = 0; j < 10; j++)
-                {
-                    text += "+JSONCUSTOMVALUE:" + n + "," + (j + 1) + ",\"" + c.userDataPoint[j].inStr + "\"\r\n";
-                }
-                text += "+JSONPUBTIME:" + n + "," + c.jsonPubTime + "\r\n";
-                for (int j = 0; j < 10; j++)
-                {
-                    UDataPointClass d = c.userDataPoint[j];
-                    text += "+REGCFG:" + n + "," + (j + 1) + "," + d.sAddr + "," + (d.fNum + 3) + "," + d.rAddr + "," + d.dFormat + "," + d.dOrder + "," + (d.dMul - 6) + ",\"" + d.dUnit + "\"," + d.dType + "," + d.dDelay + "\r\n";
-                }
-                text +=
-                    "+JSONFORMAT:" + n + "," + c.jsonFromat + "\r\n" +
-                    "+PATH:" + n + ",\"" + c.TxtPath + "\"\r\n" +
-                    "+HTTPCFG:" + n + "," + c.CboRelinkMode + "," + c.CboHttpMode + "," + c.CboHttpReturn + "\r\n" +
-                    "+HTTPHEAD:" + n + "," + c.TxtHttpHead.Length + ",\"" + c.TxtHttpHead + "\"\r\n" +
-                    "+MQTTCLIENTID:" + n + ",\"" + c.TxtClientId + "\"\r\n" +
-                    "+USERPWD:" + n + ",\"" + c.TxtUserName + "\",\"" + c.TxtUserPwd + "\"\r\n" +
-                    "+WILL:" + n + "," + Convert.ToInt32(c.ChkWillEn) + ",\"" + c.TxtWillTopic + "\",\"" + c.TxtWillMessage + "\"," + c.CboWillQos + "," + Convert.ToInt32(c.ChkWillKeep) + "\r\n" +
-                    "+CLEANSESSION:" + n + "," + Convert.ToInt32(c.ChkCleanssion) + "\r\n" +
-                    "+BLOCKINFO:" + n + "," + c.CboBlockInfo + "\r\n" +
-                    "+MQTTKEEP:" + n + "," + c.TxtMqttHeart + "\r\n";
-                // Switch index 3 is "off": enable 0; otherwise enable 1 with the index as QoS.
-                for (int j = 0; j < 5; j++)
-                {
-                    text += "+MQTTSUB:" + n + "," + (j + 1) + "," + (c.CboMSubSwitch[j] == 3 ? "0" : "1") + ",\"" + c.TxtMSub[j] + "\"," + (c.CboMSubSwitch[j] == 3 ? 0 : c.CboMSubSwitch[j]) + "\r\n";
-                }
-                for (int j = 0; j < 2; j++)
-                {
-                    text += "+MQTTPUB:" + n + "," + (j + 1) + "," + (c.CboMPubSwitch[j] == 3 ? "0" : "1") + ",\"" + c.TxtMPub[j] + "\"," + (c.CboMPubSwitch[j] == 3 ? 0 : c.CboMPubSwitch[j]) + "\r\n";
-                }
-                for (int j = 0; j < 2; j++)
-                {
-                    text += "+MQTTMULID:" + n + "," + (j + 1) + "," + c.CboMDPubSwitch[j] + ",\"" + c.TxtMDPub[j] + "\"\r\n";
-                }
-                text +=
-                    "+AUTOATO:" + n + "," + c.TxtAutoAto + "\r\n" +
-                    "+WEBASCII:" + n + "," + c.CboWebSocketFormat + "\r\n" +
-                    "+CIPHEAD:" + n + "," + c.CboTcpHead + "\r\n" +
-                    "+MODBUSGW:" + n + "," + c.CboModbusCacheEn + "," + c.CboModbusCmdFormat + "," + c.TxtModbusRefreshTime + "," + c.TxtModbusCmdTimeOut + "\r\n";
-                for (int j = 0; j < 10; j++)
-                {
-                    ModbusCacheClass_CAN500 m = c.modbusCacheList[j];
-                    text += "+MODBUSLIST:" + n + "," + (j + 1) + "," + Convert.ToInt32(m.enabled) + "," + m.addr + "," + m.funNum + "," + m.start + "," + m.len + "\r\n";
-                }
-                text += "+RFCEN:" + n + "," + c.CboRFCEN + "\r\n";
+                text += "+JSONCUSTOMVALUE:" + n + "," + (j + 1) + ",\"" + c.userDataPoint[j].inStr + "\"\r\n";
             }
+            text += "+JSONPUBTIME:" + n + "," + c.jsonPubTime + "\r\n";
+            for (int j = 0; j < 10; j++)
+            {
+                UDataPointClass d = c.userDataPoint[j];
+                text += "+REGCFG:" + n + "," + (j + 1) + "," + d.sAddr + "," + (d.fNum + 3) + "," + d.rAddr + "," + d.dFormat + "," + d.dOrder + "," + (d.dMul - 6) + ",\"" + d.dUnit + "\"," + d.dType + "," + d.dDelay + "\r\n";
+            }
+            text +=
+                "+JSONFORMAT:" + n + "," + c.jsonFromat + "\r\n" +
+                "+PATH:" + n + ",\"" + c.TxtPath + "\"\r\n" +
+                "+HTTPCFG:" + n + "," + c.CboRelinkMode + "," + c.CboHttpMode + "," + c.CboHttpReturn + "\r\n" +
+                "+HTTPHEAD:" + n + "," + c.TxtHttpHead.Length + ",\"" + c.TxtHttpHead + "\"\r\n" +
+                "+MQTTCLIENTID:" + n + ",\"" + c.TxtClientId + "\"\r\n" +
+                "+USERPWD:" + n + ",\"" + c.TxtUserName + "\",\"" + c.TxtUserPwd + "\"\r\n" +
+                "+WILL:" + n + "," + Convert.ToInt32(c.ChkWillEn) + ",\"" + c.TxtWillTopic + "\",\"" + c.TxtWillMessage + "\"," + c.CboWillQos + "," + Convert.ToInt32(c.ChkWillKeep) + "\r\n" +
+                "+CLEANSESSION:" + n + "," + Convert.ToInt32(c.ChkCleanssion) + "\r\n" +
+                "+BLOCKINFO:" + n + "," + c.CboBlockInfo + "\r\n" +
+                "+MQTTKEEP:" + n + "," + c.TxtMqttHeart + "\r\n";
+            // Switch index 3 is "off": enable 0; otherwise enable 1 with the index as QoS.
+            for (int j = 0; j < 5; j++)
+            {
+                text += "+MQTTSUB:" + n + "," + (j + 1) + "," + (c.CboMSubSwitch[j] == 3 ? "0" : "1") + ",\"" + c.TxtMSub[j] + "\"," + (c.CboMSubSwitch[j] == 3 ? 0 : c.CboMSubSwitch[j]) + "\r\n";
+            }
+            for (int j = 0; j < 2; j++)
+            {
+                text += "+MQTTPUB:" + n + "," + (j + 1) + "," + (c.CboMPubSwitch[j] == 3 ? "0" : "1") + ",\"" + c.TxtMPub[j] + "\"," + (c.CboMPubSwitch[j] == 3 ? 0 : c.CboMPubSwitch[j]) + "\r\n";
+            }
+            for (int j = 0; j < 2; j++)
+            {
+                text += "+MQTTMULID:" + n + "," + (j + 1) + "," + c.CboMDPubSwitch[j] + ",\"" + c.TxtMDPub[j] + "\"\r\n";
+            }
+            text +=
+                "+AUTOATO:" + n + "," + c.TxtAutoAto + "\r\n" +
+                "+WEBASCII:" + n + "," + c.CboWebSocketFormat + "\r\n" +
+                "+CIPHEAD:" + n + "," + c.CboTcpHead + "\r\n" +
+                "+MODBUSGW:" + n + "," + c.CboModbusCacheEn + "," + c.CboModbusCmdFormat + "," + c.TxtModbusRefreshTime + "," + c.TxtModbusCmdTimeOut + "\r\n";
+            for (int j = 0; j < 10; j++)
+            {
+                ModbusCacheClass_CAN500 m = c.modbusCacheList[j];
+                text += "+MODBUSLIST:" + n + "," + (j + 1) + "," + Convert.ToInt32(m.enabled) + "," + m.addr + "," + m.funNum + "," + m.start + "," + m.len + "\r\n";
+            }
+            text += "+RFCEN:" + n + "," + c.CboRFCEN + "\r\n";
             return text;
         }
         /// <summary>

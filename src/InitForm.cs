@@ -13,6 +13,7 @@ namespace TALVEBEX
         /// <summary>Each product in the build: the name listed and the window it opens.</summary>
         internal static readonly List<KeyValuePair<string, Func<Form>>> Products = new List<KeyValuePair<string, Func<Form>>>
         {
+            new KeyValuePair<string, Func<Form>>("TAS-LAN-461/464/468", () => { Frm468Udp f = new Frm468Udp(); f.CloseFrom += i => UdpProductClosed(f); return f; }),
             new KeyValuePair<string, Func<Form>>("TAS-CAN-500", () => { Frm468Udp_CAN500 f = new Frm468Udp_CAN500(); f.CloseFrom += i => UdpProductClosed(f); return f; }),
         };
 

@@ -1,6 +1,5 @@
 namespace TALVEBEX
 {
-    using CSkin;
     using System;
     using System.IO.Ports;
     using System.Text.RegularExpressions;

@@ -19,8 +19,9 @@
 // on CR/LF; input that stays without CR/LF for 300 ms is taken as a command.
 // UDP: "at+tas" (any case) -> the search record; other datagrams need "+MAC:<own MAC>" first
 // (others are ignored), then "+++" (+ 6 secret bytes when ENCRYPT:1) or AT commands. A wrong
-// secret gets "PASSWORD ERROR". Replies go to the sender (loopback only), in datagrams of at
-// most 8000 bytes.
+// secret gets "PASSWORD ERROR". Replies go to the sender (a sender outside loopback gets them on
+// 127.0.0.1, same port), in datagrams of at most 8000 bytes. "over" (a window's "choose
+// product" broadcast, which it hears itself on a LAN) is sent back as it is.
 //
 // Data file format (UTF-8 text, one model per file):
 //   # ...                      comment; blank lines are ignored
@@ -463,9 +464,10 @@ namespace DeviceStandIn
                 var sender = (IPEndPoint)from;
                 if (!IPAddress.IsLoopback(sender.Address))
                 {
-                    // replies go to loopback only; bind the window's sender to 127.0.0.1
-                    Console.Error.WriteLine("DeviceStandIn: ignored datagram from " + sender);
-                    continue;
+                    // replies go to loopback only. A datagram to 127.x comes from this machine;
+                    // a window that sends from its own LAN address (Frm468Udp binds each local
+                    // IPv4 on its port) gets the reply on 127.0.0.1 at the same port
+                    sender = new IPEndPoint(IPAddress.Loopback, sender.Port);
                 }
                 byte[] d = data.Take(n).ToArray();
                 string text = Encoding.UTF8.GetString(d);

@@ -76,9 +76,9 @@ namespace TALVEBEX
             // 
             // lblCboCanMode
             // 
-            this.lblCboCanMode.Location = new System.Drawing.Point(5, 9);
+            this.lblCboCanMode.Location = new System.Drawing.Point(5, 8);
             this.lblCboCanMode.Name = "lblCboCanMode";
-            this.lblCboCanMode.Size = new System.Drawing.Size(100, 12);
+            this.lblCboCanMode.Size = new System.Drawing.Size(100, 16);
             this.lblCboCanMode.TabIndex = 0;
             this.lblCboCanMode.Text = "CAN模式";
             // 
@@ -90,31 +90,31 @@ namespace TALVEBEX
             "0-CAN转网络",
             "1-CAN转串口",
             "2-CAN模式2"});
-            this.CboCanMode.Location = new System.Drawing.Point(110, 5);
+            this.CboCanMode.Location = new System.Drawing.Point(105, 5);
             this.CboCanMode.Name = "CboCanMode";
-            this.CboCanMode.Size = new System.Drawing.Size(220, 20);
+            this.CboCanMode.Size = new System.Drawing.Size(200, 20);
             this.CboCanMode.TabIndex = 1;
             // 
             // lblTxtCanBaud
             // 
-            this.lblTxtCanBaud.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtCanBaud.Location = new System.Drawing.Point(5, 35);
             this.lblTxtCanBaud.Name = "lblTxtCanBaud";
-            this.lblTxtCanBaud.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtCanBaud.Size = new System.Drawing.Size(100, 16);
             this.lblTxtCanBaud.TabIndex = 2;
             this.lblTxtCanBaud.Text = "CAN波特率(K)";
             // 
             // TxtCanBaud
             // 
-            this.TxtCanBaud.Location = new System.Drawing.Point(110, 32);
+            this.TxtCanBaud.Location = new System.Drawing.Point(105, 32);
             this.TxtCanBaud.Name = "TxtCanBaud";
-            this.TxtCanBaud.Size = new System.Drawing.Size(220, 21);
+            this.TxtCanBaud.Size = new System.Drawing.Size(200, 21);
             this.TxtCanBaud.TabIndex = 3;
             // 
             // lblCboCanBack
             // 
-            this.lblCboCanBack.Location = new System.Drawing.Point(5, 63);
+            this.lblCboCanBack.Location = new System.Drawing.Point(5, 62);
             this.lblCboCanBack.Name = "lblCboCanBack";
-            this.lblCboCanBack.Size = new System.Drawing.Size(100, 12);
+            this.lblCboCanBack.Size = new System.Drawing.Size(100, 16);
             this.lblCboCanBack.TabIndex = 4;
             this.lblCboCanBack.Text = "回环";
             // 
@@ -125,54 +125,54 @@ namespace TALVEBEX
             this.CboCanBack.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboCanBack.Location = new System.Drawing.Point(110, 59);
+            this.CboCanBack.Location = new System.Drawing.Point(105, 59);
             this.CboCanBack.Name = "CboCanBack";
-            this.CboCanBack.Size = new System.Drawing.Size(220, 20);
+            this.CboCanBack.Size = new System.Drawing.Size(200, 20);
             this.CboCanBack.TabIndex = 5;
             // 
             // lblTxtCanPacketLen
             // 
-            this.lblTxtCanPacketLen.Location = new System.Drawing.Point(5, 90);
+            this.lblTxtCanPacketLen.Location = new System.Drawing.Point(5, 89);
             this.lblTxtCanPacketLen.Name = "lblTxtCanPacketLen";
-            this.lblTxtCanPacketLen.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtCanPacketLen.Size = new System.Drawing.Size(100, 16);
             this.lblTxtCanPacketLen.TabIndex = 6;
             this.lblTxtCanPacketLen.Text = "打包长度";
             // 
             // TxtCanPacketLen
             // 
-            this.TxtCanPacketLen.Location = new System.Drawing.Point(110, 86);
+            this.TxtCanPacketLen.Location = new System.Drawing.Point(105, 86);
             this.TxtCanPacketLen.Name = "TxtCanPacketLen";
-            this.TxtCanPacketLen.Size = new System.Drawing.Size(220, 21);
+            this.TxtCanPacketLen.Size = new System.Drawing.Size(200, 21);
             this.TxtCanPacketLen.TabIndex = 7;
             // 
             // lblTxtCanPacketTime
             // 
-            this.lblTxtCanPacketTime.Location = new System.Drawing.Point(5, 117);
+            this.lblTxtCanPacketTime.Location = new System.Drawing.Point(5, 116);
             this.lblTxtCanPacketTime.Name = "lblTxtCanPacketTime";
-            this.lblTxtCanPacketTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtCanPacketTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtCanPacketTime.TabIndex = 8;
             this.lblTxtCanPacketTime.Text = "打包时间(ms)";
             // 
             // TxtCanPacketTime
             // 
-            this.TxtCanPacketTime.Location = new System.Drawing.Point(110, 113);
+            this.TxtCanPacketTime.Location = new System.Drawing.Point(105, 113);
             this.TxtCanPacketTime.Name = "TxtCanPacketTime";
-            this.TxtCanPacketTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtCanPacketTime.Size = new System.Drawing.Size(200, 21);
             this.TxtCanPacketTime.TabIndex = 9;
             // 
             // lblTxtCanMask
             // 
-            this.lblTxtCanMask.Location = new System.Drawing.Point(5, 144);
+            this.lblTxtCanMask.Location = new System.Drawing.Point(5, 143);
             this.lblTxtCanMask.Name = "lblTxtCanMask";
-            this.lblTxtCanMask.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtCanMask.Size = new System.Drawing.Size(100, 16);
             this.lblTxtCanMask.TabIndex = 10;
             this.lblTxtCanMask.Text = "掩码过滤";
             // 
             // TxtCanMask
             // 
-            this.TxtCanMask.Location = new System.Drawing.Point(110, 140);
+            this.TxtCanMask.Location = new System.Drawing.Point(105, 140);
             this.TxtCanMask.Name = "TxtCanMask";
-            this.TxtCanMask.Size = new System.Drawing.Size(220, 21);
+            this.TxtCanMask.Size = new System.Drawing.Size(200, 21);
             this.TxtCanMask.TabIndex = 11;
             // 
             // PnlCan
@@ -197,9 +197,9 @@ namespace TALVEBEX
             // 
             // lblCboWorkMode
             // 
-            this.lblCboWorkMode.Location = new System.Drawing.Point(5, 9);
+            this.lblCboWorkMode.Location = new System.Drawing.Point(5, 8);
             this.lblCboWorkMode.Name = "lblCboWorkMode";
-            this.lblCboWorkMode.Size = new System.Drawing.Size(100, 12);
+            this.lblCboWorkMode.Size = new System.Drawing.Size(100, 16);
             this.lblCboWorkMode.TabIndex = 13;
             this.lblCboWorkMode.Text = "工作模式";
             // 
@@ -219,69 +219,69 @@ namespace TALVEBEX
             "MQTT",
             "WebSocket",
             "关闭"});
-            this.CboWorkMode.Location = new System.Drawing.Point(110, 5);
+            this.CboWorkMode.Location = new System.Drawing.Point(105, 5);
             this.CboWorkMode.Name = "CboWorkMode";
-            this.CboWorkMode.Size = new System.Drawing.Size(220, 20);
+            this.CboWorkMode.Size = new System.Drawing.Size(200, 20);
             this.CboWorkMode.TabIndex = 14;
             // 
             // lblTxtLocalPort
             // 
-            this.lblTxtLocalPort.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtLocalPort.Location = new System.Drawing.Point(5, 35);
             this.lblTxtLocalPort.Name = "lblTxtLocalPort";
-            this.lblTxtLocalPort.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtLocalPort.Size = new System.Drawing.Size(100, 16);
             this.lblTxtLocalPort.TabIndex = 15;
             this.lblTxtLocalPort.Text = "本地端口";
             // 
             // TxtLocalPort
             // 
-            this.TxtLocalPort.Location = new System.Drawing.Point(110, 32);
+            this.TxtLocalPort.Location = new System.Drawing.Point(105, 32);
             this.TxtLocalPort.Name = "TxtLocalPort";
-            this.TxtLocalPort.Size = new System.Drawing.Size(220, 21);
+            this.TxtLocalPort.Size = new System.Drawing.Size(200, 21);
             this.TxtLocalPort.TabIndex = 16;
             // 
             // lblTxtTargetPort
             // 
-            this.lblTxtTargetPort.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtTargetPort.Location = new System.Drawing.Point(5, 62);
             this.lblTxtTargetPort.Name = "lblTxtTargetPort";
-            this.lblTxtTargetPort.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtTargetPort.Size = new System.Drawing.Size(100, 16);
             this.lblTxtTargetPort.TabIndex = 17;
             this.lblTxtTargetPort.Text = "目标端口";
             // 
             // TxtTargetPort
             // 
-            this.TxtTargetPort.Location = new System.Drawing.Point(110, 59);
+            this.TxtTargetPort.Location = new System.Drawing.Point(105, 59);
             this.TxtTargetPort.Name = "TxtTargetPort";
-            this.TxtTargetPort.Size = new System.Drawing.Size(220, 21);
+            this.TxtTargetPort.Size = new System.Drawing.Size(200, 21);
             this.TxtTargetPort.TabIndex = 18;
             // 
             // lblTxtTargetIp
             // 
-            this.lblTxtTargetIp.Location = new System.Drawing.Point(5, 90);
+            this.lblTxtTargetIp.Location = new System.Drawing.Point(5, 89);
             this.lblTxtTargetIp.Name = "lblTxtTargetIp";
-            this.lblTxtTargetIp.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtTargetIp.Size = new System.Drawing.Size(100, 16);
             this.lblTxtTargetIp.TabIndex = 19;
             this.lblTxtTargetIp.Text = "目标地址";
             // 
             // TxtTargetIp
             // 
-            this.TxtTargetIp.Location = new System.Drawing.Point(110, 86);
+            this.TxtTargetIp.Location = new System.Drawing.Point(105, 86);
             this.TxtTargetIp.Name = "TxtTargetIp";
-            this.TxtTargetIp.Size = new System.Drawing.Size(220, 21);
+            this.TxtTargetIp.Size = new System.Drawing.Size(200, 21);
             this.TxtTargetIp.TabIndex = 20;
             // 
             // lblTxtAnalyseIp
             // 
-            this.lblTxtAnalyseIp.Location = new System.Drawing.Point(5, 117);
+            this.lblTxtAnalyseIp.Location = new System.Drawing.Point(5, 116);
             this.lblTxtAnalyseIp.Name = "lblTxtAnalyseIp";
-            this.lblTxtAnalyseIp.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtAnalyseIp.Size = new System.Drawing.Size(100, 16);
             this.lblTxtAnalyseIp.TabIndex = 21;
             this.lblTxtAnalyseIp.Text = "透传地址";
             // 
             // TxtAnalyseIp
             // 
-            this.TxtAnalyseIp.Location = new System.Drawing.Point(110, 113);
+            this.TxtAnalyseIp.Location = new System.Drawing.Point(105, 113);
             this.TxtAnalyseIp.Name = "TxtAnalyseIp";
-            this.TxtAnalyseIp.Size = new System.Drawing.Size(220, 21);
+            this.TxtAnalyseIp.Size = new System.Drawing.Size(200, 21);
             this.TxtAnalyseIp.TabIndex = 22;
             // 
             // PnlWorkMode
@@ -304,9 +304,9 @@ namespace TALVEBEX
             // 
             // lblCboHeartEn
             // 
-            this.lblCboHeartEn.Location = new System.Drawing.Point(5, 9);
+            this.lblCboHeartEn.Location = new System.Drawing.Point(5, 8);
             this.lblCboHeartEn.Name = "lblCboHeartEn";
-            this.lblCboHeartEn.Size = new System.Drawing.Size(100, 12);
+            this.lblCboHeartEn.Size = new System.Drawing.Size(100, 16);
             this.lblCboHeartEn.TabIndex = 24;
             this.lblCboHeartEn.Text = "心跳包";
             // 
@@ -318,30 +318,30 @@ namespace TALVEBEX
             "关闭",
             "开启",
             "CAN帧"});
-            this.CboHeartEn.Location = new System.Drawing.Point(110, 5);
+            this.CboHeartEn.Location = new System.Drawing.Point(105, 5);
             this.CboHeartEn.Name = "CboHeartEn";
-            this.CboHeartEn.Size = new System.Drawing.Size(220, 20);
+            this.CboHeartEn.Size = new System.Drawing.Size(200, 20);
             this.CboHeartEn.TabIndex = 25;
             // 
             // lblTxtHeartData
             // 
-            this.lblTxtHeartData.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtHeartData.Location = new System.Drawing.Point(5, 35);
             this.lblTxtHeartData.Name = "lblTxtHeartData";
-            this.lblTxtHeartData.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtHeartData.Size = new System.Drawing.Size(100, 16);
             this.lblTxtHeartData.TabIndex = 26;
             this.lblTxtHeartData.Text = "心跳数据";
             // 
             // TxtHeartData
             // 
-            this.TxtHeartData.Location = new System.Drawing.Point(110, 32);
+            this.TxtHeartData.Location = new System.Drawing.Point(105, 32);
             this.TxtHeartData.Name = "TxtHeartData";
-            this.TxtHeartData.Size = new System.Drawing.Size(160, 21);
+            this.TxtHeartData.Size = new System.Drawing.Size(140, 21);
             this.TxtHeartData.TabIndex = 27;
             // 
             // ChkHeartHex
             // 
             this.ChkHeartHex.AutoSize = true;
-            this.ChkHeartHex.Location = new System.Drawing.Point(275, 32);
+            this.ChkHeartHex.Location = new System.Drawing.Point(250, 32);
             this.ChkHeartHex.Name = "ChkHeartHex";
             this.ChkHeartHex.Size = new System.Drawing.Size(55, 16);
             this.ChkHeartHex.TabIndex = 28;
@@ -349,24 +349,24 @@ namespace TALVEBEX
             // 
             // lblTxtHeartTime
             // 
-            this.lblTxtHeartTime.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtHeartTime.Location = new System.Drawing.Point(5, 62);
             this.lblTxtHeartTime.Name = "lblTxtHeartTime";
-            this.lblTxtHeartTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtHeartTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtHeartTime.TabIndex = 29;
             this.lblTxtHeartTime.Text = "心跳时间(秒)";
             // 
             // TxtHeartTime
             // 
-            this.TxtHeartTime.Location = new System.Drawing.Point(110, 59);
+            this.TxtHeartTime.Location = new System.Drawing.Point(105, 59);
             this.TxtHeartTime.Name = "TxtHeartTime";
-            this.TxtHeartTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtHeartTime.Size = new System.Drawing.Size(200, 21);
             this.TxtHeartTime.TabIndex = 30;
             // 
             // lblCboFrameFormat
             // 
-            this.lblCboFrameFormat.Location = new System.Drawing.Point(5, 90);
+            this.lblCboFrameFormat.Location = new System.Drawing.Point(5, 89);
             this.lblCboFrameFormat.Name = "lblCboFrameFormat";
-            this.lblCboFrameFormat.Size = new System.Drawing.Size(100, 12);
+            this.lblCboFrameFormat.Size = new System.Drawing.Size(100, 16);
             this.lblCboFrameFormat.TabIndex = 31;
             this.lblCboFrameFormat.Text = "帧格式";
             // 
@@ -377,16 +377,16 @@ namespace TALVEBEX
             this.CboFrameFormat.Items.AddRange(new object[] {
             "标准帧",
             "扩展帧"});
-            this.CboFrameFormat.Location = new System.Drawing.Point(110, 86);
+            this.CboFrameFormat.Location = new System.Drawing.Point(105, 86);
             this.CboFrameFormat.Name = "CboFrameFormat";
-            this.CboFrameFormat.Size = new System.Drawing.Size(220, 20);
+            this.CboFrameFormat.Size = new System.Drawing.Size(200, 20);
             this.CboFrameFormat.TabIndex = 32;
             // 
             // lblCboFrameType
             // 
-            this.lblCboFrameType.Location = new System.Drawing.Point(5, 117);
+            this.lblCboFrameType.Location = new System.Drawing.Point(5, 116);
             this.lblCboFrameType.Name = "lblCboFrameType";
-            this.lblCboFrameType.Size = new System.Drawing.Size(100, 12);
+            this.lblCboFrameType.Size = new System.Drawing.Size(100, 16);
             this.lblCboFrameType.TabIndex = 33;
             this.lblCboFrameType.Text = "帧类型";
             // 
@@ -397,24 +397,24 @@ namespace TALVEBEX
             this.CboFrameType.Items.AddRange(new object[] {
             "数据帧",
             "远程帧"});
-            this.CboFrameType.Location = new System.Drawing.Point(110, 113);
+            this.CboFrameType.Location = new System.Drawing.Point(105, 113);
             this.CboFrameType.Name = "CboFrameType";
-            this.CboFrameType.Size = new System.Drawing.Size(220, 20);
+            this.CboFrameType.Size = new System.Drawing.Size(200, 20);
             this.CboFrameType.TabIndex = 34;
             // 
             // lblTxtFrameId
             // 
-            this.lblTxtFrameId.Location = new System.Drawing.Point(5, 144);
+            this.lblTxtFrameId.Location = new System.Drawing.Point(5, 143);
             this.lblTxtFrameId.Name = "lblTxtFrameId";
-            this.lblTxtFrameId.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtFrameId.Size = new System.Drawing.Size(100, 16);
             this.lblTxtFrameId.TabIndex = 35;
             this.lblTxtFrameId.Text = "帧ID";
             // 
             // TxtFrameId
             // 
-            this.TxtFrameId.Location = new System.Drawing.Point(110, 140);
+            this.TxtFrameId.Location = new System.Drawing.Point(105, 140);
             this.TxtFrameId.Name = "TxtFrameId";
-            this.TxtFrameId.Size = new System.Drawing.Size(220, 21);
+            this.TxtFrameId.Size = new System.Drawing.Size(200, 21);
             this.TxtFrameId.TabIndex = 36;
             // 
             // PnlHeart
@@ -440,9 +440,9 @@ namespace TALVEBEX
             // 
             // lblCboRegisMode
             // 
-            this.lblCboRegisMode.Location = new System.Drawing.Point(5, 9);
+            this.lblCboRegisMode.Location = new System.Drawing.Point(5, 8);
             this.lblCboRegisMode.Name = "lblCboRegisMode";
-            this.lblCboRegisMode.Size = new System.Drawing.Size(100, 12);
+            this.lblCboRegisMode.Size = new System.Drawing.Size(100, 16);
             this.lblCboRegisMode.TabIndex = 38;
             this.lblCboRegisMode.Text = "注册包";
             // 
@@ -454,16 +454,16 @@ namespace TALVEBEX
             "关闭",
             "注册信息",
             "自定义"});
-            this.CboRegisMode.Location = new System.Drawing.Point(110, 5);
+            this.CboRegisMode.Location = new System.Drawing.Point(105, 5);
             this.CboRegisMode.Name = "CboRegisMode";
-            this.CboRegisMode.Size = new System.Drawing.Size(220, 20);
+            this.CboRegisMode.Size = new System.Drawing.Size(200, 20);
             this.CboRegisMode.TabIndex = 39;
             // 
             // lblCboRegisInfo
             // 
-            this.lblCboRegisInfo.Location = new System.Drawing.Point(5, 36);
+            this.lblCboRegisInfo.Location = new System.Drawing.Point(5, 35);
             this.lblCboRegisInfo.Name = "lblCboRegisInfo";
-            this.lblCboRegisInfo.Size = new System.Drawing.Size(100, 12);
+            this.lblCboRegisInfo.Size = new System.Drawing.Size(100, 16);
             this.lblCboRegisInfo.TabIndex = 40;
             this.lblCboRegisInfo.Text = "注册信息";
             // 
@@ -475,30 +475,30 @@ namespace TALVEBEX
             "MAC",
             "IP",
             "DEVICEID"});
-            this.CboRegisInfo.Location = new System.Drawing.Point(110, 32);
+            this.CboRegisInfo.Location = new System.Drawing.Point(105, 32);
             this.CboRegisInfo.Name = "CboRegisInfo";
-            this.CboRegisInfo.Size = new System.Drawing.Size(220, 20);
+            this.CboRegisInfo.Size = new System.Drawing.Size(200, 20);
             this.CboRegisInfo.TabIndex = 41;
             // 
             // lblTxtRegisData
             // 
-            this.lblTxtRegisData.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtRegisData.Location = new System.Drawing.Point(5, 62);
             this.lblTxtRegisData.Name = "lblTxtRegisData";
-            this.lblTxtRegisData.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtRegisData.Size = new System.Drawing.Size(100, 16);
             this.lblTxtRegisData.TabIndex = 42;
             this.lblTxtRegisData.Text = "注册数据";
             // 
             // TxtRegisData
             // 
-            this.TxtRegisData.Location = new System.Drawing.Point(110, 59);
+            this.TxtRegisData.Location = new System.Drawing.Point(105, 59);
             this.TxtRegisData.Name = "TxtRegisData";
-            this.TxtRegisData.Size = new System.Drawing.Size(160, 21);
+            this.TxtRegisData.Size = new System.Drawing.Size(140, 21);
             this.TxtRegisData.TabIndex = 43;
             // 
             // ChekRegisHex
             // 
             this.ChekRegisHex.AutoSize = true;
-            this.ChekRegisHex.Location = new System.Drawing.Point(275, 59);
+            this.ChekRegisHex.Location = new System.Drawing.Point(250, 59);
             this.ChekRegisHex.Name = "ChekRegisHex";
             this.ChekRegisHex.Size = new System.Drawing.Size(55, 16);
             this.ChekRegisHex.TabIndex = 44;
@@ -521,47 +521,47 @@ namespace TALVEBEX
             // 
             // lblTxtDscTime
             // 
-            this.lblTxtDscTime.Location = new System.Drawing.Point(5, 9);
+            this.lblTxtDscTime.Location = new System.Drawing.Point(5, 8);
             this.lblTxtDscTime.Name = "lblTxtDscTime";
-            this.lblTxtDscTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtDscTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtDscTime.TabIndex = 46;
             this.lblTxtDscTime.Text = "无网络重启(秒)";
             // 
             // TxtDscTime
             // 
-            this.TxtDscTime.Location = new System.Drawing.Point(110, 5);
+            this.TxtDscTime.Location = new System.Drawing.Point(105, 5);
             this.TxtDscTime.Name = "TxtDscTime";
-            this.TxtDscTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtDscTime.Size = new System.Drawing.Size(200, 21);
             this.TxtDscTime.TabIndex = 47;
             // 
             // lblTxtAckTime
             // 
-            this.lblTxtAckTime.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtAckTime.Location = new System.Drawing.Point(5, 35);
             this.lblTxtAckTime.Name = "lblTxtAckTime";
-            this.lblTxtAckTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtAckTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtAckTime.TabIndex = 48;
             this.lblTxtAckTime.Text = "无下行重启(秒)";
             // 
             // TxtAckTime
             // 
-            this.TxtAckTime.Location = new System.Drawing.Point(110, 32);
+            this.TxtAckTime.Location = new System.Drawing.Point(105, 32);
             this.TxtAckTime.Name = "TxtAckTime";
-            this.TxtAckTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtAckTime.Size = new System.Drawing.Size(200, 21);
             this.TxtAckTime.TabIndex = 49;
             // 
             // lblTxtPortTime
             // 
-            this.lblTxtPortTime.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtPortTime.Location = new System.Drawing.Point(5, 62);
             this.lblTxtPortTime.Name = "lblTxtPortTime";
-            this.lblTxtPortTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtPortTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtPortTime.TabIndex = 50;
             this.lblTxtPortTime.Text = "无上行重启(秒)";
             // 
             // TxtPortTime
             // 
-            this.TxtPortTime.Location = new System.Drawing.Point(110, 59);
+            this.TxtPortTime.Location = new System.Drawing.Point(105, 59);
             this.TxtPortTime.Name = "TxtPortTime";
-            this.TxtPortTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtPortTime.Size = new System.Drawing.Size(200, 21);
             this.TxtPortTime.TabIndex = 51;
             // 
             // PnlKeepAlive

@@ -40,9 +40,9 @@ namespace TALVEBEX
             // 
             // lblChkEnable
             // 
-            this.lblChkEnable.Location = new System.Drawing.Point(5, 9);
+            this.lblChkEnable.Location = new System.Drawing.Point(5, 8);
             this.lblChkEnable.Name = "lblChkEnable";
-            this.lblChkEnable.Size = new System.Drawing.Size(100, 12);
+            this.lblChkEnable.Size = new System.Drawing.Size(100, 16);
             this.lblChkEnable.TabIndex = 0;
             this.lblChkEnable.Text = "数据点";
             // 
@@ -65,9 +65,9 @@ namespace TALVEBEX
             // 
             // lblCboFrom
             // 
-            this.lblCboFrom.Location = new System.Drawing.Point(5, 36);
+            this.lblCboFrom.Location = new System.Drawing.Point(5, 35);
             this.lblCboFrom.Name = "lblCboFrom";
-            this.lblCboFrom.Size = new System.Drawing.Size(100, 12);
+            this.lblCboFrom.Size = new System.Drawing.Size(100, 16);
             this.lblCboFrom.TabIndex = 3;
             this.lblCboFrom.Text = "数据来源";
             // 
@@ -93,9 +93,9 @@ namespace TALVEBEX
             // 
             // lblTxtSAddr
             // 
-            this.lblTxtSAddr.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtSAddr.Location = new System.Drawing.Point(5, 62);
             this.lblTxtSAddr.Name = "lblTxtSAddr";
-            this.lblTxtSAddr.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtSAddr.Size = new System.Drawing.Size(100, 16);
             this.lblTxtSAddr.TabIndex = 6;
             this.lblTxtSAddr.Text = "从机/功能码/寄存器";
             // 
@@ -127,9 +127,9 @@ namespace TALVEBEX
             // 
             // lblCboFormat
             // 
-            this.lblCboFormat.Location = new System.Drawing.Point(5, 90);
+            this.lblCboFormat.Location = new System.Drawing.Point(5, 89);
             this.lblCboFormat.Name = "lblCboFormat";
-            this.lblCboFormat.Size = new System.Drawing.Size(100, 12);
+            this.lblCboFormat.Size = new System.Drawing.Size(100, 16);
             this.lblCboFormat.TabIndex = 10;
             this.lblCboFormat.Text = "格式/字节序/倍率";
             // 
@@ -198,9 +198,9 @@ namespace TALVEBEX
             // 
             // lblTxtUnit
             // 
-            this.lblTxtUnit.Location = new System.Drawing.Point(5, 117);
+            this.lblTxtUnit.Location = new System.Drawing.Point(5, 116);
             this.lblTxtUnit.Name = "lblTxtUnit";
-            this.lblTxtUnit.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtUnit.Size = new System.Drawing.Size(100, 16);
             this.lblTxtUnit.TabIndex = 14;
             this.lblTxtUnit.Text = "单位/类型/延时";
             // 

@@ -283,9 +283,9 @@ namespace TALVEBEX
             // 
             // lblCboBaudRate
             // 
-            this.lblCboBaudRate.Location = new System.Drawing.Point(5, 9);
+            this.lblCboBaudRate.Location = new System.Drawing.Point(5, 8);
             this.lblCboBaudRate.Name = "lblCboBaudRate";
-            this.lblCboBaudRate.Size = new System.Drawing.Size(100, 12);
+            this.lblCboBaudRate.Size = new System.Drawing.Size(100, 16);
             this.lblCboBaudRate.TabIndex = 2;
             this.lblCboBaudRate.Text = "波特率";
             // 
@@ -303,16 +303,16 @@ namespace TALVEBEX
             "4800",
             "2400",
             "1200"});
-            this.CboBaudRate.Location = new System.Drawing.Point(110, 5);
+            this.CboBaudRate.Location = new System.Drawing.Point(105, 5);
             this.CboBaudRate.Name = "CboBaudRate";
-            this.CboBaudRate.Size = new System.Drawing.Size(220, 20);
+            this.CboBaudRate.Size = new System.Drawing.Size(200, 20);
             this.CboBaudRate.TabIndex = 3;
             // 
             // lblCboDataLen
             // 
-            this.lblCboDataLen.Location = new System.Drawing.Point(5, 36);
+            this.lblCboDataLen.Location = new System.Drawing.Point(5, 35);
             this.lblCboDataLen.Name = "lblCboDataLen";
-            this.lblCboDataLen.Size = new System.Drawing.Size(100, 12);
+            this.lblCboDataLen.Size = new System.Drawing.Size(100, 16);
             this.lblCboDataLen.TabIndex = 4;
             this.lblCboDataLen.Text = "数据位";
             // 
@@ -323,16 +323,16 @@ namespace TALVEBEX
             this.CboDataLen.Items.AddRange(new object[] {
             "7",
             "8"});
-            this.CboDataLen.Location = new System.Drawing.Point(110, 32);
+            this.CboDataLen.Location = new System.Drawing.Point(105, 32);
             this.CboDataLen.Name = "CboDataLen";
-            this.CboDataLen.Size = new System.Drawing.Size(220, 20);
+            this.CboDataLen.Size = new System.Drawing.Size(200, 20);
             this.CboDataLen.TabIndex = 5;
             // 
             // lblCboParity
             // 
-            this.lblCboParity.Location = new System.Drawing.Point(5, 63);
+            this.lblCboParity.Location = new System.Drawing.Point(5, 62);
             this.lblCboParity.Name = "lblCboParity";
-            this.lblCboParity.Size = new System.Drawing.Size(100, 12);
+            this.lblCboParity.Size = new System.Drawing.Size(100, 16);
             this.lblCboParity.TabIndex = 6;
             this.lblCboParity.Text = "校验位";
             // 
@@ -344,16 +344,16 @@ namespace TALVEBEX
             "NONE",
             "ODD",
             "EVEN"});
-            this.CboParity.Location = new System.Drawing.Point(110, 59);
+            this.CboParity.Location = new System.Drawing.Point(105, 59);
             this.CboParity.Name = "CboParity";
-            this.CboParity.Size = new System.Drawing.Size(220, 20);
+            this.CboParity.Size = new System.Drawing.Size(200, 20);
             this.CboParity.TabIndex = 7;
             // 
             // lblCboStopBit
             // 
-            this.lblCboStopBit.Location = new System.Drawing.Point(5, 90);
+            this.lblCboStopBit.Location = new System.Drawing.Point(5, 89);
             this.lblCboStopBit.Name = "lblCboStopBit";
-            this.lblCboStopBit.Size = new System.Drawing.Size(100, 12);
+            this.lblCboStopBit.Size = new System.Drawing.Size(100, 16);
             this.lblCboStopBit.TabIndex = 8;
             this.lblCboStopBit.Text = "停止位";
             // 
@@ -364,16 +364,16 @@ namespace TALVEBEX
             this.CboStopBit.Items.AddRange(new object[] {
             "1",
             "2"});
-            this.CboStopBit.Location = new System.Drawing.Point(110, 86);
+            this.CboStopBit.Location = new System.Drawing.Point(105, 86);
             this.CboStopBit.Name = "CboStopBit";
-            this.CboStopBit.Size = new System.Drawing.Size(220, 20);
+            this.CboStopBit.Size = new System.Drawing.Size(200, 20);
             this.CboStopBit.TabIndex = 9;
             // 
             // lblCboCache
             // 
-            this.lblCboCache.Location = new System.Drawing.Point(5, 117);
+            this.lblCboCache.Location = new System.Drawing.Point(5, 116);
             this.lblCboCache.Name = "lblCboCache";
-            this.lblCboCache.Size = new System.Drawing.Size(100, 12);
+            this.lblCboCache.Size = new System.Drawing.Size(100, 16);
             this.lblCboCache.TabIndex = 10;
             this.lblCboCache.Text = "缓存";
             // 
@@ -384,16 +384,16 @@ namespace TALVEBEX
             this.CboCache.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboCache.Location = new System.Drawing.Point(110, 113);
+            this.CboCache.Location = new System.Drawing.Point(105, 113);
             this.CboCache.Name = "CboCache";
-            this.CboCache.Size = new System.Drawing.Size(220, 20);
+            this.CboCache.Size = new System.Drawing.Size(200, 20);
             this.CboCache.TabIndex = 11;
             // 
             // lblTxtPacketTime
             // 
-            this.lblTxtPacketTime.Location = new System.Drawing.Point(5, 144);
+            this.lblTxtPacketTime.Location = new System.Drawing.Point(5, 143);
             this.lblTxtPacketTime.Name = "lblTxtPacketTime";
-            this.lblTxtPacketTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtPacketTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtPacketTime.TabIndex = 12;
             this.lblTxtPacketTime.Text = "串口打包时间(ms)";
             // 
@@ -407,16 +407,16 @@ namespace TALVEBEX
             "50",
             "100",
             "200"});
-            this.TxtPacketTime.Location = new System.Drawing.Point(110, 140);
+            this.TxtPacketTime.Location = new System.Drawing.Point(105, 140);
             this.TxtPacketTime.Name = "TxtPacketTime";
-            this.TxtPacketTime.Size = new System.Drawing.Size(220, 20);
+            this.TxtPacketTime.Size = new System.Drawing.Size(200, 20);
             this.TxtPacketTime.TabIndex = 13;
             // 
             // lblTxtAutoAto
             // 
-            this.lblTxtAutoAto.Location = new System.Drawing.Point(5, 171);
+            this.lblTxtAutoAto.Location = new System.Drawing.Point(5, 170);
             this.lblTxtAutoAto.Name = "lblTxtAutoAto";
-            this.lblTxtAutoAto.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtAutoAto.Size = new System.Drawing.Size(100, 16);
             this.lblTxtAutoAto.TabIndex = 14;
             this.lblTxtAutoAto.Text = "自动ATO(秒)";
             // 
@@ -428,16 +428,16 @@ namespace TALVEBEX
             "60",
             "120",
             "300"});
-            this.TxtAutoAto.Location = new System.Drawing.Point(110, 167);
+            this.TxtAutoAto.Location = new System.Drawing.Point(105, 167);
             this.TxtAutoAto.Name = "TxtAutoAto";
-            this.TxtAutoAto.Size = new System.Drawing.Size(220, 20);
+            this.TxtAutoAto.Size = new System.Drawing.Size(200, 20);
             this.TxtAutoAto.TabIndex = 15;
             // 
             // lblCboRFCEN
             // 
-            this.lblCboRFCEN.Location = new System.Drawing.Point(5, 198);
+            this.lblCboRFCEN.Location = new System.Drawing.Point(5, 197);
             this.lblCboRFCEN.Name = "lblCboRFCEN";
-            this.lblCboRFCEN.Size = new System.Drawing.Size(100, 12);
+            this.lblCboRFCEN.Size = new System.Drawing.Size(100, 16);
             this.lblCboRFCEN.TabIndex = 16;
             this.lblCboRFCEN.Text = "同步波特率";
             // 
@@ -448,9 +448,9 @@ namespace TALVEBEX
             this.CboRFCEN.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboRFCEN.Location = new System.Drawing.Point(110, 194);
+            this.CboRFCEN.Location = new System.Drawing.Point(105, 194);
             this.CboRFCEN.Name = "CboRFCEN";
-            this.CboRFCEN.Size = new System.Drawing.Size(220, 20);
+            this.CboRFCEN.Size = new System.Drawing.Size(200, 20);
             this.CboRFCEN.TabIndex = 17;
             // 
             // PnlPort
@@ -497,9 +497,9 @@ namespace TALVEBEX
             // 
             // lblCboDataConvert
             // 
-            this.lblCboDataConvert.Location = new System.Drawing.Point(5, 9);
+            this.lblCboDataConvert.Location = new System.Drawing.Point(5, 8);
             this.lblCboDataConvert.Name = "lblCboDataConvert";
-            this.lblCboDataConvert.Size = new System.Drawing.Size(100, 12);
+            this.lblCboDataConvert.Size = new System.Drawing.Size(100, 16);
             this.lblCboDataConvert.TabIndex = 21;
             this.lblCboDataConvert.Text = "Modbus TCP转RTU";
             // 
@@ -510,16 +510,16 @@ namespace TALVEBEX
             this.CboDataConvert.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboDataConvert.Location = new System.Drawing.Point(110, 5);
+            this.CboDataConvert.Location = new System.Drawing.Point(105, 5);
             this.CboDataConvert.Name = "CboDataConvert";
-            this.CboDataConvert.Size = new System.Drawing.Size(220, 20);
+            this.CboDataConvert.Size = new System.Drawing.Size(200, 20);
             this.CboDataConvert.TabIndex = 22;
             // 
             // lblCboTcpHead
             // 
-            this.lblCboTcpHead.Location = new System.Drawing.Point(5, 36);
+            this.lblCboTcpHead.Location = new System.Drawing.Point(5, 35);
             this.lblCboTcpHead.Name = "lblCboTcpHead";
-            this.lblCboTcpHead.Size = new System.Drawing.Size(100, 12);
+            this.lblCboTcpHead.Size = new System.Drawing.Size(100, 16);
             this.lblCboTcpHead.TabIndex = 23;
             this.lblCboTcpHead.Text = "TCP报头";
             // 
@@ -530,16 +530,16 @@ namespace TALVEBEX
             this.CboTcpHead.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboTcpHead.Location = new System.Drawing.Point(110, 32);
+            this.CboTcpHead.Location = new System.Drawing.Point(105, 32);
             this.CboTcpHead.Name = "CboTcpHead";
-            this.CboTcpHead.Size = new System.Drawing.Size(220, 20);
+            this.CboTcpHead.Size = new System.Drawing.Size(200, 20);
             this.CboTcpHead.TabIndex = 24;
             // 
             // lblCboRegisRemap
             // 
-            this.lblCboRegisRemap.Location = new System.Drawing.Point(5, 63);
+            this.lblCboRegisRemap.Location = new System.Drawing.Point(5, 62);
             this.lblCboRegisRemap.Name = "lblCboRegisRemap";
-            this.lblCboRegisRemap.Size = new System.Drawing.Size(100, 12);
+            this.lblCboRegisRemap.Size = new System.Drawing.Size(100, 16);
             this.lblCboRegisRemap.TabIndex = 25;
             this.lblCboRegisRemap.Text = "寄存器重映射";
             // 
@@ -550,9 +550,9 @@ namespace TALVEBEX
             this.CboRegisRemap.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboRegisRemap.Location = new System.Drawing.Point(110, 59);
+            this.CboRegisRemap.Location = new System.Drawing.Point(105, 59);
             this.CboRegisRemap.Name = "CboRegisRemap";
-            this.CboRegisRemap.Size = new System.Drawing.Size(220, 20);
+            this.CboRegisRemap.Size = new System.Drawing.Size(200, 20);
             this.CboRegisRemap.TabIndex = 26;
             // 
             // PnlPort2
@@ -589,9 +589,9 @@ namespace TALVEBEX
             // 
             // lblCboWorkMode
             // 
-            this.lblCboWorkMode.Location = new System.Drawing.Point(5, 9);
+            this.lblCboWorkMode.Location = new System.Drawing.Point(5, 8);
             this.lblCboWorkMode.Name = "lblCboWorkMode";
-            this.lblCboWorkMode.Size = new System.Drawing.Size(100, 12);
+            this.lblCboWorkMode.Size = new System.Drawing.Size(100, 16);
             this.lblCboWorkMode.TabIndex = 30;
             this.lblCboWorkMode.Text = "工作模式";
             // 
@@ -611,9 +611,9 @@ namespace TALVEBEX
             "MQTT",
             "WebSocket",
             "关闭"});
-            this.CboWorkMode.Location = new System.Drawing.Point(110, 5);
+            this.CboWorkMode.Location = new System.Drawing.Point(105, 5);
             this.CboWorkMode.Name = "CboWorkMode";
-            this.CboWorkMode.Size = new System.Drawing.Size(220, 20);
+            this.CboWorkMode.Size = new System.Drawing.Size(200, 20);
             this.CboWorkMode.TabIndex = 31;
             // 
             // PnlWorkMode
@@ -646,62 +646,62 @@ namespace TALVEBEX
             // 
             // lblTxtLocalPort
             // 
-            this.lblTxtLocalPort.Location = new System.Drawing.Point(5, 9);
+            this.lblTxtLocalPort.Location = new System.Drawing.Point(5, 8);
             this.lblTxtLocalPort.Name = "lblTxtLocalPort";
-            this.lblTxtLocalPort.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtLocalPort.Size = new System.Drawing.Size(100, 16);
             this.lblTxtLocalPort.TabIndex = 35;
             this.lblTxtLocalPort.Text = "本地端口";
             // 
             // TxtLocalPort
             // 
-            this.TxtLocalPort.Location = new System.Drawing.Point(110, 5);
+            this.TxtLocalPort.Location = new System.Drawing.Point(105, 5);
             this.TxtLocalPort.Name = "TxtLocalPort";
-            this.TxtLocalPort.Size = new System.Drawing.Size(220, 21);
+            this.TxtLocalPort.Size = new System.Drawing.Size(200, 21);
             this.TxtLocalPort.TabIndex = 36;
             // 
             // lblTxtTargetPort
             // 
-            this.lblTxtTargetPort.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtTargetPort.Location = new System.Drawing.Point(5, 35);
             this.lblTxtTargetPort.Name = "lblTxtTargetPort";
-            this.lblTxtTargetPort.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtTargetPort.Size = new System.Drawing.Size(100, 16);
             this.lblTxtTargetPort.TabIndex = 37;
             this.lblTxtTargetPort.Text = "目标端口";
             // 
             // TxtTargetPort
             // 
-            this.TxtTargetPort.Location = new System.Drawing.Point(110, 32);
+            this.TxtTargetPort.Location = new System.Drawing.Point(105, 32);
             this.TxtTargetPort.Name = "TxtTargetPort";
-            this.TxtTargetPort.Size = new System.Drawing.Size(220, 21);
+            this.TxtTargetPort.Size = new System.Drawing.Size(200, 21);
             this.TxtTargetPort.TabIndex = 38;
             // 
             // lblTxtTargetIp
             // 
-            this.lblTxtTargetIp.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtTargetIp.Location = new System.Drawing.Point(5, 62);
             this.lblTxtTargetIp.Name = "lblTxtTargetIp";
-            this.lblTxtTargetIp.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtTargetIp.Size = new System.Drawing.Size(100, 16);
             this.lblTxtTargetIp.TabIndex = 39;
             this.lblTxtTargetIp.Text = "目标地址";
             // 
             // TxtTargetIp
             // 
-            this.TxtTargetIp.Location = new System.Drawing.Point(110, 59);
+            this.TxtTargetIp.Location = new System.Drawing.Point(105, 59);
             this.TxtTargetIp.Name = "TxtTargetIp";
-            this.TxtTargetIp.Size = new System.Drawing.Size(220, 21);
+            this.TxtTargetIp.Size = new System.Drawing.Size(200, 21);
             this.TxtTargetIp.TabIndex = 40;
             // 
             // lblTxtAnalyseIp
             // 
-            this.lblTxtAnalyseIp.Location = new System.Drawing.Point(5, 90);
+            this.lblTxtAnalyseIp.Location = new System.Drawing.Point(5, 89);
             this.lblTxtAnalyseIp.Name = "lblTxtAnalyseIp";
-            this.lblTxtAnalyseIp.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtAnalyseIp.Size = new System.Drawing.Size(100, 16);
             this.lblTxtAnalyseIp.TabIndex = 41;
             this.lblTxtAnalyseIp.Text = "透传地址";
             // 
             // TxtAnalyseIp
             // 
-            this.TxtAnalyseIp.Location = new System.Drawing.Point(110, 86);
+            this.TxtAnalyseIp.Location = new System.Drawing.Point(105, 86);
             this.TxtAnalyseIp.Name = "TxtAnalyseIp";
-            this.TxtAnalyseIp.Size = new System.Drawing.Size(220, 21);
+            this.TxtAnalyseIp.Size = new System.Drawing.Size(200, 21);
             this.TxtAnalyseIp.TabIndex = 42;
             // 
             // PnlSocket
@@ -740,32 +740,32 @@ namespace TALVEBEX
             // 
             // lblTxtDtuId
             // 
-            this.lblTxtDtuId.Location = new System.Drawing.Point(5, 9);
+            this.lblTxtDtuId.Location = new System.Drawing.Point(5, 8);
             this.lblTxtDtuId.Name = "lblTxtDtuId";
-            this.lblTxtDtuId.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtDtuId.Size = new System.Drawing.Size(100, 16);
             this.lblTxtDtuId.TabIndex = 46;
             this.lblTxtDtuId.Text = "设备ID";
             // 
             // TxtDtuId
             // 
-            this.TxtDtuId.Location = new System.Drawing.Point(110, 5);
+            this.TxtDtuId.Location = new System.Drawing.Point(105, 5);
             this.TxtDtuId.Name = "TxtDtuId";
-            this.TxtDtuId.Size = new System.Drawing.Size(220, 21);
+            this.TxtDtuId.Size = new System.Drawing.Size(200, 21);
             this.TxtDtuId.TabIndex = 47;
             // 
             // lblTxtDtuPwd
             // 
-            this.lblTxtDtuPwd.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtDtuPwd.Location = new System.Drawing.Point(5, 35);
             this.lblTxtDtuPwd.Name = "lblTxtDtuPwd";
-            this.lblTxtDtuPwd.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtDtuPwd.Size = new System.Drawing.Size(100, 16);
             this.lblTxtDtuPwd.TabIndex = 48;
             this.lblTxtDtuPwd.Text = "设备密码";
             // 
             // TxtDtuPwd
             // 
-            this.TxtDtuPwd.Location = new System.Drawing.Point(110, 32);
+            this.TxtDtuPwd.Location = new System.Drawing.Point(105, 32);
             this.TxtDtuPwd.Name = "TxtDtuPwd";
-            this.TxtDtuPwd.Size = new System.Drawing.Size(220, 21);
+            this.TxtDtuPwd.Size = new System.Drawing.Size(200, 21);
             this.TxtDtuPwd.TabIndex = 49;
             // 
             // PnlCloud
@@ -800,24 +800,24 @@ namespace TALVEBEX
             // 
             // lblTxtUrl
             // 
-            this.lblTxtUrl.Location = new System.Drawing.Point(5, 9);
+            this.lblTxtUrl.Location = new System.Drawing.Point(5, 8);
             this.lblTxtUrl.Name = "lblTxtUrl";
-            this.lblTxtUrl.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtUrl.Size = new System.Drawing.Size(100, 16);
             this.lblTxtUrl.TabIndex = 53;
             this.lblTxtUrl.Text = "URL";
             // 
             // TxtUrl
             // 
-            this.TxtUrl.Location = new System.Drawing.Point(110, 5);
+            this.TxtUrl.Location = new System.Drawing.Point(105, 5);
             this.TxtUrl.Name = "TxtUrl";
-            this.TxtUrl.Size = new System.Drawing.Size(220, 21);
+            this.TxtUrl.Size = new System.Drawing.Size(200, 21);
             this.TxtUrl.TabIndex = 54;
             // 
             // lblCboHttpMode
             // 
-            this.lblCboHttpMode.Location = new System.Drawing.Point(5, 36);
+            this.lblCboHttpMode.Location = new System.Drawing.Point(5, 35);
             this.lblCboHttpMode.Name = "lblCboHttpMode";
-            this.lblCboHttpMode.Size = new System.Drawing.Size(100, 12);
+            this.lblCboHttpMode.Size = new System.Drawing.Size(100, 16);
             this.lblCboHttpMode.TabIndex = 55;
             this.lblCboHttpMode.Text = "请求方式";
             // 
@@ -828,16 +828,16 @@ namespace TALVEBEX
             this.CboHttpMode.Items.AddRange(new object[] {
             "GET",
             "POST"});
-            this.CboHttpMode.Location = new System.Drawing.Point(110, 32);
+            this.CboHttpMode.Location = new System.Drawing.Point(105, 32);
             this.CboHttpMode.Name = "CboHttpMode";
-            this.CboHttpMode.Size = new System.Drawing.Size(220, 20);
+            this.CboHttpMode.Size = new System.Drawing.Size(200, 20);
             this.CboHttpMode.TabIndex = 56;
             // 
             // lblCboRelinkMode
             // 
-            this.lblCboRelinkMode.Location = new System.Drawing.Point(5, 63);
+            this.lblCboRelinkMode.Location = new System.Drawing.Point(5, 62);
             this.lblCboRelinkMode.Name = "lblCboRelinkMode";
-            this.lblCboRelinkMode.Size = new System.Drawing.Size(100, 12);
+            this.lblCboRelinkMode.Size = new System.Drawing.Size(100, 16);
             this.lblCboRelinkMode.TabIndex = 57;
             this.lblCboRelinkMode.Text = "连接方式";
             // 
@@ -848,16 +848,16 @@ namespace TALVEBEX
             this.CboRelinkMode.Items.AddRange(new object[] {
             "短连接",
             "长连接"});
-            this.CboRelinkMode.Location = new System.Drawing.Point(110, 59);
+            this.CboRelinkMode.Location = new System.Drawing.Point(105, 59);
             this.CboRelinkMode.Name = "CboRelinkMode";
-            this.CboRelinkMode.Size = new System.Drawing.Size(220, 20);
+            this.CboRelinkMode.Size = new System.Drawing.Size(200, 20);
             this.CboRelinkMode.TabIndex = 58;
             // 
             // lblCboHttpReturn
             // 
-            this.lblCboHttpReturn.Location = new System.Drawing.Point(5, 90);
+            this.lblCboHttpReturn.Location = new System.Drawing.Point(5, 89);
             this.lblCboHttpReturn.Name = "lblCboHttpReturn";
-            this.lblCboHttpReturn.Size = new System.Drawing.Size(100, 12);
+            this.lblCboHttpReturn.Size = new System.Drawing.Size(100, 16);
             this.lblCboHttpReturn.TabIndex = 59;
             this.lblCboHttpReturn.Text = "返回报头";
             // 
@@ -868,24 +868,24 @@ namespace TALVEBEX
             this.CboHttpReturn.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboHttpReturn.Location = new System.Drawing.Point(110, 86);
+            this.CboHttpReturn.Location = new System.Drawing.Point(105, 86);
             this.CboHttpReturn.Name = "CboHttpReturn";
-            this.CboHttpReturn.Size = new System.Drawing.Size(220, 20);
+            this.CboHttpReturn.Size = new System.Drawing.Size(200, 20);
             this.CboHttpReturn.TabIndex = 60;
             // 
             // lblTxtHttpHead
             // 
-            this.lblTxtHttpHead.Location = new System.Drawing.Point(5, 117);
+            this.lblTxtHttpHead.Location = new System.Drawing.Point(5, 116);
             this.lblTxtHttpHead.Name = "lblTxtHttpHead";
-            this.lblTxtHttpHead.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtHttpHead.Size = new System.Drawing.Size(100, 16);
             this.lblTxtHttpHead.TabIndex = 61;
             this.lblTxtHttpHead.Text = "报头";
             // 
             // TxtHttpHead
             // 
-            this.TxtHttpHead.Location = new System.Drawing.Point(110, 113);
+            this.TxtHttpHead.Location = new System.Drawing.Point(105, 113);
             this.TxtHttpHead.Name = "TxtHttpHead";
-            this.TxtHttpHead.Size = new System.Drawing.Size(220, 21);
+            this.TxtHttpHead.Size = new System.Drawing.Size(200, 21);
             this.TxtHttpHead.TabIndex = 62;
             // 
             // PnlHttp
@@ -926,99 +926,99 @@ namespace TALVEBEX
             // 
             // lblTxtMqttIp
             // 
-            this.lblTxtMqttIp.Location = new System.Drawing.Point(5, 9);
+            this.lblTxtMqttIp.Location = new System.Drawing.Point(5, 8);
             this.lblTxtMqttIp.Name = "lblTxtMqttIp";
-            this.lblTxtMqttIp.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtMqttIp.Size = new System.Drawing.Size(100, 16);
             this.lblTxtMqttIp.TabIndex = 66;
             this.lblTxtMqttIp.Text = "服务器地址";
             // 
             // TxtMqttIp
             // 
-            this.TxtMqttIp.Location = new System.Drawing.Point(110, 5);
+            this.TxtMqttIp.Location = new System.Drawing.Point(105, 5);
             this.TxtMqttIp.Name = "TxtMqttIp";
-            this.TxtMqttIp.Size = new System.Drawing.Size(220, 21);
+            this.TxtMqttIp.Size = new System.Drawing.Size(200, 21);
             this.TxtMqttIp.TabIndex = 67;
             // 
             // lblTxtMqttPort
             // 
-            this.lblTxtMqttPort.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtMqttPort.Location = new System.Drawing.Point(5, 35);
             this.lblTxtMqttPort.Name = "lblTxtMqttPort";
-            this.lblTxtMqttPort.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtMqttPort.Size = new System.Drawing.Size(100, 16);
             this.lblTxtMqttPort.TabIndex = 68;
             this.lblTxtMqttPort.Text = "服务器端口";
             // 
             // TxtMqttPort
             // 
-            this.TxtMqttPort.Location = new System.Drawing.Point(110, 32);
+            this.TxtMqttPort.Location = new System.Drawing.Point(105, 32);
             this.TxtMqttPort.Name = "TxtMqttPort";
-            this.TxtMqttPort.Size = new System.Drawing.Size(220, 21);
+            this.TxtMqttPort.Size = new System.Drawing.Size(200, 21);
             this.TxtMqttPort.TabIndex = 69;
             // 
             // lblTxtClientId
             // 
-            this.lblTxtClientId.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtClientId.Location = new System.Drawing.Point(5, 62);
             this.lblTxtClientId.Name = "lblTxtClientId";
-            this.lblTxtClientId.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtClientId.Size = new System.Drawing.Size(100, 16);
             this.lblTxtClientId.TabIndex = 70;
             this.lblTxtClientId.Text = "客户端ID";
             // 
             // TxtClientId
             // 
-            this.TxtClientId.Location = new System.Drawing.Point(110, 59);
+            this.TxtClientId.Location = new System.Drawing.Point(105, 59);
             this.TxtClientId.Name = "TxtClientId";
-            this.TxtClientId.Size = new System.Drawing.Size(220, 21);
+            this.TxtClientId.Size = new System.Drawing.Size(200, 21);
             this.TxtClientId.TabIndex = 71;
             // 
             // lblTxtUserName
             // 
-            this.lblTxtUserName.Location = new System.Drawing.Point(5, 90);
+            this.lblTxtUserName.Location = new System.Drawing.Point(5, 89);
             this.lblTxtUserName.Name = "lblTxtUserName";
-            this.lblTxtUserName.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtUserName.Size = new System.Drawing.Size(100, 16);
             this.lblTxtUserName.TabIndex = 72;
             this.lblTxtUserName.Text = "用户名";
             // 
             // TxtUserName
             // 
-            this.TxtUserName.Location = new System.Drawing.Point(110, 86);
+            this.TxtUserName.Location = new System.Drawing.Point(105, 86);
             this.TxtUserName.Name = "TxtUserName";
-            this.TxtUserName.Size = new System.Drawing.Size(220, 21);
+            this.TxtUserName.Size = new System.Drawing.Size(200, 21);
             this.TxtUserName.TabIndex = 73;
             // 
             // lblTxtUserPwd
             // 
-            this.lblTxtUserPwd.Location = new System.Drawing.Point(5, 117);
+            this.lblTxtUserPwd.Location = new System.Drawing.Point(5, 116);
             this.lblTxtUserPwd.Name = "lblTxtUserPwd";
-            this.lblTxtUserPwd.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtUserPwd.Size = new System.Drawing.Size(100, 16);
             this.lblTxtUserPwd.TabIndex = 74;
             this.lblTxtUserPwd.Text = "密码";
             // 
             // TxtUserPwd
             // 
-            this.TxtUserPwd.Location = new System.Drawing.Point(110, 113);
+            this.TxtUserPwd.Location = new System.Drawing.Point(105, 113);
             this.TxtUserPwd.Name = "TxtUserPwd";
-            this.TxtUserPwd.Size = new System.Drawing.Size(220, 21);
+            this.TxtUserPwd.Size = new System.Drawing.Size(200, 21);
             this.TxtUserPwd.TabIndex = 75;
             // 
             // lblTxtMqttHeart
             // 
-            this.lblTxtMqttHeart.Location = new System.Drawing.Point(5, 144);
+            this.lblTxtMqttHeart.Location = new System.Drawing.Point(5, 143);
             this.lblTxtMqttHeart.Name = "lblTxtMqttHeart";
-            this.lblTxtMqttHeart.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtMqttHeart.Size = new System.Drawing.Size(100, 16);
             this.lblTxtMqttHeart.TabIndex = 76;
             this.lblTxtMqttHeart.Text = "心跳(秒)";
             // 
             // TxtMqttHeart
             // 
-            this.TxtMqttHeart.Location = new System.Drawing.Point(110, 140);
+            this.TxtMqttHeart.Location = new System.Drawing.Point(105, 140);
             this.TxtMqttHeart.Name = "TxtMqttHeart";
-            this.TxtMqttHeart.Size = new System.Drawing.Size(220, 21);
+            this.TxtMqttHeart.Size = new System.Drawing.Size(200, 21);
             this.TxtMqttHeart.TabIndex = 77;
             // 
             // lblCboBlockInfo
             // 
-            this.lblCboBlockInfo.Location = new System.Drawing.Point(5, 171);
+            this.lblCboBlockInfo.Location = new System.Drawing.Point(5, 170);
             this.lblCboBlockInfo.Name = "lblCboBlockInfo";
-            this.lblCboBlockInfo.Size = new System.Drawing.Size(100, 12);
+            this.lblCboBlockInfo.Size = new System.Drawing.Size(100, 16);
             this.lblCboBlockInfo.TabIndex = 78;
             this.lblCboBlockInfo.Text = "区分信息";
             // 
@@ -1029,9 +1029,9 @@ namespace TALVEBEX
             this.CboBlockInfo.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboBlockInfo.Location = new System.Drawing.Point(110, 167);
+            this.CboBlockInfo.Location = new System.Drawing.Point(105, 167);
             this.CboBlockInfo.Name = "CboBlockInfo";
-            this.CboBlockInfo.Size = new System.Drawing.Size(220, 20);
+            this.CboBlockInfo.Size = new System.Drawing.Size(200, 20);
             this.CboBlockInfo.TabIndex = 79;
             // 
             // ChkCleanssion
@@ -1096,9 +1096,9 @@ namespace TALVEBEX
             // 
             // lblCboMSubSwitch1
             // 
-            this.lblCboMSubSwitch1.Location = new System.Drawing.Point(5, 9);
+            this.lblCboMSubSwitch1.Location = new System.Drawing.Point(5, 8);
             this.lblCboMSubSwitch1.Name = "lblCboMSubSwitch1";
-            this.lblCboMSubSwitch1.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMSubSwitch1.Size = new System.Drawing.Size(100, 16);
             this.lblCboMSubSwitch1.TabIndex = 85;
             this.lblCboMSubSwitch1.Text = "订阅1";
             // 
@@ -1111,7 +1111,7 @@ namespace TALVEBEX
             "QoS1",
             "QoS2",
             "关闭"});
-            this.CboMSubSwitch1.Location = new System.Drawing.Point(110, 5);
+            this.CboMSubSwitch1.Location = new System.Drawing.Point(105, 5);
             this.CboMSubSwitch1.Name = "CboMSubSwitch1";
             this.CboMSubSwitch1.Size = new System.Drawing.Size(70, 20);
             this.CboMSubSwitch1.TabIndex = 86;
@@ -1119,16 +1119,16 @@ namespace TALVEBEX
             // 
             // TxtMSub1
             // 
-            this.TxtMSub1.Location = new System.Drawing.Point(185, 5);
+            this.TxtMSub1.Location = new System.Drawing.Point(180, 5);
             this.TxtMSub1.Name = "TxtMSub1";
-            this.TxtMSub1.Size = new System.Drawing.Size(145, 21);
+            this.TxtMSub1.Size = new System.Drawing.Size(125, 21);
             this.TxtMSub1.TabIndex = 87;
             // 
             // lblCboMSubSwitch2
             // 
-            this.lblCboMSubSwitch2.Location = new System.Drawing.Point(5, 36);
+            this.lblCboMSubSwitch2.Location = new System.Drawing.Point(5, 35);
             this.lblCboMSubSwitch2.Name = "lblCboMSubSwitch2";
-            this.lblCboMSubSwitch2.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMSubSwitch2.Size = new System.Drawing.Size(100, 16);
             this.lblCboMSubSwitch2.TabIndex = 88;
             this.lblCboMSubSwitch2.Text = "订阅2";
             // 
@@ -1141,7 +1141,7 @@ namespace TALVEBEX
             "QoS1",
             "QoS2",
             "关闭"});
-            this.CboMSubSwitch2.Location = new System.Drawing.Point(110, 32);
+            this.CboMSubSwitch2.Location = new System.Drawing.Point(105, 32);
             this.CboMSubSwitch2.Name = "CboMSubSwitch2";
             this.CboMSubSwitch2.Size = new System.Drawing.Size(70, 20);
             this.CboMSubSwitch2.TabIndex = 89;
@@ -1149,16 +1149,16 @@ namespace TALVEBEX
             // 
             // TxtMSub2
             // 
-            this.TxtMSub2.Location = new System.Drawing.Point(185, 32);
+            this.TxtMSub2.Location = new System.Drawing.Point(180, 32);
             this.TxtMSub2.Name = "TxtMSub2";
-            this.TxtMSub2.Size = new System.Drawing.Size(145, 21);
+            this.TxtMSub2.Size = new System.Drawing.Size(125, 21);
             this.TxtMSub2.TabIndex = 90;
             // 
             // lblCboMSubSwitch3
             // 
-            this.lblCboMSubSwitch3.Location = new System.Drawing.Point(5, 63);
+            this.lblCboMSubSwitch3.Location = new System.Drawing.Point(5, 62);
             this.lblCboMSubSwitch3.Name = "lblCboMSubSwitch3";
-            this.lblCboMSubSwitch3.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMSubSwitch3.Size = new System.Drawing.Size(100, 16);
             this.lblCboMSubSwitch3.TabIndex = 91;
             this.lblCboMSubSwitch3.Text = "订阅3";
             // 
@@ -1171,7 +1171,7 @@ namespace TALVEBEX
             "QoS1",
             "QoS2",
             "关闭"});
-            this.CboMSubSwitch3.Location = new System.Drawing.Point(110, 59);
+            this.CboMSubSwitch3.Location = new System.Drawing.Point(105, 59);
             this.CboMSubSwitch3.Name = "CboMSubSwitch3";
             this.CboMSubSwitch3.Size = new System.Drawing.Size(70, 20);
             this.CboMSubSwitch3.TabIndex = 92;
@@ -1179,16 +1179,16 @@ namespace TALVEBEX
             // 
             // TxtMSub3
             // 
-            this.TxtMSub3.Location = new System.Drawing.Point(185, 59);
+            this.TxtMSub3.Location = new System.Drawing.Point(180, 59);
             this.TxtMSub3.Name = "TxtMSub3";
-            this.TxtMSub3.Size = new System.Drawing.Size(145, 21);
+            this.TxtMSub3.Size = new System.Drawing.Size(125, 21);
             this.TxtMSub3.TabIndex = 93;
             // 
             // lblCboMSubSwitch4
             // 
-            this.lblCboMSubSwitch4.Location = new System.Drawing.Point(5, 90);
+            this.lblCboMSubSwitch4.Location = new System.Drawing.Point(5, 89);
             this.lblCboMSubSwitch4.Name = "lblCboMSubSwitch4";
-            this.lblCboMSubSwitch4.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMSubSwitch4.Size = new System.Drawing.Size(100, 16);
             this.lblCboMSubSwitch4.TabIndex = 94;
             this.lblCboMSubSwitch4.Text = "订阅4";
             // 
@@ -1201,7 +1201,7 @@ namespace TALVEBEX
             "QoS1",
             "QoS2",
             "关闭"});
-            this.CboMSubSwitch4.Location = new System.Drawing.Point(110, 86);
+            this.CboMSubSwitch4.Location = new System.Drawing.Point(105, 86);
             this.CboMSubSwitch4.Name = "CboMSubSwitch4";
             this.CboMSubSwitch4.Size = new System.Drawing.Size(70, 20);
             this.CboMSubSwitch4.TabIndex = 95;
@@ -1209,16 +1209,16 @@ namespace TALVEBEX
             // 
             // TxtMSub4
             // 
-            this.TxtMSub4.Location = new System.Drawing.Point(185, 86);
+            this.TxtMSub4.Location = new System.Drawing.Point(180, 86);
             this.TxtMSub4.Name = "TxtMSub4";
-            this.TxtMSub4.Size = new System.Drawing.Size(145, 21);
+            this.TxtMSub4.Size = new System.Drawing.Size(125, 21);
             this.TxtMSub4.TabIndex = 96;
             // 
             // lblCboMSubSwitch5
             // 
-            this.lblCboMSubSwitch5.Location = new System.Drawing.Point(5, 117);
+            this.lblCboMSubSwitch5.Location = new System.Drawing.Point(5, 116);
             this.lblCboMSubSwitch5.Name = "lblCboMSubSwitch5";
-            this.lblCboMSubSwitch5.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMSubSwitch5.Size = new System.Drawing.Size(100, 16);
             this.lblCboMSubSwitch5.TabIndex = 97;
             this.lblCboMSubSwitch5.Text = "订阅5";
             // 
@@ -1231,7 +1231,7 @@ namespace TALVEBEX
             "QoS1",
             "QoS2",
             "关闭"});
-            this.CboMSubSwitch5.Location = new System.Drawing.Point(110, 113);
+            this.CboMSubSwitch5.Location = new System.Drawing.Point(105, 113);
             this.CboMSubSwitch5.Name = "CboMSubSwitch5";
             this.CboMSubSwitch5.Size = new System.Drawing.Size(70, 20);
             this.CboMSubSwitch5.TabIndex = 98;
@@ -1239,9 +1239,9 @@ namespace TALVEBEX
             // 
             // TxtMSub5
             // 
-            this.TxtMSub5.Location = new System.Drawing.Point(185, 113);
+            this.TxtMSub5.Location = new System.Drawing.Point(180, 113);
             this.TxtMSub5.Name = "TxtMSub5";
-            this.TxtMSub5.Size = new System.Drawing.Size(145, 21);
+            this.TxtMSub5.Size = new System.Drawing.Size(125, 21);
             this.TxtMSub5.TabIndex = 99;
             // 
             // PnlMSub
@@ -1287,9 +1287,9 @@ namespace TALVEBEX
             // 
             // lblCboMPubSwitch1
             // 
-            this.lblCboMPubSwitch1.Location = new System.Drawing.Point(5, 9);
+            this.lblCboMPubSwitch1.Location = new System.Drawing.Point(5, 8);
             this.lblCboMPubSwitch1.Name = "lblCboMPubSwitch1";
-            this.lblCboMPubSwitch1.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMPubSwitch1.Size = new System.Drawing.Size(100, 16);
             this.lblCboMPubSwitch1.TabIndex = 103;
             this.lblCboMPubSwitch1.Text = "推送1";
             // 
@@ -1302,7 +1302,7 @@ namespace TALVEBEX
             "QoS1",
             "QoS2",
             "关闭"});
-            this.CboMPubSwitch1.Location = new System.Drawing.Point(110, 5);
+            this.CboMPubSwitch1.Location = new System.Drawing.Point(105, 5);
             this.CboMPubSwitch1.Name = "CboMPubSwitch1";
             this.CboMPubSwitch1.Size = new System.Drawing.Size(70, 20);
             this.CboMPubSwitch1.TabIndex = 104;
@@ -1310,16 +1310,16 @@ namespace TALVEBEX
             // 
             // TxtMPub1
             // 
-            this.TxtMPub1.Location = new System.Drawing.Point(185, 5);
+            this.TxtMPub1.Location = new System.Drawing.Point(180, 5);
             this.TxtMPub1.Name = "TxtMPub1";
-            this.TxtMPub1.Size = new System.Drawing.Size(145, 21);
+            this.TxtMPub1.Size = new System.Drawing.Size(125, 21);
             this.TxtMPub1.TabIndex = 105;
             // 
             // lblCboMPubSwitch2
             // 
-            this.lblCboMPubSwitch2.Location = new System.Drawing.Point(5, 36);
+            this.lblCboMPubSwitch2.Location = new System.Drawing.Point(5, 35);
             this.lblCboMPubSwitch2.Name = "lblCboMPubSwitch2";
-            this.lblCboMPubSwitch2.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMPubSwitch2.Size = new System.Drawing.Size(100, 16);
             this.lblCboMPubSwitch2.TabIndex = 106;
             this.lblCboMPubSwitch2.Text = "推送2";
             // 
@@ -1332,7 +1332,7 @@ namespace TALVEBEX
             "QoS1",
             "QoS2",
             "关闭"});
-            this.CboMPubSwitch2.Location = new System.Drawing.Point(110, 32);
+            this.CboMPubSwitch2.Location = new System.Drawing.Point(105, 32);
             this.CboMPubSwitch2.Name = "CboMPubSwitch2";
             this.CboMPubSwitch2.Size = new System.Drawing.Size(70, 20);
             this.CboMPubSwitch2.TabIndex = 107;
@@ -1340,16 +1340,16 @@ namespace TALVEBEX
             // 
             // TxtMPub2
             // 
-            this.TxtMPub2.Location = new System.Drawing.Point(185, 32);
+            this.TxtMPub2.Location = new System.Drawing.Point(180, 32);
             this.TxtMPub2.Name = "TxtMPub2";
-            this.TxtMPub2.Size = new System.Drawing.Size(145, 21);
+            this.TxtMPub2.Size = new System.Drawing.Size(125, 21);
             this.TxtMPub2.TabIndex = 108;
             // 
             // lblCboMDPubSwitch1
             // 
-            this.lblCboMDPubSwitch1.Location = new System.Drawing.Point(5, 63);
+            this.lblCboMDPubSwitch1.Location = new System.Drawing.Point(5, 62);
             this.lblCboMDPubSwitch1.Name = "lblCboMDPubSwitch1";
-            this.lblCboMDPubSwitch1.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMDPubSwitch1.Size = new System.Drawing.Size(100, 16);
             this.lblCboMDPubSwitch1.TabIndex = 109;
             this.lblCboMDPubSwitch1.Text = "推送区分1";
             // 
@@ -1360,7 +1360,7 @@ namespace TALVEBEX
             this.CboMDPubSwitch1.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboMDPubSwitch1.Location = new System.Drawing.Point(110, 59);
+            this.CboMDPubSwitch1.Location = new System.Drawing.Point(105, 59);
             this.CboMDPubSwitch1.Name = "CboMDPubSwitch1";
             this.CboMDPubSwitch1.Size = new System.Drawing.Size(70, 20);
             this.CboMDPubSwitch1.TabIndex = 110;
@@ -1369,16 +1369,16 @@ namespace TALVEBEX
             // TxtMDPub1
             // 
             this.TxtMDPub1.FormattingEnabled = true;
-            this.TxtMDPub1.Location = new System.Drawing.Point(185, 59);
+            this.TxtMDPub1.Location = new System.Drawing.Point(180, 59);
             this.TxtMDPub1.Name = "TxtMDPub1";
-            this.TxtMDPub1.Size = new System.Drawing.Size(145, 20);
+            this.TxtMDPub1.Size = new System.Drawing.Size(125, 20);
             this.TxtMDPub1.TabIndex = 111;
             // 
             // lblCboMDPubSwitch2
             // 
-            this.lblCboMDPubSwitch2.Location = new System.Drawing.Point(5, 90);
+            this.lblCboMDPubSwitch2.Location = new System.Drawing.Point(5, 89);
             this.lblCboMDPubSwitch2.Name = "lblCboMDPubSwitch2";
-            this.lblCboMDPubSwitch2.Size = new System.Drawing.Size(100, 12);
+            this.lblCboMDPubSwitch2.Size = new System.Drawing.Size(100, 16);
             this.lblCboMDPubSwitch2.TabIndex = 112;
             this.lblCboMDPubSwitch2.Text = "推送区分2";
             // 
@@ -1389,7 +1389,7 @@ namespace TALVEBEX
             this.CboMDPubSwitch2.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboMDPubSwitch2.Location = new System.Drawing.Point(110, 86);
+            this.CboMDPubSwitch2.Location = new System.Drawing.Point(105, 86);
             this.CboMDPubSwitch2.Name = "CboMDPubSwitch2";
             this.CboMDPubSwitch2.Size = new System.Drawing.Size(70, 20);
             this.CboMDPubSwitch2.TabIndex = 113;
@@ -1398,9 +1398,9 @@ namespace TALVEBEX
             // TxtMDPub2
             // 
             this.TxtMDPub2.FormattingEnabled = true;
-            this.TxtMDPub2.Location = new System.Drawing.Point(185, 86);
+            this.TxtMDPub2.Location = new System.Drawing.Point(180, 86);
             this.TxtMDPub2.Name = "TxtMDPub2";
-            this.TxtMDPub2.Size = new System.Drawing.Size(145, 20);
+            this.TxtMDPub2.Size = new System.Drawing.Size(125, 20);
             this.TxtMDPub2.TabIndex = 114;
             // 
             // PnlMPub
@@ -1461,39 +1461,39 @@ namespace TALVEBEX
             // 
             // lblTxtWillTopic
             // 
-            this.lblTxtWillTopic.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtWillTopic.Location = new System.Drawing.Point(5, 35);
             this.lblTxtWillTopic.Name = "lblTxtWillTopic";
-            this.lblTxtWillTopic.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtWillTopic.Size = new System.Drawing.Size(100, 16);
             this.lblTxtWillTopic.TabIndex = 120;
             this.lblTxtWillTopic.Text = "遗嘱主题";
             // 
             // TxtWillTopic
             // 
-            this.TxtWillTopic.Location = new System.Drawing.Point(110, 32);
+            this.TxtWillTopic.Location = new System.Drawing.Point(105, 32);
             this.TxtWillTopic.Name = "TxtWillTopic";
-            this.TxtWillTopic.Size = new System.Drawing.Size(220, 21);
+            this.TxtWillTopic.Size = new System.Drawing.Size(200, 21);
             this.TxtWillTopic.TabIndex = 121;
             // 
             // lblTxtWillMessage
             // 
-            this.lblTxtWillMessage.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtWillMessage.Location = new System.Drawing.Point(5, 62);
             this.lblTxtWillMessage.Name = "lblTxtWillMessage";
-            this.lblTxtWillMessage.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtWillMessage.Size = new System.Drawing.Size(100, 16);
             this.lblTxtWillMessage.TabIndex = 122;
             this.lblTxtWillMessage.Text = "遗嘱消息";
             // 
             // TxtWillMessage
             // 
-            this.TxtWillMessage.Location = new System.Drawing.Point(110, 59);
+            this.TxtWillMessage.Location = new System.Drawing.Point(105, 59);
             this.TxtWillMessage.Name = "TxtWillMessage";
-            this.TxtWillMessage.Size = new System.Drawing.Size(220, 21);
+            this.TxtWillMessage.Size = new System.Drawing.Size(200, 21);
             this.TxtWillMessage.TabIndex = 123;
             // 
             // lblCboWillQos
             // 
-            this.lblCboWillQos.Location = new System.Drawing.Point(5, 90);
+            this.lblCboWillQos.Location = new System.Drawing.Point(5, 89);
             this.lblCboWillQos.Name = "lblCboWillQos";
-            this.lblCboWillQos.Size = new System.Drawing.Size(100, 12);
+            this.lblCboWillQos.Size = new System.Drawing.Size(100, 16);
             this.lblCboWillQos.TabIndex = 124;
             this.lblCboWillQos.Text = "遗嘱QoS";
             // 
@@ -1505,9 +1505,9 @@ namespace TALVEBEX
             "0",
             "1",
             "2"});
-            this.CboWillQos.Location = new System.Drawing.Point(110, 86);
+            this.CboWillQos.Location = new System.Drawing.Point(105, 86);
             this.CboWillQos.Name = "CboWillQos";
-            this.CboWillQos.Size = new System.Drawing.Size(220, 20);
+            this.CboWillQos.Size = new System.Drawing.Size(200, 20);
             this.CboWillQos.TabIndex = 125;
             // 
             // PnlMWill
@@ -1546,24 +1546,24 @@ namespace TALVEBEX
             // 
             // lblTxtWebSocketUrl
             // 
-            this.lblTxtWebSocketUrl.Location = new System.Drawing.Point(5, 9);
+            this.lblTxtWebSocketUrl.Location = new System.Drawing.Point(5, 8);
             this.lblTxtWebSocketUrl.Name = "lblTxtWebSocketUrl";
-            this.lblTxtWebSocketUrl.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtWebSocketUrl.Size = new System.Drawing.Size(100, 16);
             this.lblTxtWebSocketUrl.TabIndex = 129;
             this.lblTxtWebSocketUrl.Text = "URL";
             // 
             // TxtWebSocketUrl
             // 
-            this.TxtWebSocketUrl.Location = new System.Drawing.Point(110, 5);
+            this.TxtWebSocketUrl.Location = new System.Drawing.Point(105, 5);
             this.TxtWebSocketUrl.Name = "TxtWebSocketUrl";
-            this.TxtWebSocketUrl.Size = new System.Drawing.Size(220, 21);
+            this.TxtWebSocketUrl.Size = new System.Drawing.Size(200, 21);
             this.TxtWebSocketUrl.TabIndex = 130;
             // 
             // lblCboWebSocketFormat
             // 
-            this.lblCboWebSocketFormat.Location = new System.Drawing.Point(5, 36);
+            this.lblCboWebSocketFormat.Location = new System.Drawing.Point(5, 35);
             this.lblCboWebSocketFormat.Name = "lblCboWebSocketFormat";
-            this.lblCboWebSocketFormat.Size = new System.Drawing.Size(100, 12);
+            this.lblCboWebSocketFormat.Size = new System.Drawing.Size(100, 16);
             this.lblCboWebSocketFormat.TabIndex = 131;
             this.lblCboWebSocketFormat.Text = "数据格式";
             // 
@@ -1574,9 +1574,9 @@ namespace TALVEBEX
             this.CboWebSocketFormat.Items.AddRange(new object[] {
             "HEX",
             "ASCII"});
-            this.CboWebSocketFormat.Location = new System.Drawing.Point(110, 32);
+            this.CboWebSocketFormat.Location = new System.Drawing.Point(105, 32);
             this.CboWebSocketFormat.Name = "CboWebSocketFormat";
-            this.CboWebSocketFormat.Size = new System.Drawing.Size(220, 20);
+            this.CboWebSocketFormat.Size = new System.Drawing.Size(200, 20);
             this.CboWebSocketFormat.TabIndex = 132;
             // 
             // PnlWebSocket
@@ -1611,9 +1611,9 @@ namespace TALVEBEX
             // 
             // lblCboRegisMode
             // 
-            this.lblCboRegisMode.Location = new System.Drawing.Point(5, 9);
+            this.lblCboRegisMode.Location = new System.Drawing.Point(5, 8);
             this.lblCboRegisMode.Name = "lblCboRegisMode";
-            this.lblCboRegisMode.Size = new System.Drawing.Size(100, 12);
+            this.lblCboRegisMode.Size = new System.Drawing.Size(100, 16);
             this.lblCboRegisMode.TabIndex = 136;
             this.lblCboRegisMode.Text = "注册包";
             // 
@@ -1625,17 +1625,17 @@ namespace TALVEBEX
             "关闭",
             "注册信息",
             "自定义"});
-            this.CboRegisMode.Location = new System.Drawing.Point(110, 5);
+            this.CboRegisMode.Location = new System.Drawing.Point(105, 5);
             this.CboRegisMode.Name = "CboRegisMode";
-            this.CboRegisMode.Size = new System.Drawing.Size(220, 20);
+            this.CboRegisMode.Size = new System.Drawing.Size(200, 20);
             this.CboRegisMode.TabIndex = 137;
             this.CboRegisMode.SelectedIndexChanged += new System.EventHandler(this.CboRegisMode_SelectedIndexChanged);
             // 
             // lblCboRegisInfo
             // 
-            this.lblCboRegisInfo.Location = new System.Drawing.Point(5, 36);
+            this.lblCboRegisInfo.Location = new System.Drawing.Point(5, 35);
             this.lblCboRegisInfo.Name = "lblCboRegisInfo";
-            this.lblCboRegisInfo.Size = new System.Drawing.Size(100, 12);
+            this.lblCboRegisInfo.Size = new System.Drawing.Size(100, 16);
             this.lblCboRegisInfo.TabIndex = 138;
             this.lblCboRegisInfo.Text = "注册信息";
             // 
@@ -1647,30 +1647,30 @@ namespace TALVEBEX
             "MAC",
             "IP",
             "DEVICEID"});
-            this.CboRegisInfo.Location = new System.Drawing.Point(110, 32);
+            this.CboRegisInfo.Location = new System.Drawing.Point(105, 32);
             this.CboRegisInfo.Name = "CboRegisInfo";
-            this.CboRegisInfo.Size = new System.Drawing.Size(220, 20);
+            this.CboRegisInfo.Size = new System.Drawing.Size(200, 20);
             this.CboRegisInfo.TabIndex = 139;
             // 
             // lblTxtRegisData
             // 
-            this.lblTxtRegisData.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtRegisData.Location = new System.Drawing.Point(5, 62);
             this.lblTxtRegisData.Name = "lblTxtRegisData";
-            this.lblTxtRegisData.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtRegisData.Size = new System.Drawing.Size(100, 16);
             this.lblTxtRegisData.TabIndex = 140;
             this.lblTxtRegisData.Text = "注册数据";
             // 
             // TxtRegisData
             // 
-            this.TxtRegisData.Location = new System.Drawing.Point(110, 59);
+            this.TxtRegisData.Location = new System.Drawing.Point(105, 59);
             this.TxtRegisData.Name = "TxtRegisData";
-            this.TxtRegisData.Size = new System.Drawing.Size(160, 21);
+            this.TxtRegisData.Size = new System.Drawing.Size(140, 21);
             this.TxtRegisData.TabIndex = 141;
             // 
             // ChekRegisHex
             // 
             this.ChekRegisHex.AutoSize = true;
-            this.ChekRegisHex.Location = new System.Drawing.Point(275, 59);
+            this.ChekRegisHex.Location = new System.Drawing.Point(250, 59);
             this.ChekRegisHex.Name = "ChekRegisHex";
             this.ChekRegisHex.Size = new System.Drawing.Size(55, 16);
             this.ChekRegisHex.TabIndex = 142;
@@ -1711,9 +1711,9 @@ namespace TALVEBEX
             // 
             // lblCboHeartEn
             // 
-            this.lblCboHeartEn.Location = new System.Drawing.Point(5, 9);
+            this.lblCboHeartEn.Location = new System.Drawing.Point(5, 8);
             this.lblCboHeartEn.Name = "lblCboHeartEn";
-            this.lblCboHeartEn.Size = new System.Drawing.Size(100, 12);
+            this.lblCboHeartEn.Size = new System.Drawing.Size(100, 16);
             this.lblCboHeartEn.TabIndex = 146;
             this.lblCboHeartEn.Text = "心跳包";
             // 
@@ -1724,31 +1724,31 @@ namespace TALVEBEX
             this.CboHeartEn.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboHeartEn.Location = new System.Drawing.Point(110, 5);
+            this.CboHeartEn.Location = new System.Drawing.Point(105, 5);
             this.CboHeartEn.Name = "CboHeartEn";
-            this.CboHeartEn.Size = new System.Drawing.Size(220, 20);
+            this.CboHeartEn.Size = new System.Drawing.Size(200, 20);
             this.CboHeartEn.TabIndex = 147;
             this.CboHeartEn.SelectedIndexChanged += new System.EventHandler(this.CboHeartEn_SelectedIndexChanged);
             // 
             // lblTxtHeartData
             // 
-            this.lblTxtHeartData.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtHeartData.Location = new System.Drawing.Point(5, 35);
             this.lblTxtHeartData.Name = "lblTxtHeartData";
-            this.lblTxtHeartData.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtHeartData.Size = new System.Drawing.Size(100, 16);
             this.lblTxtHeartData.TabIndex = 148;
             this.lblTxtHeartData.Text = "心跳数据";
             // 
             // TxtHeartData
             // 
-            this.TxtHeartData.Location = new System.Drawing.Point(110, 32);
+            this.TxtHeartData.Location = new System.Drawing.Point(105, 32);
             this.TxtHeartData.Name = "TxtHeartData";
-            this.TxtHeartData.Size = new System.Drawing.Size(160, 21);
+            this.TxtHeartData.Size = new System.Drawing.Size(140, 21);
             this.TxtHeartData.TabIndex = 149;
             // 
             // ChkHeartHex
             // 
             this.ChkHeartHex.AutoSize = true;
-            this.ChkHeartHex.Location = new System.Drawing.Point(275, 32);
+            this.ChkHeartHex.Location = new System.Drawing.Point(250, 32);
             this.ChkHeartHex.Name = "ChkHeartHex";
             this.ChkHeartHex.Size = new System.Drawing.Size(55, 16);
             this.ChkHeartHex.TabIndex = 150;
@@ -1756,17 +1756,17 @@ namespace TALVEBEX
             // 
             // lblTxtHeartTime
             // 
-            this.lblTxtHeartTime.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtHeartTime.Location = new System.Drawing.Point(5, 62);
             this.lblTxtHeartTime.Name = "lblTxtHeartTime";
-            this.lblTxtHeartTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtHeartTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtHeartTime.TabIndex = 151;
             this.lblTxtHeartTime.Text = "心跳时间(秒)";
             // 
             // TxtHeartTime
             // 
-            this.TxtHeartTime.Location = new System.Drawing.Point(110, 59);
+            this.TxtHeartTime.Location = new System.Drawing.Point(105, 59);
             this.TxtHeartTime.Name = "TxtHeartTime";
-            this.TxtHeartTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtHeartTime.Size = new System.Drawing.Size(200, 21);
             this.TxtHeartTime.TabIndex = 152;
             // 
             // PnlHeart
@@ -1804,47 +1804,47 @@ namespace TALVEBEX
             // 
             // lblTxtDscTime
             // 
-            this.lblTxtDscTime.Location = new System.Drawing.Point(5, 9);
+            this.lblTxtDscTime.Location = new System.Drawing.Point(5, 8);
             this.lblTxtDscTime.Name = "lblTxtDscTime";
-            this.lblTxtDscTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtDscTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtDscTime.TabIndex = 156;
             this.lblTxtDscTime.Text = "无网络重启(秒)";
             // 
             // TxtDscTime
             // 
-            this.TxtDscTime.Location = new System.Drawing.Point(110, 5);
+            this.TxtDscTime.Location = new System.Drawing.Point(105, 5);
             this.TxtDscTime.Name = "TxtDscTime";
-            this.TxtDscTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtDscTime.Size = new System.Drawing.Size(200, 21);
             this.TxtDscTime.TabIndex = 157;
             // 
             // lblTxtAckTime
             // 
-            this.lblTxtAckTime.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtAckTime.Location = new System.Drawing.Point(5, 35);
             this.lblTxtAckTime.Name = "lblTxtAckTime";
-            this.lblTxtAckTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtAckTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtAckTime.TabIndex = 158;
             this.lblTxtAckTime.Text = "无下行重启(秒)";
             // 
             // TxtAckTime
             // 
-            this.TxtAckTime.Location = new System.Drawing.Point(110, 32);
+            this.TxtAckTime.Location = new System.Drawing.Point(105, 32);
             this.TxtAckTime.Name = "TxtAckTime";
-            this.TxtAckTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtAckTime.Size = new System.Drawing.Size(200, 21);
             this.TxtAckTime.TabIndex = 159;
             // 
             // lblTxtPortTime
             // 
-            this.lblTxtPortTime.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtPortTime.Location = new System.Drawing.Point(5, 62);
             this.lblTxtPortTime.Name = "lblTxtPortTime";
-            this.lblTxtPortTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtPortTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtPortTime.TabIndex = 160;
             this.lblTxtPortTime.Text = "无上行重启(秒)";
             // 
             // TxtPortTime
             // 
-            this.TxtPortTime.Location = new System.Drawing.Point(110, 59);
+            this.TxtPortTime.Location = new System.Drawing.Point(105, 59);
             this.TxtPortTime.Name = "TxtPortTime";
-            this.TxtPortTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtPortTime.Size = new System.Drawing.Size(200, 21);
             this.TxtPortTime.TabIndex = 161;
             // 
             // PnlKeepAlive
@@ -1881,9 +1881,9 @@ namespace TALVEBEX
             // 
             // lblCboNetState
             // 
-            this.lblCboNetState.Location = new System.Drawing.Point(5, 9);
+            this.lblCboNetState.Location = new System.Drawing.Point(5, 8);
             this.lblCboNetState.Name = "lblCboNetState";
-            this.lblCboNetState.Size = new System.Drawing.Size(100, 12);
+            this.lblCboNetState.Size = new System.Drawing.Size(100, 16);
             this.lblCboNetState.TabIndex = 165;
             this.lblCboNetState.Text = "网络状态";
             // 
@@ -1894,16 +1894,16 @@ namespace TALVEBEX
             this.CboNetState.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboNetState.Location = new System.Drawing.Point(110, 5);
+            this.CboNetState.Location = new System.Drawing.Point(105, 5);
             this.CboNetState.Name = "CboNetState";
-            this.CboNetState.Size = new System.Drawing.Size(220, 20);
+            this.CboNetState.Size = new System.Drawing.Size(200, 20);
             this.CboNetState.TabIndex = 166;
             // 
             // lblCboStartUp
             // 
-            this.lblCboStartUp.Location = new System.Drawing.Point(5, 36);
+            this.lblCboStartUp.Location = new System.Drawing.Point(5, 35);
             this.lblCboStartUp.Name = "lblCboStartUp";
-            this.lblCboStartUp.Size = new System.Drawing.Size(100, 12);
+            this.lblCboStartUp.Size = new System.Drawing.Size(100, 16);
             this.lblCboStartUp.TabIndex = 167;
             this.lblCboStartUp.Text = "启动信息";
             // 
@@ -1914,16 +1914,16 @@ namespace TALVEBEX
             this.CboStartUp.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboStartUp.Location = new System.Drawing.Point(110, 32);
+            this.CboStartUp.Location = new System.Drawing.Point(105, 32);
             this.CboStartUp.Name = "CboStartUp";
-            this.CboStartUp.Size = new System.Drawing.Size(220, 20);
+            this.CboStartUp.Size = new System.Drawing.Size(200, 20);
             this.CboStartUp.TabIndex = 168;
             // 
             // lblCboException
             // 
-            this.lblCboException.Location = new System.Drawing.Point(5, 63);
+            this.lblCboException.Location = new System.Drawing.Point(5, 62);
             this.lblCboException.Name = "lblCboException";
-            this.lblCboException.Size = new System.Drawing.Size(100, 12);
+            this.lblCboException.Size = new System.Drawing.Size(100, 16);
             this.lblCboException.TabIndex = 169;
             this.lblCboException.Text = "异常信息";
             // 
@@ -1934,9 +1934,9 @@ namespace TALVEBEX
             this.CboException.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboException.Location = new System.Drawing.Point(110, 59);
+            this.CboException.Location = new System.Drawing.Point(105, 59);
             this.CboException.Name = "CboException";
-            this.CboException.Size = new System.Drawing.Size(220, 20);
+            this.CboException.Size = new System.Drawing.Size(200, 20);
             this.CboException.TabIndex = 170;
             // 
             // PnlLog
@@ -1973,9 +1973,9 @@ namespace TALVEBEX
             // 
             // lblCboModbusCacheEn
             // 
-            this.lblCboModbusCacheEn.Location = new System.Drawing.Point(5, 9);
+            this.lblCboModbusCacheEn.Location = new System.Drawing.Point(5, 8);
             this.lblCboModbusCacheEn.Name = "lblCboModbusCacheEn";
-            this.lblCboModbusCacheEn.Size = new System.Drawing.Size(100, 12);
+            this.lblCboModbusCacheEn.Size = new System.Drawing.Size(100, 16);
             this.lblCboModbusCacheEn.TabIndex = 174;
             this.lblCboModbusCacheEn.Text = "Modbus缓存";
             // 
@@ -1986,17 +1986,17 @@ namespace TALVEBEX
             this.CboModbusCacheEn.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboModbusCacheEn.Location = new System.Drawing.Point(110, 5);
+            this.CboModbusCacheEn.Location = new System.Drawing.Point(105, 5);
             this.CboModbusCacheEn.Name = "CboModbusCacheEn";
-            this.CboModbusCacheEn.Size = new System.Drawing.Size(220, 20);
+            this.CboModbusCacheEn.Size = new System.Drawing.Size(200, 20);
             this.CboModbusCacheEn.TabIndex = 175;
             this.CboModbusCacheEn.SelectedIndexChanged += new System.EventHandler(this.CboModbusCacheEn_SelectedIndexChanged);
             // 
             // lblCboModbusCmdFormat
             // 
-            this.lblCboModbusCmdFormat.Location = new System.Drawing.Point(5, 36);
+            this.lblCboModbusCmdFormat.Location = new System.Drawing.Point(5, 35);
             this.lblCboModbusCmdFormat.Name = "lblCboModbusCmdFormat";
-            this.lblCboModbusCmdFormat.Size = new System.Drawing.Size(100, 12);
+            this.lblCboModbusCmdFormat.Size = new System.Drawing.Size(100, 16);
             this.lblCboModbusCmdFormat.TabIndex = 176;
             this.lblCboModbusCmdFormat.Text = "指令格式";
             // 
@@ -2007,39 +2007,39 @@ namespace TALVEBEX
             this.CboModbusCmdFormat.Items.AddRange(new object[] {
             "RTU",
             "TCP"});
-            this.CboModbusCmdFormat.Location = new System.Drawing.Point(110, 32);
+            this.CboModbusCmdFormat.Location = new System.Drawing.Point(105, 32);
             this.CboModbusCmdFormat.Name = "CboModbusCmdFormat";
-            this.CboModbusCmdFormat.Size = new System.Drawing.Size(220, 20);
+            this.CboModbusCmdFormat.Size = new System.Drawing.Size(200, 20);
             this.CboModbusCmdFormat.TabIndex = 177;
             // 
             // lblTxtModbusRefreshTime
             // 
-            this.lblTxtModbusRefreshTime.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtModbusRefreshTime.Location = new System.Drawing.Point(5, 62);
             this.lblTxtModbusRefreshTime.Name = "lblTxtModbusRefreshTime";
-            this.lblTxtModbusRefreshTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtModbusRefreshTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtModbusRefreshTime.TabIndex = 178;
             this.lblTxtModbusRefreshTime.Text = "刷新时间(ms)";
             // 
             // TxtModbusRefreshTime
             // 
-            this.TxtModbusRefreshTime.Location = new System.Drawing.Point(110, 59);
+            this.TxtModbusRefreshTime.Location = new System.Drawing.Point(105, 59);
             this.TxtModbusRefreshTime.Name = "TxtModbusRefreshTime";
-            this.TxtModbusRefreshTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtModbusRefreshTime.Size = new System.Drawing.Size(200, 21);
             this.TxtModbusRefreshTime.TabIndex = 179;
             // 
             // lblTxtModbusCmdTimeOut
             // 
-            this.lblTxtModbusCmdTimeOut.Location = new System.Drawing.Point(5, 90);
+            this.lblTxtModbusCmdTimeOut.Location = new System.Drawing.Point(5, 89);
             this.lblTxtModbusCmdTimeOut.Name = "lblTxtModbusCmdTimeOut";
-            this.lblTxtModbusCmdTimeOut.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtModbusCmdTimeOut.Size = new System.Drawing.Size(100, 16);
             this.lblTxtModbusCmdTimeOut.TabIndex = 180;
             this.lblTxtModbusCmdTimeOut.Text = "指令超时(ms)";
             // 
             // TxtModbusCmdTimeOut
             // 
-            this.TxtModbusCmdTimeOut.Location = new System.Drawing.Point(110, 86);
+            this.TxtModbusCmdTimeOut.Location = new System.Drawing.Point(105, 86);
             this.TxtModbusCmdTimeOut.Name = "TxtModbusCmdTimeOut";
-            this.TxtModbusCmdTimeOut.Size = new System.Drawing.Size(220, 21);
+            this.TxtModbusCmdTimeOut.Size = new System.Drawing.Size(200, 21);
             this.TxtModbusCmdTimeOut.TabIndex = 181;
             // 
             // PnlModbusCache
@@ -2079,9 +2079,9 @@ namespace TALVEBEX
             // 
             // lblCboPollMode
             // 
-            this.lblCboPollMode.Location = new System.Drawing.Point(5, 9);
+            this.lblCboPollMode.Location = new System.Drawing.Point(5, 8);
             this.lblCboPollMode.Name = "lblCboPollMode";
-            this.lblCboPollMode.Size = new System.Drawing.Size(100, 12);
+            this.lblCboPollMode.Size = new System.Drawing.Size(100, 16);
             this.lblCboPollMode.TabIndex = 185;
             this.lblCboPollMode.Text = "轮询模式";
             // 
@@ -2095,25 +2095,25 @@ namespace TALVEBEX
             "JSON(自定义)",
             "JSON(阿里云)",
             "JSON(OneNET)"});
-            this.CboPollMode.Location = new System.Drawing.Point(110, 5);
+            this.CboPollMode.Location = new System.Drawing.Point(105, 5);
             this.CboPollMode.Name = "CboPollMode";
-            this.CboPollMode.Size = new System.Drawing.Size(220, 20);
+            this.CboPollMode.Size = new System.Drawing.Size(200, 20);
             this.CboPollMode.TabIndex = 186;
             this.CboPollMode.SelectedIndexChanged += new System.EventHandler(this.CboPollMode_SelectedIndexChanged);
             // 
             // lblTxtPollTime
             // 
-            this.lblTxtPollTime.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtPollTime.Location = new System.Drawing.Point(5, 35);
             this.lblTxtPollTime.Name = "lblTxtPollTime";
-            this.lblTxtPollTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtPollTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtPollTime.TabIndex = 187;
             this.lblTxtPollTime.Text = "轮询时间(秒)";
             // 
             // TxtPollTime
             // 
-            this.TxtPollTime.Location = new System.Drawing.Point(110, 32);
+            this.TxtPollTime.Location = new System.Drawing.Point(105, 32);
             this.TxtPollTime.Name = "TxtPollTime";
-            this.TxtPollTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtPollTime.Size = new System.Drawing.Size(200, 21);
             this.TxtPollTime.TabIndex = 188;
             // 
             // PnlPoll
@@ -2160,13 +2160,13 @@ namespace TALVEBEX
             // 
             this.str1.Location = new System.Drawing.Point(55, 5);
             this.str1.Name = "str1";
-            this.str1.Size = new System.Drawing.Size(230, 21);
+            this.str1.Size = new System.Drawing.Size(210, 21);
             this.str1.TabIndex = 193;
             // 
             // crc1
             // 
             this.crc1.AutoSize = true;
-            this.crc1.Location = new System.Drawing.Point(290, 5);
+            this.crc1.Location = new System.Drawing.Point(270, 5);
             this.crc1.Name = "crc1";
             this.crc1.Size = new System.Drawing.Size(55, 16);
             this.crc1.TabIndex = 194;
@@ -2186,13 +2186,13 @@ namespace TALVEBEX
             // 
             this.str2.Location = new System.Drawing.Point(55, 32);
             this.str2.Name = "str2";
-            this.str2.Size = new System.Drawing.Size(230, 21);
+            this.str2.Size = new System.Drawing.Size(210, 21);
             this.str2.TabIndex = 196;
             // 
             // crc2
             // 
             this.crc2.AutoSize = true;
-            this.crc2.Location = new System.Drawing.Point(290, 32);
+            this.crc2.Location = new System.Drawing.Point(270, 32);
             this.crc2.Name = "crc2";
             this.crc2.Size = new System.Drawing.Size(55, 16);
             this.crc2.TabIndex = 197;
@@ -2212,13 +2212,13 @@ namespace TALVEBEX
             // 
             this.str3.Location = new System.Drawing.Point(55, 59);
             this.str3.Name = "str3";
-            this.str3.Size = new System.Drawing.Size(230, 21);
+            this.str3.Size = new System.Drawing.Size(210, 21);
             this.str3.TabIndex = 199;
             // 
             // crc3
             // 
             this.crc3.AutoSize = true;
-            this.crc3.Location = new System.Drawing.Point(290, 59);
+            this.crc3.Location = new System.Drawing.Point(270, 59);
             this.crc3.Name = "crc3";
             this.crc3.Size = new System.Drawing.Size(55, 16);
             this.crc3.TabIndex = 200;
@@ -2238,13 +2238,13 @@ namespace TALVEBEX
             // 
             this.str4.Location = new System.Drawing.Point(55, 86);
             this.str4.Name = "str4";
-            this.str4.Size = new System.Drawing.Size(230, 21);
+            this.str4.Size = new System.Drawing.Size(210, 21);
             this.str4.TabIndex = 202;
             // 
             // crc4
             // 
             this.crc4.AutoSize = true;
-            this.crc4.Location = new System.Drawing.Point(290, 86);
+            this.crc4.Location = new System.Drawing.Point(270, 86);
             this.crc4.Name = "crc4";
             this.crc4.Size = new System.Drawing.Size(55, 16);
             this.crc4.TabIndex = 203;
@@ -2264,13 +2264,13 @@ namespace TALVEBEX
             // 
             this.str5.Location = new System.Drawing.Point(55, 113);
             this.str5.Name = "str5";
-            this.str5.Size = new System.Drawing.Size(230, 21);
+            this.str5.Size = new System.Drawing.Size(210, 21);
             this.str5.TabIndex = 205;
             // 
             // crc5
             // 
             this.crc5.AutoSize = true;
-            this.crc5.Location = new System.Drawing.Point(290, 113);
+            this.crc5.Location = new System.Drawing.Point(270, 113);
             this.crc5.Name = "crc5";
             this.crc5.Size = new System.Drawing.Size(55, 16);
             this.crc5.TabIndex = 206;
@@ -2290,13 +2290,13 @@ namespace TALVEBEX
             // 
             this.str6.Location = new System.Drawing.Point(55, 140);
             this.str6.Name = "str6";
-            this.str6.Size = new System.Drawing.Size(230, 21);
+            this.str6.Size = new System.Drawing.Size(210, 21);
             this.str6.TabIndex = 208;
             // 
             // crc6
             // 
             this.crc6.AutoSize = true;
-            this.crc6.Location = new System.Drawing.Point(290, 140);
+            this.crc6.Location = new System.Drawing.Point(270, 140);
             this.crc6.Name = "crc6";
             this.crc6.Size = new System.Drawing.Size(55, 16);
             this.crc6.TabIndex = 209;
@@ -2316,13 +2316,13 @@ namespace TALVEBEX
             // 
             this.str7.Location = new System.Drawing.Point(55, 167);
             this.str7.Name = "str7";
-            this.str7.Size = new System.Drawing.Size(230, 21);
+            this.str7.Size = new System.Drawing.Size(210, 21);
             this.str7.TabIndex = 211;
             // 
             // crc7
             // 
             this.crc7.AutoSize = true;
-            this.crc7.Location = new System.Drawing.Point(290, 167);
+            this.crc7.Location = new System.Drawing.Point(270, 167);
             this.crc7.Name = "crc7";
             this.crc7.Size = new System.Drawing.Size(55, 16);
             this.crc7.TabIndex = 212;
@@ -2342,13 +2342,13 @@ namespace TALVEBEX
             // 
             this.str8.Location = new System.Drawing.Point(55, 194);
             this.str8.Name = "str8";
-            this.str8.Size = new System.Drawing.Size(230, 21);
+            this.str8.Size = new System.Drawing.Size(210, 21);
             this.str8.TabIndex = 214;
             // 
             // crc8
             // 
             this.crc8.AutoSize = true;
-            this.crc8.Location = new System.Drawing.Point(290, 194);
+            this.crc8.Location = new System.Drawing.Point(270, 194);
             this.crc8.Name = "crc8";
             this.crc8.Size = new System.Drawing.Size(55, 16);
             this.crc8.TabIndex = 215;
@@ -2368,13 +2368,13 @@ namespace TALVEBEX
             // 
             this.str9.Location = new System.Drawing.Point(55, 221);
             this.str9.Name = "str9";
-            this.str9.Size = new System.Drawing.Size(230, 21);
+            this.str9.Size = new System.Drawing.Size(210, 21);
             this.str9.TabIndex = 217;
             // 
             // crc9
             // 
             this.crc9.AutoSize = true;
-            this.crc9.Location = new System.Drawing.Point(290, 221);
+            this.crc9.Location = new System.Drawing.Point(270, 221);
             this.crc9.Name = "crc9";
             this.crc9.Size = new System.Drawing.Size(55, 16);
             this.crc9.TabIndex = 218;
@@ -2394,13 +2394,13 @@ namespace TALVEBEX
             // 
             this.str10.Location = new System.Drawing.Point(55, 248);
             this.str10.Name = "str10";
-            this.str10.Size = new System.Drawing.Size(230, 21);
+            this.str10.Size = new System.Drawing.Size(210, 21);
             this.str10.TabIndex = 220;
             // 
             // crc10
             // 
             this.crc10.AutoSize = true;
-            this.crc10.Location = new System.Drawing.Point(290, 248);
+            this.crc10.Location = new System.Drawing.Point(270, 248);
             this.crc10.Name = "crc10";
             this.crc10.Size = new System.Drawing.Size(55, 16);
             this.crc10.TabIndex = 221;

@@ -76,9 +76,9 @@ namespace TALVEBEX
             // 
             // lblCboDhcp
             // 
-            this.lblCboDhcp.Location = new System.Drawing.Point(5, 9);
+            this.lblCboDhcp.Location = new System.Drawing.Point(5, 8);
             this.lblCboDhcp.Name = "lblCboDhcp";
-            this.lblCboDhcp.Size = new System.Drawing.Size(100, 12);
+            this.lblCboDhcp.Size = new System.Drawing.Size(100, 16);
             this.lblCboDhcp.TabIndex = 2;
             this.lblCboDhcp.Text = "网络模式";
             // 
@@ -89,89 +89,89 @@ namespace TALVEBEX
             this.CboDhcp.Items.AddRange(new object[] {
             "静态IP",
             "DHCP"});
-            this.CboDhcp.Location = new System.Drawing.Point(110, 5);
+            this.CboDhcp.Location = new System.Drawing.Point(105, 5);
             this.CboDhcp.Name = "CboDhcp";
-            this.CboDhcp.Size = new System.Drawing.Size(220, 20);
+            this.CboDhcp.Size = new System.Drawing.Size(200, 20);
             this.CboDhcp.TabIndex = 3;
             // 
             // lblTxtLocalIp
             // 
-            this.lblTxtLocalIp.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtLocalIp.Location = new System.Drawing.Point(5, 35);
             this.lblTxtLocalIp.Name = "lblTxtLocalIp";
-            this.lblTxtLocalIp.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtLocalIp.Size = new System.Drawing.Size(100, 16);
             this.lblTxtLocalIp.TabIndex = 4;
             this.lblTxtLocalIp.Text = "本机IP";
             // 
             // TxtLocalIp
             // 
-            this.TxtLocalIp.Location = new System.Drawing.Point(110, 32);
+            this.TxtLocalIp.Location = new System.Drawing.Point(105, 32);
             this.TxtLocalIp.Name = "TxtLocalIp";
-            this.TxtLocalIp.Size = new System.Drawing.Size(220, 21);
+            this.TxtLocalIp.Size = new System.Drawing.Size(200, 21);
             this.TxtLocalIp.TabIndex = 5;
             // 
             // lblTxtGateway
             // 
-            this.lblTxtGateway.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtGateway.Location = new System.Drawing.Point(5, 62);
             this.lblTxtGateway.Name = "lblTxtGateway";
-            this.lblTxtGateway.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtGateway.Size = new System.Drawing.Size(100, 16);
             this.lblTxtGateway.TabIndex = 6;
             this.lblTxtGateway.Text = "网关";
             // 
             // TxtGateway
             // 
-            this.TxtGateway.Location = new System.Drawing.Point(110, 59);
+            this.TxtGateway.Location = new System.Drawing.Point(105, 59);
             this.TxtGateway.Name = "TxtGateway";
-            this.TxtGateway.Size = new System.Drawing.Size(220, 21);
+            this.TxtGateway.Size = new System.Drawing.Size(200, 21);
             this.TxtGateway.TabIndex = 7;
             // 
             // lblTxtSubNetMask
             // 
-            this.lblTxtSubNetMask.Location = new System.Drawing.Point(5, 90);
+            this.lblTxtSubNetMask.Location = new System.Drawing.Point(5, 89);
             this.lblTxtSubNetMask.Name = "lblTxtSubNetMask";
-            this.lblTxtSubNetMask.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtSubNetMask.Size = new System.Drawing.Size(100, 16);
             this.lblTxtSubNetMask.TabIndex = 8;
             this.lblTxtSubNetMask.Text = "子网掩码";
             // 
             // TxtSubNetMask
             // 
-            this.TxtSubNetMask.Location = new System.Drawing.Point(110, 86);
+            this.TxtSubNetMask.Location = new System.Drawing.Point(105, 86);
             this.TxtSubNetMask.Name = "TxtSubNetMask";
-            this.TxtSubNetMask.Size = new System.Drawing.Size(220, 21);
+            this.TxtSubNetMask.Size = new System.Drawing.Size(200, 21);
             this.TxtSubNetMask.TabIndex = 9;
             // 
             // lblTxtDns
             // 
-            this.lblTxtDns.Location = new System.Drawing.Point(5, 117);
+            this.lblTxtDns.Location = new System.Drawing.Point(5, 116);
             this.lblTxtDns.Name = "lblTxtDns";
-            this.lblTxtDns.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtDns.Size = new System.Drawing.Size(100, 16);
             this.lblTxtDns.TabIndex = 10;
             this.lblTxtDns.Text = "DNS";
             // 
             // TxtDns
             // 
-            this.TxtDns.Location = new System.Drawing.Point(110, 113);
+            this.TxtDns.Location = new System.Drawing.Point(105, 113);
             this.TxtDns.Name = "TxtDns";
-            this.TxtDns.Size = new System.Drawing.Size(220, 21);
+            this.TxtDns.Size = new System.Drawing.Size(200, 21);
             this.TxtDns.TabIndex = 11;
             // 
             // lblTxtMac
             // 
-            this.lblTxtMac.Location = new System.Drawing.Point(5, 144);
+            this.lblTxtMac.Location = new System.Drawing.Point(5, 143);
             this.lblTxtMac.Name = "lblTxtMac";
-            this.lblTxtMac.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtMac.Size = new System.Drawing.Size(100, 16);
             this.lblTxtMac.TabIndex = 12;
             this.lblTxtMac.Text = "MAC地址";
             // 
             // TxtMac
             // 
-            this.TxtMac.Location = new System.Drawing.Point(110, 140);
+            this.TxtMac.Location = new System.Drawing.Point(105, 140);
             this.TxtMac.Name = "TxtMac";
-            this.TxtMac.Size = new System.Drawing.Size(140, 21);
+            this.TxtMac.Size = new System.Drawing.Size(120, 21);
             this.TxtMac.TabIndex = 13;
             // 
             // BtnSetMac
             // 
-            this.BtnSetMac.Location = new System.Drawing.Point(255, 140);
+            this.BtnSetMac.Location = new System.Drawing.Point(230, 140);
             this.BtnSetMac.Name = "BtnSetMac";
             this.BtnSetMac.Size = new System.Drawing.Size(75, 23);
             this.BtnSetMac.TabIndex = 14;
@@ -181,17 +181,17 @@ namespace TALVEBEX
             // 
             // lblTxtRestTime
             // 
-            this.lblTxtRestTime.Location = new System.Drawing.Point(5, 171);
+            this.lblTxtRestTime.Location = new System.Drawing.Point(5, 170);
             this.lblTxtRestTime.Name = "lblTxtRestTime";
-            this.lblTxtRestTime.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtRestTime.Size = new System.Drawing.Size(100, 16);
             this.lblTxtRestTime.TabIndex = 15;
             this.lblTxtRestTime.Text = "定时重启(秒)";
             // 
             // TxtRestTime
             // 
-            this.TxtRestTime.Location = new System.Drawing.Point(110, 167);
+            this.TxtRestTime.Location = new System.Drawing.Point(105, 167);
             this.TxtRestTime.Name = "TxtRestTime";
-            this.TxtRestTime.Size = new System.Drawing.Size(220, 21);
+            this.TxtRestTime.Size = new System.Drawing.Size(200, 21);
             this.TxtRestTime.TabIndex = 16;
             // 
             // PnlLocalNet
@@ -237,32 +237,32 @@ namespace TALVEBEX
             // 
             // lblTxtDeviceid
             // 
-            this.lblTxtDeviceid.Location = new System.Drawing.Point(5, 9);
+            this.lblTxtDeviceid.Location = new System.Drawing.Point(5, 8);
             this.lblTxtDeviceid.Name = "lblTxtDeviceid";
-            this.lblTxtDeviceid.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtDeviceid.Size = new System.Drawing.Size(100, 16);
             this.lblTxtDeviceid.TabIndex = 20;
             this.lblTxtDeviceid.Text = "设备ID";
             // 
             // TxtDeviceid
             // 
-            this.TxtDeviceid.Location = new System.Drawing.Point(110, 5);
+            this.TxtDeviceid.Location = new System.Drawing.Point(105, 5);
             this.TxtDeviceid.Name = "TxtDeviceid";
-            this.TxtDeviceid.Size = new System.Drawing.Size(220, 21);
+            this.TxtDeviceid.Size = new System.Drawing.Size(200, 21);
             this.TxtDeviceid.TabIndex = 21;
             // 
             // lblTxtVersion
             // 
-            this.lblTxtVersion.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtVersion.Location = new System.Drawing.Point(5, 35);
             this.lblTxtVersion.Name = "lblTxtVersion";
-            this.lblTxtVersion.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtVersion.Size = new System.Drawing.Size(100, 16);
             this.lblTxtVersion.TabIndex = 22;
             this.lblTxtVersion.Text = "版本";
             // 
             // TxtVersion
             // 
-            this.TxtVersion.Location = new System.Drawing.Point(110, 32);
+            this.TxtVersion.Location = new System.Drawing.Point(105, 32);
             this.TxtVersion.Name = "TxtVersion";
-            this.TxtVersion.Size = new System.Drawing.Size(220, 21);
+            this.TxtVersion.Size = new System.Drawing.Size(200, 21);
             this.TxtVersion.TabIndex = 23;
             // 
             // PnlEquip
@@ -297,9 +297,9 @@ namespace TALVEBEX
             // 
             // lblCboEncrypt
             // 
-            this.lblCboEncrypt.Location = new System.Drawing.Point(5, 9);
+            this.lblCboEncrypt.Location = new System.Drawing.Point(5, 8);
             this.lblCboEncrypt.Name = "lblCboEncrypt";
-            this.lblCboEncrypt.Size = new System.Drawing.Size(100, 12);
+            this.lblCboEncrypt.Size = new System.Drawing.Size(100, 16);
             this.lblCboEncrypt.TabIndex = 27;
             this.lblCboEncrypt.Text = "配置管控";
             // 
@@ -310,39 +310,39 @@ namespace TALVEBEX
             this.CboEncrypt.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboEncrypt.Location = new System.Drawing.Point(110, 5);
+            this.CboEncrypt.Location = new System.Drawing.Point(105, 5);
             this.CboEncrypt.Name = "CboEncrypt";
-            this.CboEncrypt.Size = new System.Drawing.Size(220, 20);
+            this.CboEncrypt.Size = new System.Drawing.Size(200, 20);
             this.CboEncrypt.TabIndex = 28;
             // 
             // lblTxtWebAccount
             // 
-            this.lblTxtWebAccount.Location = new System.Drawing.Point(5, 36);
+            this.lblTxtWebAccount.Location = new System.Drawing.Point(5, 35);
             this.lblTxtWebAccount.Name = "lblTxtWebAccount";
-            this.lblTxtWebAccount.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtWebAccount.Size = new System.Drawing.Size(100, 16);
             this.lblTxtWebAccount.TabIndex = 29;
             this.lblTxtWebAccount.Text = "网页登录账号";
             // 
             // TxtWebAccount
             // 
-            this.TxtWebAccount.Location = new System.Drawing.Point(110, 32);
+            this.TxtWebAccount.Location = new System.Drawing.Point(105, 32);
             this.TxtWebAccount.Name = "TxtWebAccount";
-            this.TxtWebAccount.Size = new System.Drawing.Size(220, 21);
+            this.TxtWebAccount.Size = new System.Drawing.Size(200, 21);
             this.TxtWebAccount.TabIndex = 30;
             // 
             // lblTxtWebSecreat
             // 
-            this.lblTxtWebSecreat.Location = new System.Drawing.Point(5, 63);
+            this.lblTxtWebSecreat.Location = new System.Drawing.Point(5, 62);
             this.lblTxtWebSecreat.Name = "lblTxtWebSecreat";
-            this.lblTxtWebSecreat.Size = new System.Drawing.Size(100, 12);
+            this.lblTxtWebSecreat.Size = new System.Drawing.Size(100, 16);
             this.lblTxtWebSecreat.TabIndex = 31;
             this.lblTxtWebSecreat.Text = "网页登录密码";
             // 
             // TxtWebSecreat
             // 
-            this.TxtWebSecreat.Location = new System.Drawing.Point(110, 59);
+            this.TxtWebSecreat.Location = new System.Drawing.Point(105, 59);
             this.TxtWebSecreat.Name = "TxtWebSecreat";
-            this.TxtWebSecreat.Size = new System.Drawing.Size(220, 21);
+            this.TxtWebSecreat.Size = new System.Drawing.Size(200, 21);
             this.TxtWebSecreat.TabIndex = 32;
             // 
             // BtnSetControl

@@ -83,7 +83,6 @@ namespace TALVEBEX
                 LvEquip.Items.Add(item);
             }
             LvEquip.EndUpdate();
-            PrintLog("\r\n 搜索到设备 " + eList.eListArry.Length.ToString() + " 台");
         }
 
         public EquipClass_CAN500 GetPresentEquip()

@@ -80,11 +80,11 @@ namespace TALVEBEX.Tests
             }
         }
 
+        /// <summary>Searches and waits until the search has ended and the list is filled.</summary>
         public static void Search(Ui ui, Form w)
         {
-            int from = Log(ui, w).Length;
             ui.ClickOn(Ui.Get<Label>(w, "LblFindEquip"));
-            WaitLog(ui, w, "搜索到设备", from);
+            Ui.Wait(() => !ui.Run(() => Ui.Get<bool>(w, "isThreadAlive")), 15000);
         }
 
         public static ListView List(Form w)

@@ -16,6 +16,8 @@ namespace TALVEBEX
         public event Specialdelegate_void Frm363GetIMSI;
         public event Specialdelegate_void Frm363GetCSQ;
 
+        private PublicFunctionClass_892F pFunction = new PublicFunctionClass_892F();
+
         public UserControl2_892F()
         {
             InitializeComponent();
@@ -26,6 +28,7 @@ namespace TALVEBEX
         /// </summary>
         public void RefreshControl(PublicFunctionClass_892F c)
         {
+            pFunction = c;
             DeviceLable.Visible = c.DeviceLable;
             DevicePatmeterPanle.Visible = c.DevicePatmeterPanle;
             SerialportLable.Visible = c.SerialportLable;
@@ -106,29 +109,29 @@ namespace TALVEBEX
         }
 
         /// <summary>
-        /// 由界面生成公共参数
+        /// 由界面生成公共参数；各标题和参数组的显示标志沿用上次显示的对象（点击标题时改变）
         /// </summary>
         public PublicFunctionClass_892F GetControl()
         {
             PublicFunctionClass_892F c = new PublicFunctionClass_892F();
-            c.DeviceLable = DeviceLable.Visible;
-            c.DevicePatmeterPanle = DevicePatmeterPanle.Visible;
-            c.SerialportLable = SerialportLable.Visible;
-            c.SerialportPannel = SerialportPannel.Visible;
-            c.OtherInformationLabel = OtherInformationLabel.Visible;
-            c.OtherInformationPannel = OtherInformationPannel.Visible;
-            c.APNLable = APNLable.Visible;
-            c.APNPannel = APNPannel.Visible;
-            c.MessageLabel = MessageLabel.Visible;
-            c.MessagePannel = MessagePannel.Visible;
-            c.OtherParmeterLable = OtherParmeterLable.Visible;
-            c.OtherParmeterPanel = OtherParmeterPanel.Visible;
-            c.GPSParmeterLabel = GPSParmeterLabel.Visible;
-            c.GPSParmeterPanel = GPSParmeterPanel.Visible;
-            c.SerialPort2Label = SerialPort2Label.Visible;
-            c.SerialPort2Panel = SerialPort2Panel.Visible;
-            c.Certificatelabel = Certificatelabel.Visible;
-            c.CertificatePanel = CertificatePanel.Visible;
+            c.DeviceLable = pFunction.DeviceLable;
+            c.DevicePatmeterPanle = pFunction.DevicePatmeterPanle;
+            c.SerialportLable = pFunction.SerialportLable;
+            c.SerialportPannel = pFunction.SerialportPannel;
+            c.OtherInformationLabel = pFunction.OtherInformationLabel;
+            c.OtherInformationPannel = pFunction.OtherInformationPannel;
+            c.APNLable = pFunction.APNLable;
+            c.APNPannel = pFunction.APNPannel;
+            c.MessageLabel = pFunction.MessageLabel;
+            c.MessagePannel = pFunction.MessagePannel;
+            c.OtherParmeterLable = pFunction.OtherParmeterLable;
+            c.OtherParmeterPanel = pFunction.OtherParmeterPanel;
+            c.GPSParmeterLabel = pFunction.GPSParmeterLabel;
+            c.GPSParmeterPanel = pFunction.GPSParmeterPanel;
+            c.SerialPort2Label = pFunction.SerialPort2Label;
+            c.SerialPort2Panel = pFunction.SerialPort2Panel;
+            c.Certificatelabel = pFunction.Certificatelabel;
+            c.CertificatePanel = pFunction.CertificatePanel;
             c.DeviceID = DeviceID.Text;
             c.Version = Version.Text;
             c.comboBox_baud = comboBox_baud.SelectedIndex;
@@ -198,39 +201,48 @@ namespace TALVEBEX
         {
             if (sender == DeviceLable)
             {
-                DevicePatmeterPanle.Visible = !DevicePatmeterPanle.Visible;
+                pFunction.DevicePatmeterPanle = !pFunction.DevicePatmeterPanle;
+                DevicePatmeterPanle.Visible = pFunction.DevicePatmeterPanle;
             }
             if (sender == SerialportLable)
             {
-                SerialportPannel.Visible = !SerialportPannel.Visible;
+                pFunction.SerialportPannel = !pFunction.SerialportPannel;
+                SerialportPannel.Visible = pFunction.SerialportPannel;
             }
             if (sender == OtherInformationLabel)
             {
-                OtherInformationPannel.Visible = !OtherInformationPannel.Visible;
+                pFunction.OtherInformationPannel = !pFunction.OtherInformationPannel;
+                OtherInformationPannel.Visible = pFunction.OtherInformationPannel;
             }
             if (sender == APNLable)
             {
-                APNPannel.Visible = !APNPannel.Visible;
+                pFunction.APNPannel = !pFunction.APNPannel;
+                APNPannel.Visible = pFunction.APNPannel;
             }
             if (sender == MessageLabel)
             {
-                MessagePannel.Visible = !MessagePannel.Visible;
+                pFunction.MessagePannel = !pFunction.MessagePannel;
+                MessagePannel.Visible = pFunction.MessagePannel;
             }
             if (sender == OtherParmeterLable)
             {
-                OtherParmeterPanel.Visible = !OtherParmeterPanel.Visible;
+                pFunction.OtherParmeterPanel = !pFunction.OtherParmeterPanel;
+                OtherParmeterPanel.Visible = pFunction.OtherParmeterPanel;
             }
             if (sender == GPSParmeterLabel)
             {
-                GPSParmeterPanel.Visible = !GPSParmeterPanel.Visible;
+                pFunction.GPSParmeterPanel = !pFunction.GPSParmeterPanel;
+                GPSParmeterPanel.Visible = pFunction.GPSParmeterPanel;
             }
             if (sender == SerialPort2Label)
             {
-                SerialPort2Panel.Visible = !SerialPort2Panel.Visible;
+                pFunction.SerialPort2Panel = !pFunction.SerialPort2Panel;
+                SerialPort2Panel.Visible = pFunction.SerialPort2Panel;
             }
             if (sender == Certificatelabel)
             {
-                CertificatePanel.Visible = !CertificatePanel.Visible;
+                pFunction.CertificatePanel = !pFunction.CertificatePanel;
+                CertificatePanel.Visible = pFunction.CertificatePanel;
             }
         }
 

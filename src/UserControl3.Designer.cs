@@ -172,7 +172,7 @@ namespace TALVEBEX
             this.SuspendLayout();
             this.label101.Location = new System.Drawing.Point(3, 8);
             this.label101.Name = "label101";
-            this.label101.Size = new System.Drawing.Size(130, 16);
+            this.label101.Size = new System.Drawing.Size(120, 16);
             this.label101.Text = "采集方式";
             this.PollMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.PollMode.FormattingEnabled = true;
@@ -180,14 +180,14 @@ namespace TALVEBEX
             "关闭采集",
             "自定义轮询",
             "JSON数据采集"});
-            this.PollMode.Location = new System.Drawing.Point(136, 4);
+            this.PollMode.Location = new System.Drawing.Point(124, 4);
             this.PollMode.Name = "PollMode";
             this.PollMode.Size = new System.Drawing.Size(170, 20);
             this.label102.Location = new System.Drawing.Point(3, 35);
             this.label102.Name = "label102";
-            this.label102.Size = new System.Drawing.Size(130, 16);
+            this.label102.Size = new System.Drawing.Size(120, 16);
             this.label102.Text = "自定义轮询时间";
-            this.PollingTime.Location = new System.Drawing.Point(136, 31);
+            this.PollingTime.Location = new System.Drawing.Point(124, 31);
             this.PollingTime.Name = "PollingTime";
             this.PollingTime.Size = new System.Drawing.Size(170, 21);
             // 
@@ -211,8 +211,8 @@ namespace TALVEBEX
             this.checkBoxPollEn1.UseVisualStyleBackColor = true;
             this.textBoxPollStr1.Location = new System.Drawing.Point(116, 18);
             this.textBoxPollStr1.Name = "textBoxPollStr1";
-            this.textBoxPollStr1.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc1.Location = new System.Drawing.Point(300, 20);
+            this.textBoxPollStr1.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc1.Location = new System.Drawing.Point(290, 20);
             this.checkBoxPollCrc1.Name = "checkBoxPollCrc1";
             this.checkBoxPollCrc1.AutoSize = true;
             this.checkBoxPollCrc1.Text = "CRC";
@@ -228,8 +228,8 @@ namespace TALVEBEX
             this.checkBoxPollEn2.UseVisualStyleBackColor = true;
             this.textBoxPollStr2.Location = new System.Drawing.Point(116, 45);
             this.textBoxPollStr2.Name = "textBoxPollStr2";
-            this.textBoxPollStr2.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc2.Location = new System.Drawing.Point(300, 47);
+            this.textBoxPollStr2.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc2.Location = new System.Drawing.Point(290, 47);
             this.checkBoxPollCrc2.Name = "checkBoxPollCrc2";
             this.checkBoxPollCrc2.AutoSize = true;
             this.checkBoxPollCrc2.Text = "CRC";
@@ -245,8 +245,8 @@ namespace TALVEBEX
             this.checkBoxPollEn3.UseVisualStyleBackColor = true;
             this.textBoxPollStr3.Location = new System.Drawing.Point(116, 72);
             this.textBoxPollStr3.Name = "textBoxPollStr3";
-            this.textBoxPollStr3.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc3.Location = new System.Drawing.Point(300, 74);
+            this.textBoxPollStr3.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc3.Location = new System.Drawing.Point(290, 74);
             this.checkBoxPollCrc3.Name = "checkBoxPollCrc3";
             this.checkBoxPollCrc3.AutoSize = true;
             this.checkBoxPollCrc3.Text = "CRC";
@@ -262,8 +262,8 @@ namespace TALVEBEX
             this.checkBoxPollEn4.UseVisualStyleBackColor = true;
             this.textBoxPollStr4.Location = new System.Drawing.Point(116, 99);
             this.textBoxPollStr4.Name = "textBoxPollStr4";
-            this.textBoxPollStr4.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc4.Location = new System.Drawing.Point(300, 101);
+            this.textBoxPollStr4.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc4.Location = new System.Drawing.Point(290, 101);
             this.checkBoxPollCrc4.Name = "checkBoxPollCrc4";
             this.checkBoxPollCrc4.AutoSize = true;
             this.checkBoxPollCrc4.Text = "CRC";
@@ -279,8 +279,8 @@ namespace TALVEBEX
             this.checkBoxPollEn5.UseVisualStyleBackColor = true;
             this.textBoxPollStr5.Location = new System.Drawing.Point(116, 126);
             this.textBoxPollStr5.Name = "textBoxPollStr5";
-            this.textBoxPollStr5.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc5.Location = new System.Drawing.Point(300, 128);
+            this.textBoxPollStr5.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc5.Location = new System.Drawing.Point(290, 128);
             this.checkBoxPollCrc5.Name = "checkBoxPollCrc5";
             this.checkBoxPollCrc5.AutoSize = true;
             this.checkBoxPollCrc5.Text = "CRC";
@@ -296,8 +296,8 @@ namespace TALVEBEX
             this.checkBoxPollEn6.UseVisualStyleBackColor = true;
             this.textBoxPollStr6.Location = new System.Drawing.Point(116, 153);
             this.textBoxPollStr6.Name = "textBoxPollStr6";
-            this.textBoxPollStr6.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc6.Location = new System.Drawing.Point(300, 155);
+            this.textBoxPollStr6.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc6.Location = new System.Drawing.Point(290, 155);
             this.checkBoxPollCrc6.Name = "checkBoxPollCrc6";
             this.checkBoxPollCrc6.AutoSize = true;
             this.checkBoxPollCrc6.Text = "CRC";
@@ -313,8 +313,8 @@ namespace TALVEBEX
             this.checkBoxPollEn7.UseVisualStyleBackColor = true;
             this.textBoxPollStr7.Location = new System.Drawing.Point(116, 180);
             this.textBoxPollStr7.Name = "textBoxPollStr7";
-            this.textBoxPollStr7.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc7.Location = new System.Drawing.Point(300, 182);
+            this.textBoxPollStr7.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc7.Location = new System.Drawing.Point(290, 182);
             this.checkBoxPollCrc7.Name = "checkBoxPollCrc7";
             this.checkBoxPollCrc7.AutoSize = true;
             this.checkBoxPollCrc7.Text = "CRC";
@@ -330,8 +330,8 @@ namespace TALVEBEX
             this.checkBoxPollEn8.UseVisualStyleBackColor = true;
             this.textBoxPollStr8.Location = new System.Drawing.Point(116, 207);
             this.textBoxPollStr8.Name = "textBoxPollStr8";
-            this.textBoxPollStr8.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc8.Location = new System.Drawing.Point(300, 209);
+            this.textBoxPollStr8.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc8.Location = new System.Drawing.Point(290, 209);
             this.checkBoxPollCrc8.Name = "checkBoxPollCrc8";
             this.checkBoxPollCrc8.AutoSize = true;
             this.checkBoxPollCrc8.Text = "CRC";
@@ -347,8 +347,8 @@ namespace TALVEBEX
             this.checkBoxPollEn9.UseVisualStyleBackColor = true;
             this.textBoxPollStr9.Location = new System.Drawing.Point(116, 234);
             this.textBoxPollStr9.Name = "textBoxPollStr9";
-            this.textBoxPollStr9.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc9.Location = new System.Drawing.Point(300, 236);
+            this.textBoxPollStr9.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc9.Location = new System.Drawing.Point(290, 236);
             this.checkBoxPollCrc9.Name = "checkBoxPollCrc9";
             this.checkBoxPollCrc9.AutoSize = true;
             this.checkBoxPollCrc9.Text = "CRC";
@@ -364,8 +364,8 @@ namespace TALVEBEX
             this.checkBoxPollEn10.UseVisualStyleBackColor = true;
             this.textBoxPollStr10.Location = new System.Drawing.Point(116, 261);
             this.textBoxPollStr10.Name = "textBoxPollStr10";
-            this.textBoxPollStr10.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc10.Location = new System.Drawing.Point(300, 263);
+            this.textBoxPollStr10.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc10.Location = new System.Drawing.Point(290, 263);
             this.checkBoxPollCrc10.Name = "checkBoxPollCrc10";
             this.checkBoxPollCrc10.AutoSize = true;
             this.checkBoxPollCrc10.Text = "CRC";
@@ -381,8 +381,8 @@ namespace TALVEBEX
             this.checkBoxPollEn11.UseVisualStyleBackColor = true;
             this.textBoxPollStr11.Location = new System.Drawing.Point(116, 288);
             this.textBoxPollStr11.Name = "textBoxPollStr11";
-            this.textBoxPollStr11.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc11.Location = new System.Drawing.Point(300, 290);
+            this.textBoxPollStr11.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc11.Location = new System.Drawing.Point(290, 290);
             this.checkBoxPollCrc11.Name = "checkBoxPollCrc11";
             this.checkBoxPollCrc11.AutoSize = true;
             this.checkBoxPollCrc11.Text = "CRC";
@@ -398,8 +398,8 @@ namespace TALVEBEX
             this.checkBoxPollEn12.UseVisualStyleBackColor = true;
             this.textBoxPollStr12.Location = new System.Drawing.Point(116, 315);
             this.textBoxPollStr12.Name = "textBoxPollStr12";
-            this.textBoxPollStr12.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc12.Location = new System.Drawing.Point(300, 317);
+            this.textBoxPollStr12.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc12.Location = new System.Drawing.Point(290, 317);
             this.checkBoxPollCrc12.Name = "checkBoxPollCrc12";
             this.checkBoxPollCrc12.AutoSize = true;
             this.checkBoxPollCrc12.Text = "CRC";
@@ -415,8 +415,8 @@ namespace TALVEBEX
             this.checkBoxPollEn13.UseVisualStyleBackColor = true;
             this.textBoxPollStr13.Location = new System.Drawing.Point(116, 342);
             this.textBoxPollStr13.Name = "textBoxPollStr13";
-            this.textBoxPollStr13.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc13.Location = new System.Drawing.Point(300, 344);
+            this.textBoxPollStr13.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc13.Location = new System.Drawing.Point(290, 344);
             this.checkBoxPollCrc13.Name = "checkBoxPollCrc13";
             this.checkBoxPollCrc13.AutoSize = true;
             this.checkBoxPollCrc13.Text = "CRC";
@@ -432,8 +432,8 @@ namespace TALVEBEX
             this.checkBoxPollEn14.UseVisualStyleBackColor = true;
             this.textBoxPollStr14.Location = new System.Drawing.Point(116, 369);
             this.textBoxPollStr14.Name = "textBoxPollStr14";
-            this.textBoxPollStr14.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc14.Location = new System.Drawing.Point(300, 371);
+            this.textBoxPollStr14.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc14.Location = new System.Drawing.Point(290, 371);
             this.checkBoxPollCrc14.Name = "checkBoxPollCrc14";
             this.checkBoxPollCrc14.AutoSize = true;
             this.checkBoxPollCrc14.Text = "CRC";
@@ -449,8 +449,8 @@ namespace TALVEBEX
             this.checkBoxPollEn15.UseVisualStyleBackColor = true;
             this.textBoxPollStr15.Location = new System.Drawing.Point(116, 396);
             this.textBoxPollStr15.Name = "textBoxPollStr15";
-            this.textBoxPollStr15.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc15.Location = new System.Drawing.Point(300, 398);
+            this.textBoxPollStr15.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc15.Location = new System.Drawing.Point(290, 398);
             this.checkBoxPollCrc15.Name = "checkBoxPollCrc15";
             this.checkBoxPollCrc15.AutoSize = true;
             this.checkBoxPollCrc15.Text = "CRC";
@@ -466,8 +466,8 @@ namespace TALVEBEX
             this.checkBoxPollEn16.UseVisualStyleBackColor = true;
             this.textBoxPollStr16.Location = new System.Drawing.Point(116, 423);
             this.textBoxPollStr16.Name = "textBoxPollStr16";
-            this.textBoxPollStr16.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc16.Location = new System.Drawing.Point(300, 425);
+            this.textBoxPollStr16.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc16.Location = new System.Drawing.Point(290, 425);
             this.checkBoxPollCrc16.Name = "checkBoxPollCrc16";
             this.checkBoxPollCrc16.AutoSize = true;
             this.checkBoxPollCrc16.Text = "CRC";
@@ -483,8 +483,8 @@ namespace TALVEBEX
             this.checkBoxPollEn17.UseVisualStyleBackColor = true;
             this.textBoxPollStr17.Location = new System.Drawing.Point(116, 450);
             this.textBoxPollStr17.Name = "textBoxPollStr17";
-            this.textBoxPollStr17.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc17.Location = new System.Drawing.Point(300, 452);
+            this.textBoxPollStr17.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc17.Location = new System.Drawing.Point(290, 452);
             this.checkBoxPollCrc17.Name = "checkBoxPollCrc17";
             this.checkBoxPollCrc17.AutoSize = true;
             this.checkBoxPollCrc17.Text = "CRC";
@@ -500,8 +500,8 @@ namespace TALVEBEX
             this.checkBoxPollEn18.UseVisualStyleBackColor = true;
             this.textBoxPollStr18.Location = new System.Drawing.Point(116, 477);
             this.textBoxPollStr18.Name = "textBoxPollStr18";
-            this.textBoxPollStr18.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc18.Location = new System.Drawing.Point(300, 479);
+            this.textBoxPollStr18.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc18.Location = new System.Drawing.Point(290, 479);
             this.checkBoxPollCrc18.Name = "checkBoxPollCrc18";
             this.checkBoxPollCrc18.AutoSize = true;
             this.checkBoxPollCrc18.Text = "CRC";
@@ -517,8 +517,8 @@ namespace TALVEBEX
             this.checkBoxPollEn19.UseVisualStyleBackColor = true;
             this.textBoxPollStr19.Location = new System.Drawing.Point(116, 504);
             this.textBoxPollStr19.Name = "textBoxPollStr19";
-            this.textBoxPollStr19.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc19.Location = new System.Drawing.Point(300, 506);
+            this.textBoxPollStr19.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc19.Location = new System.Drawing.Point(290, 506);
             this.checkBoxPollCrc19.Name = "checkBoxPollCrc19";
             this.checkBoxPollCrc19.AutoSize = true;
             this.checkBoxPollCrc19.Text = "CRC";
@@ -534,8 +534,8 @@ namespace TALVEBEX
             this.checkBoxPollEn20.UseVisualStyleBackColor = true;
             this.textBoxPollStr20.Location = new System.Drawing.Point(116, 531);
             this.textBoxPollStr20.Name = "textBoxPollStr20";
-            this.textBoxPollStr20.Size = new System.Drawing.Size(180, 21);
-            this.checkBoxPollCrc20.Location = new System.Drawing.Point(300, 533);
+            this.textBoxPollStr20.Size = new System.Drawing.Size(170, 21);
+            this.checkBoxPollCrc20.Location = new System.Drawing.Point(290, 533);
             this.checkBoxPollCrc20.Name = "checkBoxPollCrc20";
             this.checkBoxPollCrc20.AutoSize = true;
             this.checkBoxPollCrc20.Text = "CRC";
@@ -628,42 +628,42 @@ namespace TALVEBEX
             this.groupBoxPollStr.Size = new System.Drawing.Size(362, 562);
             this.groupBoxPollStr.TabStop = false;
             this.groupBoxPollStr.Text = "自定义轮询字串";
-            this.label123.Location = new System.Drawing.Point(3, 8);
+            this.label123.Location = new System.Drawing.Point(3, 17);
             this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(130, 16);
+            this.label123.Size = new System.Drawing.Size(120, 16);
             this.label123.Text = "JSON打包方式";
             this.jsonPacketFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.jsonPacketFormat.FormattingEnabled = true;
             this.jsonPacketFormat.Items.AddRange(new object[] {
             "格式1",
             "格式2"});
-            this.jsonPacketFormat.Location = new System.Drawing.Point(136, 4);
+            this.jsonPacketFormat.Location = new System.Drawing.Point(124, 13);
             this.jsonPacketFormat.Name = "jsonPacketFormat";
             this.jsonPacketFormat.Size = new System.Drawing.Size(170, 20);
-            this.label124.Location = new System.Drawing.Point(3, 35);
+            this.label124.Location = new System.Drawing.Point(3, 44);
             this.label124.Name = "label124";
-            this.label124.Size = new System.Drawing.Size(130, 16);
+            this.label124.Size = new System.Drawing.Size(120, 16);
             this.label124.Text = "JSON推送间隔";
-            this.TxtJsonPubTime.Location = new System.Drawing.Point(136, 31);
+            this.TxtJsonPubTime.Location = new System.Drawing.Point(124, 40);
             this.TxtJsonPubTime.Name = "TxtJsonPubTime";
             this.TxtJsonPubTime.Size = new System.Drawing.Size(170, 21);
-            this.label125.Location = new System.Drawing.Point(3, 62);
+            this.label125.Location = new System.Drawing.Point(3, 71);
             this.label125.Name = "label125";
-            this.label125.Size = new System.Drawing.Size(130, 16);
+            this.label125.Size = new System.Drawing.Size(120, 16);
             this.label125.Text = "JSON查询间隔";
-            this.jsonInterval.Location = new System.Drawing.Point(136, 58);
+            this.jsonInterval.Location = new System.Drawing.Point(124, 67);
             this.jsonInterval.Name = "jsonInterval";
             this.jsonInterval.Size = new System.Drawing.Size(170, 21);
-            this.label15.Location = new System.Drawing.Point(3, 89);
+            this.label15.Location = new System.Drawing.Point(3, 101);
             this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(130, 16);
+            this.label15.Size = new System.Drawing.Size(120, 16);
             this.label15.Text = "LTE瞬时速率上传";
             this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox1.FormattingEnabled = true;
             this.comboBox1.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.comboBox1.Location = new System.Drawing.Point(136, 85);
+            this.comboBox1.Location = new System.Drawing.Point(124, 97);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(170, 20);
             // 
@@ -682,102 +682,102 @@ namespace TALVEBEX
             this.panel5.Size = new System.Drawing.Size(347, 122);
             this.label127.Location = new System.Drawing.Point(3, 22);
             this.label127.Name = "label127";
-            this.label127.Size = new System.Drawing.Size(130, 16);
+            this.label127.Size = new System.Drawing.Size(120, 16);
             this.label127.Text = "速度上传";
             this.jsonSpeedEn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.jsonSpeedEn.FormattingEnabled = true;
             this.jsonSpeedEn.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.jsonSpeedEn.Location = new System.Drawing.Point(136, 18);
+            this.jsonSpeedEn.Location = new System.Drawing.Point(124, 18);
             this.jsonSpeedEn.Name = "jsonSpeedEn";
             this.jsonSpeedEn.Size = new System.Drawing.Size(170, 20);
             this.label128.Location = new System.Drawing.Point(3, 49);
             this.label128.Name = "label128";
-            this.label128.Size = new System.Drawing.Size(130, 16);
+            this.label128.Size = new System.Drawing.Size(120, 16);
             this.label128.Text = "速度格式";
             this.jsonSpeedFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.jsonSpeedFormat.FormattingEnabled = true;
             this.jsonSpeedFormat.Items.AddRange(new object[] {
             "数值",
             "字符串"});
-            this.jsonSpeedFormat.Location = new System.Drawing.Point(136, 45);
+            this.jsonSpeedFormat.Location = new System.Drawing.Point(124, 45);
             this.jsonSpeedFormat.Name = "jsonSpeedFormat";
             this.jsonSpeedFormat.Size = new System.Drawing.Size(170, 20);
             this.label129.Location = new System.Drawing.Point(3, 76);
             this.label129.Name = "label129";
-            this.label129.Size = new System.Drawing.Size(130, 16);
+            this.label129.Size = new System.Drawing.Size(120, 16);
             this.label129.Text = "速度关键字";
-            this.jsonSpeedKey.Location = new System.Drawing.Point(136, 72);
+            this.jsonSpeedKey.Location = new System.Drawing.Point(124, 72);
             this.jsonSpeedKey.Name = "jsonSpeedKey";
             this.jsonSpeedKey.Size = new System.Drawing.Size(170, 21);
             this.label130.Location = new System.Drawing.Point(3, 103);
             this.label130.Name = "label130";
-            this.label130.Size = new System.Drawing.Size(130, 16);
+            this.label130.Size = new System.Drawing.Size(120, 16);
             this.label130.Text = "时间上传";
             this.jsonTimeEn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.jsonTimeEn.FormattingEnabled = true;
             this.jsonTimeEn.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.jsonTimeEn.Location = new System.Drawing.Point(136, 99);
+            this.jsonTimeEn.Location = new System.Drawing.Point(124, 99);
             this.jsonTimeEn.Name = "jsonTimeEn";
             this.jsonTimeEn.Size = new System.Drawing.Size(170, 20);
             this.label131.Location = new System.Drawing.Point(3, 130);
             this.label131.Name = "label131";
-            this.label131.Size = new System.Drawing.Size(130, 16);
+            this.label131.Size = new System.Drawing.Size(120, 16);
             this.label131.Text = "时间格式";
             this.jsonTimeFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.jsonTimeFormat.FormattingEnabled = true;
             this.jsonTimeFormat.Items.AddRange(new object[] {
             "数值",
             "字符串"});
-            this.jsonTimeFormat.Location = new System.Drawing.Point(136, 126);
+            this.jsonTimeFormat.Location = new System.Drawing.Point(124, 126);
             this.jsonTimeFormat.Name = "jsonTimeFormat";
             this.jsonTimeFormat.Size = new System.Drawing.Size(170, 20);
             this.label132.Location = new System.Drawing.Point(3, 157);
             this.label132.Name = "label132";
-            this.label132.Size = new System.Drawing.Size(130, 16);
+            this.label132.Size = new System.Drawing.Size(120, 16);
             this.label132.Text = "时间关键字";
-            this.jsonTimeKey.Location = new System.Drawing.Point(136, 153);
+            this.jsonTimeKey.Location = new System.Drawing.Point(124, 153);
             this.jsonTimeKey.Name = "jsonTimeKey";
             this.jsonTimeKey.Size = new System.Drawing.Size(170, 21);
             this.label133.Location = new System.Drawing.Point(3, 184);
             this.label133.Name = "label133";
-            this.label133.Size = new System.Drawing.Size(130, 16);
+            this.label133.Size = new System.Drawing.Size(120, 16);
             this.label133.Text = "位置上传";
             this.jsonLocationEn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.jsonLocationEn.FormattingEnabled = true;
             this.jsonLocationEn.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.jsonLocationEn.Location = new System.Drawing.Point(136, 180);
+            this.jsonLocationEn.Location = new System.Drawing.Point(124, 180);
             this.jsonLocationEn.Name = "jsonLocationEn";
             this.jsonLocationEn.Size = new System.Drawing.Size(170, 20);
             this.label134.Location = new System.Drawing.Point(3, 211);
             this.label134.Name = "label134";
-            this.label134.Size = new System.Drawing.Size(130, 16);
+            this.label134.Size = new System.Drawing.Size(120, 16);
             this.label134.Text = "位置格式";
             this.jsonLocationFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.jsonLocationFormat.FormattingEnabled = true;
             this.jsonLocationFormat.Items.AddRange(new object[] {
             "数值",
             "字符串"});
-            this.jsonLocationFormat.Location = new System.Drawing.Point(136, 207);
+            this.jsonLocationFormat.Location = new System.Drawing.Point(124, 207);
             this.jsonLocationFormat.Name = "jsonLocationFormat";
             this.jsonLocationFormat.Size = new System.Drawing.Size(170, 20);
             this.label135.Location = new System.Drawing.Point(3, 238);
             this.label135.Name = "label135";
-            this.label135.Size = new System.Drawing.Size(130, 16);
+            this.label135.Size = new System.Drawing.Size(120, 16);
             this.label135.Text = "经度关键字";
-            this.jsonLocationKey1.Location = new System.Drawing.Point(136, 234);
+            this.jsonLocationKey1.Location = new System.Drawing.Point(124, 234);
             this.jsonLocationKey1.Name = "jsonLocationKey1";
             this.jsonLocationKey1.Size = new System.Drawing.Size(170, 21);
             this.label136.Location = new System.Drawing.Point(3, 265);
             this.label136.Name = "label136";
-            this.label136.Size = new System.Drawing.Size(130, 16);
+            this.label136.Size = new System.Drawing.Size(120, 16);
             this.label136.Text = "纬度关键字";
-            this.jsonLocationKey2.Location = new System.Drawing.Point(136, 261);
+            this.jsonLocationKey2.Location = new System.Drawing.Point(124, 261);
             this.jsonLocationKey2.Name = "jsonLocationKey2";
             this.jsonLocationKey2.Size = new System.Drawing.Size(170, 21);
             // 
@@ -810,9 +810,9 @@ namespace TALVEBEX
             this.groupBoxJsonExt.Text = "JSON附加数据";
             this.label137.Location = new System.Drawing.Point(3, 22);
             this.label137.Name = "label137";
-            this.label137.Size = new System.Drawing.Size(130, 16);
+            this.label137.Size = new System.Drawing.Size(120, 16);
             this.label137.Text = "数据点序号(1-128)";
-            this.TxtDPIndex.Location = new System.Drawing.Point(136, 18);
+            this.TxtDPIndex.Location = new System.Drawing.Point(124, 18);
             this.TxtDPIndex.Name = "TxtDPIndex";
             this.TxtDPIndex.Size = new System.Drawing.Size(170, 21);
             this.LblJson.Location = new System.Drawing.Point(3, 49);
@@ -821,26 +821,26 @@ namespace TALVEBEX
             this.LblJson.Text = "";
             this.label139.Location = new System.Drawing.Point(3, 76);
             this.label139.Name = "label139";
-            this.label139.Size = new System.Drawing.Size(130, 16);
+            this.label139.Size = new System.Drawing.Size(120, 16);
             this.label139.Text = "使能数据点";
             this.CboEn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboEn.FormattingEnabled = true;
             this.CboEn.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboEn.Location = new System.Drawing.Point(136, 72);
+            this.CboEn.Location = new System.Drawing.Point(124, 72);
             this.CboEn.Name = "CboEn";
             this.CboEn.Size = new System.Drawing.Size(170, 20);
             this.label140.Location = new System.Drawing.Point(3, 103);
             this.label140.Name = "label140";
-            this.label140.Size = new System.Drawing.Size(130, 16);
+            this.label140.Size = new System.Drawing.Size(120, 16);
             this.label140.Text = "关键字";
-            this.TxtKeyStr.Location = new System.Drawing.Point(136, 99);
+            this.TxtKeyStr.Location = new System.Drawing.Point(124, 99);
             this.TxtKeyStr.Name = "TxtKeyStr";
             this.TxtKeyStr.Size = new System.Drawing.Size(170, 21);
             this.label141.Location = new System.Drawing.Point(3, 130);
             this.label141.Name = "label141";
-            this.label141.Size = new System.Drawing.Size(130, 16);
+            this.label141.Size = new System.Drawing.Size(120, 16);
             this.label141.Text = "数据来源";
             this.CboDFrom.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboDFrom.FormattingEnabled = true;
@@ -848,26 +848,26 @@ namespace TALVEBEX
             "MB RTU",
             "手动输入键值组",
             "自定义命令采集,结果JSON打包上传"});
-            this.CboDFrom.Location = new System.Drawing.Point(136, 126);
+            this.CboDFrom.Location = new System.Drawing.Point(124, 126);
             this.CboDFrom.Name = "CboDFrom";
             this.CboDFrom.Size = new System.Drawing.Size(170, 20);
             this.label142.Location = new System.Drawing.Point(3, 157);
             this.label142.Name = "label142";
-            this.label142.Size = new System.Drawing.Size(130, 16);
+            this.label142.Size = new System.Drawing.Size(120, 16);
             this.label142.Text = "手动输入";
-            this.uIputStr.Location = new System.Drawing.Point(136, 153);
+            this.uIputStr.Location = new System.Drawing.Point(124, 153);
             this.uIputStr.Name = "uIputStr";
             this.uIputStr.Size = new System.Drawing.Size(170, 21);
             this.label143.Location = new System.Drawing.Point(3, 184);
             this.label143.Name = "label143";
-            this.label143.Size = new System.Drawing.Size(130, 16);
+            this.label143.Size = new System.Drawing.Size(120, 16);
             this.label143.Text = "从站地址";
-            this.TxtSAddr.Location = new System.Drawing.Point(136, 180);
+            this.TxtSAddr.Location = new System.Drawing.Point(124, 180);
             this.TxtSAddr.Name = "TxtSAddr";
             this.TxtSAddr.Size = new System.Drawing.Size(170, 21);
             this.label144.Location = new System.Drawing.Point(3, 211);
             this.label144.Name = "label144";
-            this.label144.Size = new System.Drawing.Size(130, 16);
+            this.label144.Size = new System.Drawing.Size(120, 16);
             this.label144.Text = "功能码";
             this.CboFNum.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboFNum.FormattingEnabled = true;
@@ -876,19 +876,19 @@ namespace TALVEBEX
             "02",
             "03",
             "04"});
-            this.CboFNum.Location = new System.Drawing.Point(136, 207);
+            this.CboFNum.Location = new System.Drawing.Point(124, 207);
             this.CboFNum.Name = "CboFNum";
             this.CboFNum.Size = new System.Drawing.Size(170, 20);
             this.label145.Location = new System.Drawing.Point(3, 238);
             this.label145.Name = "label145";
-            this.label145.Size = new System.Drawing.Size(130, 16);
+            this.label145.Size = new System.Drawing.Size(120, 16);
             this.label145.Text = "寄存器地址";
-            this.TxtRAddr.Location = new System.Drawing.Point(136, 234);
+            this.TxtRAddr.Location = new System.Drawing.Point(124, 234);
             this.TxtRAddr.Name = "TxtRAddr";
             this.TxtRAddr.Size = new System.Drawing.Size(170, 21);
             this.label146.Location = new System.Drawing.Point(3, 265);
             this.label146.Name = "label146";
-            this.label146.Size = new System.Drawing.Size(130, 16);
+            this.label146.Size = new System.Drawing.Size(120, 16);
             this.label146.Text = "数据格式";
             this.CboDFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboDFormat.FormattingEnabled = true;
@@ -899,12 +899,12 @@ namespace TALVEBEX
             "32位有符号",
             "32位无符号",
             "32位浮点"});
-            this.CboDFormat.Location = new System.Drawing.Point(136, 261);
+            this.CboDFormat.Location = new System.Drawing.Point(124, 261);
             this.CboDFormat.Name = "CboDFormat";
             this.CboDFormat.Size = new System.Drawing.Size(170, 20);
             this.label147.Location = new System.Drawing.Point(3, 292);
             this.label147.Name = "label147";
-            this.label147.Size = new System.Drawing.Size(130, 16);
+            this.label147.Size = new System.Drawing.Size(120, 16);
             this.label147.Text = "字节顺序";
             this.CboDOrder.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboDOrder.FormattingEnabled = true;
@@ -913,12 +913,12 @@ namespace TALVEBEX
             "CD AB",
             "BA DC",
             "DC BA"});
-            this.CboDOrder.Location = new System.Drawing.Point(136, 288);
+            this.CboDOrder.Location = new System.Drawing.Point(124, 288);
             this.CboDOrder.Name = "CboDOrder";
             this.CboDOrder.Size = new System.Drawing.Size(170, 20);
             this.label148.Location = new System.Drawing.Point(3, 319);
             this.label148.Name = "label148";
-            this.label148.Size = new System.Drawing.Size(130, 16);
+            this.label148.Size = new System.Drawing.Size(120, 16);
             this.label148.Text = "数据倍率";
             this.CboMult.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboMult.FormattingEnabled = true;
@@ -942,33 +942,33 @@ namespace TALVEBEX
             "×10^7",
             "×10^8",
             "×10^9"});
-            this.CboMult.Location = new System.Drawing.Point(136, 315);
+            this.CboMult.Location = new System.Drawing.Point(124, 315);
             this.CboMult.Name = "CboMult";
             this.CboMult.Size = new System.Drawing.Size(170, 20);
             this.label149.Location = new System.Drawing.Point(3, 346);
             this.label149.Name = "label149";
-            this.label149.Size = new System.Drawing.Size(130, 16);
+            this.label149.Size = new System.Drawing.Size(120, 16);
             this.label149.Text = "数据类型";
             this.CboIsQuoto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboIsQuoto.FormattingEnabled = true;
             this.CboIsQuoto.Items.AddRange(new object[] {
             "数值",
             "字符串(带引号)"});
-            this.CboIsQuoto.Location = new System.Drawing.Point(136, 342);
+            this.CboIsQuoto.Location = new System.Drawing.Point(124, 342);
             this.CboIsQuoto.Name = "CboIsQuoto";
             this.CboIsQuoto.Size = new System.Drawing.Size(170, 20);
             this.label150.Location = new System.Drawing.Point(3, 373);
             this.label150.Name = "label150";
-            this.label150.Size = new System.Drawing.Size(130, 16);
+            this.label150.Size = new System.Drawing.Size(120, 16);
             this.label150.Text = "数据单位";
-            this.TxtUinit.Location = new System.Drawing.Point(136, 369);
+            this.TxtUinit.Location = new System.Drawing.Point(124, 369);
             this.TxtUinit.Name = "TxtUinit";
             this.TxtUinit.Size = new System.Drawing.Size(170, 21);
             this.label151.Location = new System.Drawing.Point(3, 400);
             this.label151.Name = "label151";
-            this.label151.Size = new System.Drawing.Size(130, 16);
+            this.label151.Size = new System.Drawing.Size(120, 16);
             this.label151.Text = "查询超时(ms)";
-            this.TxtNextDelay.Location = new System.Drawing.Point(136, 396);
+            this.TxtNextDelay.Location = new System.Drawing.Point(124, 396);
             this.TxtNextDelay.Name = "TxtNextDelay";
             this.TxtNextDelay.Size = new System.Drawing.Size(170, 21);
             // 
@@ -1012,13 +1012,11 @@ namespace TALVEBEX
             // 
             // UserControl3
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.Controls.Add(this.groupBoxPoint);
+            this.Controls.Add(this.groupBoxPollStr);
             this.Controls.Add(this.groupBoxJsonExt);
             this.Controls.Add(this.panel5);
-            this.Controls.Add(this.groupBoxPollStr);
+            this.Controls.Add(this.groupBoxPoint);
             this.Controls.Add(this.panelPoll);
             this.Name = "UserControl3";
             this.Size = new System.Drawing.Size(362, 600);

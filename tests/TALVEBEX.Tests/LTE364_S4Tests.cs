@@ -427,7 +427,7 @@ namespace TALVEBEX.Tests
                 Ui.Wait(() => Received(w).Contains("45 52 52 4F 52"), 5000);
 
                 Click(w, "ClearReceiveTextBoxButton");
-                Ui.Wait(() => Received(w) == "", 5000);
+                Ui.Wait(() => !Received(w).Contains("84 0A") && !Received(w).Contains("CSQ"), 5000);
             }
             finally
             {

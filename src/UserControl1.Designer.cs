@@ -194,10 +194,16 @@ namespace TALVEBEX
             this.registdata1 = new System.Windows.Forms.TextBox();
             this.groupBoxRegist = new System.Windows.Forms.GroupBox();
             this.SuspendLayout();
+            // 
+            // label101
+            // 
             this.label101.Location = new System.Drawing.Point(3, 9);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(120, 16);
             this.label101.Text = "工作模式";
+            // 
+            // workmode1
+            // 
             this.workmode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.workmode1.FormattingEnabled = true;
             this.workmode1.Items.AddRange(new object[] {
@@ -213,10 +219,16 @@ namespace TALVEBEX
             this.workmode1.Location = new System.Drawing.Point(124, 5);
             this.workmode1.Name = "workmode1";
             this.workmode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label102
+            // 
             this.label102.Location = new System.Drawing.Point(3, 39);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(120, 16);
             this.label102.Text = "HEX / Modbus转换";
+            // 
+            // TCPHex1
+            // 
             this.TCPHex1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.TCPHex1.FormattingEnabled = true;
             this.TCPHex1.Items.AddRange(new object[] {
@@ -225,6 +237,9 @@ namespace TALVEBEX
             this.TCPHex1.Location = new System.Drawing.Point(124, 35);
             this.TCPHex1.Name = "TCPHex1";
             this.TCPHex1.Size = new System.Drawing.Size(80, 20);
+            // 
+            // TCPModbus1
+            // 
             this.TCPModbus1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.TCPModbus1.FormattingEnabled = true;
             this.TCPModbus1.Items.AddRange(new object[] {
@@ -244,10 +259,16 @@ namespace TALVEBEX
             this.WorkModePanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.WorkModePanel1.Name = "WorkModePanel1";
             this.WorkModePanel1.Size = new System.Drawing.Size(362, 67);
+            // 
+            // label103
+            // 
             this.label103.Location = new System.Drawing.Point(3, 22);
             this.label103.Name = "label103";
             this.label103.Size = new System.Drawing.Size(120, 16);
             this.label103.Text = "连接类型";
+            // 
+            // dtulinkmode1
+            // 
             this.dtulinkmode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.dtulinkmode1.FormattingEnabled = true;
             this.dtulinkmode1.Items.AddRange(new object[] {
@@ -256,24 +277,42 @@ namespace TALVEBEX
             this.dtulinkmode1.Location = new System.Drawing.Point(124, 18);
             this.dtulinkmode1.Name = "dtulinkmode1";
             this.dtulinkmode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label104
+            // 
             this.label104.Location = new System.Drawing.Point(3, 49);
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(120, 16);
             this.label104.Text = "目标地址";
+            // 
+            // targetip1
+            // 
             this.targetip1.Location = new System.Drawing.Point(124, 45);
             this.targetip1.Name = "targetip1";
             this.targetip1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label105
+            // 
             this.label105.Location = new System.Drawing.Point(3, 76);
             this.label105.Name = "label105";
             this.label105.Size = new System.Drawing.Size(120, 16);
             this.label105.Text = "目标端口";
+            // 
+            // targetport1
+            // 
             this.targetport1.Location = new System.Drawing.Point(124, 72);
             this.targetport1.Name = "targetport1";
             this.targetport1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label106
+            // 
             this.label106.Location = new System.Drawing.Point(3, 103);
             this.label106.Name = "label106";
             this.label106.Size = new System.Drawing.Size(120, 16);
             this.label106.Text = "备用服务器";
+            // 
+            // ReserveMode1
+            // 
             this.ReserveMode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ReserveMode1.FormattingEnabled = true;
             this.ReserveMode1.Items.AddRange(new object[] {
@@ -282,10 +321,16 @@ namespace TALVEBEX
             this.ReserveMode1.Location = new System.Drawing.Point(124, 99);
             this.ReserveMode1.Name = "ReserveMode1";
             this.ReserveMode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label107
+            // 
             this.label107.Location = new System.Drawing.Point(3, 130);
             this.label107.Name = "label107";
             this.label107.Size = new System.Drawing.Size(120, 16);
             this.label107.Text = "备用连接类型";
+            // 
+            // ReserveLinkMode1
+            // 
             this.ReserveLinkMode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ReserveLinkMode1.FormattingEnabled = true;
             this.ReserveLinkMode1.Items.AddRange(new object[] {
@@ -294,17 +339,29 @@ namespace TALVEBEX
             this.ReserveLinkMode1.Location = new System.Drawing.Point(124, 126);
             this.ReserveLinkMode1.Name = "ReserveLinkMode1";
             this.ReserveLinkMode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label108
+            // 
             this.label108.Location = new System.Drawing.Point(3, 157);
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(120, 16);
             this.label108.Text = "备用地址";
+            // 
+            // ReserveIP1
+            // 
             this.ReserveIP1.Location = new System.Drawing.Point(124, 153);
             this.ReserveIP1.Name = "ReserveIP1";
             this.ReserveIP1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label109
+            // 
             this.label109.Location = new System.Drawing.Point(3, 184);
             this.label109.Name = "label109";
             this.label109.Size = new System.Drawing.Size(120, 16);
             this.label109.Text = "备用端口";
+            // 
+            // ReservePort1
+            // 
             this.ReservePort1.Location = new System.Drawing.Point(124, 180);
             this.ReservePort1.Name = "ReservePort1";
             this.ReservePort1.Size = new System.Drawing.Size(170, 21);
@@ -330,10 +387,16 @@ namespace TALVEBEX
             this.groupBoxDTU.Size = new System.Drawing.Size(362, 209);
             this.groupBoxDTU.TabStop = false;
             this.groupBoxDTU.Text = "TCP/UDP服务器";
+            // 
+            // label110
+            // 
             this.label110.Location = new System.Drawing.Point(3, 22);
             this.label110.Name = "label110";
             this.label110.Size = new System.Drawing.Size(120, 16);
             this.label110.Text = "SSL连接";
+            // 
+            // SSLConnect1
+            // 
             this.SSLConnect1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SSLConnect1.FormattingEnabled = true;
             this.SSLConnect1.Items.AddRange(new object[] {
@@ -352,10 +415,16 @@ namespace TALVEBEX
             this.groupBoxSSL.Size = new System.Drawing.Size(362, 47);
             this.groupBoxSSL.TabStop = false;
             this.groupBoxSSL.Text = "SSL";
+            // 
+            // label111
+            // 
             this.label111.Location = new System.Drawing.Point(3, 22);
             this.label111.Name = "label111";
             this.label111.Size = new System.Drawing.Size(120, 16);
             this.label111.Text = "云平台";
+            // 
+            // Dtucloud1
+            // 
             this.Dtucloud1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Dtucloud1.FormattingEnabled = true;
             this.Dtucloud1.Items.AddRange(new object[] {
@@ -364,17 +433,29 @@ namespace TALVEBEX
             this.Dtucloud1.Location = new System.Drawing.Point(124, 18);
             this.Dtucloud1.Name = "Dtucloud1";
             this.Dtucloud1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label112
+            // 
             this.label112.Location = new System.Drawing.Point(3, 49);
             this.label112.Name = "label112";
             this.label112.Size = new System.Drawing.Size(120, 16);
             this.label112.Text = "设备ID";
+            // 
+            // DtuCloudaccount1
+            // 
             this.DtuCloudaccount1.Location = new System.Drawing.Point(124, 45);
             this.DtuCloudaccount1.Name = "DtuCloudaccount1";
             this.DtuCloudaccount1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label113
+            // 
             this.label113.Location = new System.Drawing.Point(3, 76);
             this.label113.Name = "label113";
             this.label113.Size = new System.Drawing.Size(120, 16);
             this.label113.Text = "设备密码";
+            // 
+            // DtuCloudPassword1
+            // 
             this.DtuCloudPassword1.Location = new System.Drawing.Point(124, 72);
             this.DtuCloudPassword1.Name = "DtuCloudPassword1";
             this.DtuCloudPassword1.Size = new System.Drawing.Size(170, 21);
@@ -392,52 +473,94 @@ namespace TALVEBEX
             this.groupBoxCloud.Size = new System.Drawing.Size(362, 101);
             this.groupBoxCloud.TabStop = false;
             this.groupBoxCloud.Text = "云参数";
+            // 
+            // label114
+            // 
             this.label114.Location = new System.Drawing.Point(3, 22);
             this.label114.Name = "label114";
             this.label114.Size = new System.Drawing.Size(120, 16);
             this.label114.Text = "目标地址";
+            // 
+            // MqttIP1
+            // 
             this.MqttIP1.Location = new System.Drawing.Point(124, 18);
             this.MqttIP1.Name = "MqttIP1";
             this.MqttIP1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label115
+            // 
             this.label115.Location = new System.Drawing.Point(3, 49);
             this.label115.Name = "label115";
             this.label115.Size = new System.Drawing.Size(120, 16);
             this.label115.Text = "目标端口";
+            // 
+            // MqttPort1
+            // 
             this.MqttPort1.Location = new System.Drawing.Point(124, 45);
             this.MqttPort1.Name = "MqttPort1";
             this.MqttPort1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label116
+            // 
             this.label116.Location = new System.Drawing.Point(3, 76);
             this.label116.Name = "label116";
             this.label116.Size = new System.Drawing.Size(120, 16);
             this.label116.Text = "ClientID";
+            // 
+            // ClientID1
+            // 
             this.ClientID1.Location = new System.Drawing.Point(124, 72);
             this.ClientID1.Name = "ClientID1";
             this.ClientID1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label117
+            // 
             this.label117.Location = new System.Drawing.Point(3, 103);
             this.label117.Name = "label117";
             this.label117.Size = new System.Drawing.Size(120, 16);
             this.label117.Text = "设备账户";
+            // 
+            // mqttuserid1
+            // 
             this.mqttuserid1.Location = new System.Drawing.Point(124, 99);
             this.mqttuserid1.Name = "mqttuserid1";
             this.mqttuserid1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label118
+            // 
             this.label118.Location = new System.Drawing.Point(3, 130);
             this.label118.Name = "label118";
             this.label118.Size = new System.Drawing.Size(120, 16);
             this.label118.Text = "设备密码";
+            // 
+            // mqttpassword1
+            // 
             this.mqttpassword1.Location = new System.Drawing.Point(124, 126);
             this.mqttpassword1.Name = "mqttpassword1";
             this.mqttpassword1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label119
+            // 
             this.label119.Location = new System.Drawing.Point(3, 157);
             this.label119.Name = "label119";
             this.label119.Size = new System.Drawing.Size(120, 16);
             this.label119.Text = "MQTT心跳(秒)";
+            // 
+            // Mqttheart1
+            // 
             this.Mqttheart1.Location = new System.Drawing.Point(124, 153);
             this.Mqttheart1.Name = "Mqttheart1";
             this.Mqttheart1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label120
+            // 
             this.label120.Location = new System.Drawing.Point(3, 184);
             this.label120.Name = "label120";
             this.label120.Size = new System.Drawing.Size(120, 16);
             this.label120.Text = "清除会话";
+            // 
+            // cleardialog1
+            // 
             this.cleardialog1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cleardialog1.FormattingEnabled = true;
             this.cleardialog1.Items.AddRange(new object[] {
@@ -446,10 +569,16 @@ namespace TALVEBEX
             this.cleardialog1.Location = new System.Drawing.Point(124, 180);
             this.cleardialog1.Name = "cleardialog1";
             this.cleardialog1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label121
+            // 
             this.label121.Location = new System.Drawing.Point(3, 211);
             this.label121.Name = "label121";
             this.label121.Size = new System.Drawing.Size(120, 16);
             this.label121.Text = "保留推送";
+            // 
+            // Keepdialog1
+            // 
             this.Keepdialog1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Keepdialog1.FormattingEnabled = true;
             this.Keepdialog1.Items.AddRange(new object[] {
@@ -458,10 +587,16 @@ namespace TALVEBEX
             this.Keepdialog1.Location = new System.Drawing.Point(124, 207);
             this.Keepdialog1.Name = "Keepdialog1";
             this.Keepdialog1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label122
+            // 
             this.label122.Location = new System.Drawing.Point(3, 238);
             this.label122.Name = "label122";
             this.label122.Size = new System.Drawing.Size(120, 16);
             this.label122.Text = "屏蔽订阅";
+            // 
+            // CloseSubtopic1
+            // 
             this.CloseSubtopic1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CloseSubtopic1.FormattingEnabled = true;
             this.CloseSubtopic1.Items.AddRange(new object[] {
@@ -470,24 +605,42 @@ namespace TALVEBEX
             this.CloseSubtopic1.Location = new System.Drawing.Point(124, 234);
             this.CloseSubtopic1.Name = "CloseSubtopic1";
             this.CloseSubtopic1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label123
+            // 
             this.label123.Location = new System.Drawing.Point(3, 265);
             this.label123.Name = "label123";
             this.label123.Size = new System.Drawing.Size(120, 16);
             this.label123.Text = "遗嘱主题";
+            // 
+            // willtopic1
+            // 
             this.willtopic1.Location = new System.Drawing.Point(124, 261);
             this.willtopic1.Name = "willtopic1";
             this.willtopic1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label124
+            // 
             this.label124.Location = new System.Drawing.Point(3, 292);
             this.label124.Name = "label124";
             this.label124.Size = new System.Drawing.Size(120, 16);
             this.label124.Text = "遗嘱信息";
+            // 
+            // willmessage1
+            // 
             this.willmessage1.Location = new System.Drawing.Point(124, 288);
             this.willmessage1.Name = "willmessage1";
             this.willmessage1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label125
+            // 
             this.label125.Location = new System.Drawing.Point(3, 319);
             this.label125.Name = "label125";
             this.label125.Size = new System.Drawing.Size(120, 16);
             this.label125.Text = "遗嘱Qos";
+            // 
+            // willqos1
+            // 
             this.willqos1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.willqos1.FormattingEnabled = true;
             this.willqos1.Items.AddRange(new object[] {
@@ -497,10 +650,16 @@ namespace TALVEBEX
             this.willqos1.Location = new System.Drawing.Point(124, 315);
             this.willqos1.Name = "willqos1";
             this.willqos1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label126
+            // 
             this.label126.Location = new System.Drawing.Point(3, 346);
             this.label126.Name = "label126";
             this.label126.Size = new System.Drawing.Size(120, 16);
             this.label126.Text = "遗嘱保留";
+            // 
+            // KeepwillEn1
+            // 
             this.KeepwillEn1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.KeepwillEn1.FormattingEnabled = true;
             this.KeepwillEn1.Items.AddRange(new object[] {
@@ -509,38 +668,68 @@ namespace TALVEBEX
             this.KeepwillEn1.Location = new System.Drawing.Point(124, 342);
             this.KeepwillEn1.Name = "KeepwillEn1";
             this.KeepwillEn1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label127
+            // 
             this.label127.Location = new System.Drawing.Point(3, 373);
             this.label127.Name = "label127";
             this.label127.Size = new System.Drawing.Size(120, 16);
             this.label127.Text = "备用MQTT地址";
+            // 
+            // RMqttip1
+            // 
             this.RMqttip1.Location = new System.Drawing.Point(124, 369);
             this.RMqttip1.Name = "RMqttip1";
             this.RMqttip1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label128
+            // 
             this.label128.Location = new System.Drawing.Point(3, 400);
             this.label128.Name = "label128";
             this.label128.Size = new System.Drawing.Size(120, 16);
             this.label128.Text = "备用MQTT端口";
+            // 
+            // RMqttPort1
+            // 
             this.RMqttPort1.Location = new System.Drawing.Point(124, 396);
             this.RMqttPort1.Name = "RMqttPort1";
             this.RMqttPort1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label129
+            // 
             this.label129.Location = new System.Drawing.Point(3, 427);
             this.label129.Name = "label129";
             this.label129.Size = new System.Drawing.Size(120, 16);
             this.label129.Text = "备用ClientID";
+            // 
+            // RMqttClientId1
+            // 
             this.RMqttClientId1.Location = new System.Drawing.Point(124, 423);
             this.RMqttClientId1.Name = "RMqttClientId1";
             this.RMqttClientId1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label130
+            // 
             this.label130.Location = new System.Drawing.Point(3, 454);
             this.label130.Name = "label130";
             this.label130.Size = new System.Drawing.Size(120, 16);
             this.label130.Text = "备用设备账户";
+            // 
+            // RMqttAccount1
+            // 
             this.RMqttAccount1.Location = new System.Drawing.Point(124, 450);
             this.RMqttAccount1.Name = "RMqttAccount1";
             this.RMqttAccount1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label131
+            // 
             this.label131.Location = new System.Drawing.Point(3, 481);
             this.label131.Name = "label131";
             this.label131.Size = new System.Drawing.Size(120, 16);
             this.label131.Text = "备用设备密码";
+            // 
+            // RMqttPassword1
+            // 
             this.RMqttPassword1.Location = new System.Drawing.Point(124, 477);
             this.RMqttPassword1.Name = "RMqttPassword1";
             this.RMqttPassword1.Size = new System.Drawing.Size(170, 21);
@@ -588,10 +777,16 @@ namespace TALVEBEX
             this.groupBoxMqtt.Size = new System.Drawing.Size(362, 506);
             this.groupBoxMqtt.TabStop = false;
             this.groupBoxMqtt.Text = "MQTT";
+            // 
+            // label132
+            // 
             this.label132.Location = new System.Drawing.Point(3, 22);
             this.label132.Name = "label132";
             this.label132.Size = new System.Drawing.Size(120, 16);
             this.label132.Text = "推送主题1";
+            // 
+            // pubSwitch1
+            // 
             this.pubSwitch1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.pubSwitch1.FormattingEnabled = true;
             this.pubSwitch1.Items.AddRange(new object[] {
@@ -602,17 +797,29 @@ namespace TALVEBEX
             this.pubSwitch1.Location = new System.Drawing.Point(124, 18);
             this.pubSwitch1.Name = "pubSwitch1";
             this.pubSwitch1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label133
+            // 
             this.label133.Location = new System.Drawing.Point(3, 49);
             this.label133.Name = "label133";
             this.label133.Size = new System.Drawing.Size(120, 16);
             this.label133.Text = "主题1";
+            // 
+            // pubtxt1
+            // 
             this.pubtxt1.Location = new System.Drawing.Point(124, 45);
             this.pubtxt1.Name = "pubtxt1";
             this.pubtxt1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label134
+            // 
             this.label134.Location = new System.Drawing.Point(3, 76);
             this.label134.Name = "label134";
             this.label134.Size = new System.Drawing.Size(120, 16);
             this.label134.Text = "推送主题2";
+            // 
+            // secondPubSwitch1
+            // 
             this.secondPubSwitch1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.secondPubSwitch1.FormattingEnabled = true;
             this.secondPubSwitch1.Items.AddRange(new object[] {
@@ -623,17 +830,29 @@ namespace TALVEBEX
             this.secondPubSwitch1.Location = new System.Drawing.Point(124, 72);
             this.secondPubSwitch1.Name = "secondPubSwitch1";
             this.secondPubSwitch1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label135
+            // 
             this.label135.Location = new System.Drawing.Point(3, 103);
             this.label135.Name = "label135";
             this.label135.Size = new System.Drawing.Size(120, 16);
             this.label135.Text = "主题2";
+            // 
+            // secondePubTopic1
+            // 
             this.secondePubTopic1.Location = new System.Drawing.Point(124, 99);
             this.secondePubTopic1.Name = "secondePubTopic1";
             this.secondePubTopic1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label136
+            // 
             this.label136.Location = new System.Drawing.Point(3, 130);
             this.label136.Name = "label136";
             this.label136.Size = new System.Drawing.Size(120, 16);
             this.label136.Text = "主题1分发";
+            // 
+            // sendTopicEn1
+            // 
             this.sendTopicEn1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.sendTopicEn1.FormattingEnabled = true;
             this.sendTopicEn1.Items.AddRange(new object[] {
@@ -642,17 +861,29 @@ namespace TALVEBEX
             this.sendTopicEn1.Location = new System.Drawing.Point(124, 126);
             this.sendTopicEn1.Name = "sendTopicEn1";
             this.sendTopicEn1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label137
+            // 
             this.label137.Location = new System.Drawing.Point(3, 157);
             this.label137.Name = "label137";
             this.label137.Size = new System.Drawing.Size(120, 16);
             this.label137.Text = "主题1分发标识";
+            // 
+            // sendTopic1Split1
+            // 
             this.sendTopic1Split1.Location = new System.Drawing.Point(124, 153);
             this.sendTopic1Split1.Name = "sendTopic1Split1";
             this.sendTopic1Split1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label138
+            // 
             this.label138.Location = new System.Drawing.Point(3, 184);
             this.label138.Name = "label138";
             this.label138.Size = new System.Drawing.Size(120, 16);
             this.label138.Text = "主题2分发";
+            // 
+            // sendTopic2En1
+            // 
             this.sendTopic2En1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.sendTopic2En1.FormattingEnabled = true;
             this.sendTopic2En1.Items.AddRange(new object[] {
@@ -661,17 +892,29 @@ namespace TALVEBEX
             this.sendTopic2En1.Location = new System.Drawing.Point(124, 180);
             this.sendTopic2En1.Name = "sendTopic2En1";
             this.sendTopic2En1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label139
+            // 
             this.label139.Location = new System.Drawing.Point(3, 211);
             this.label139.Name = "label139";
             this.label139.Size = new System.Drawing.Size(120, 16);
             this.label139.Text = "主题2分发标识";
+            // 
+            // sendTopic2Split1
+            // 
             this.sendTopic2Split1.Location = new System.Drawing.Point(124, 207);
             this.sendTopic2Split1.Name = "sendTopic2Split1";
             this.sendTopic2Split1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label140
+            // 
             this.label140.Location = new System.Drawing.Point(3, 238);
             this.label140.Name = "label140";
             this.label140.Size = new System.Drawing.Size(120, 16);
             this.label140.Text = "订阅主题1";
+            // 
+            // SubQos1
+            // 
             this.SubQos1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SubQos1.FormattingEnabled = true;
             this.SubQos1.Items.AddRange(new object[] {
@@ -682,17 +925,29 @@ namespace TALVEBEX
             this.SubQos1.Location = new System.Drawing.Point(124, 234);
             this.SubQos1.Name = "SubQos1";
             this.SubQos1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label141
+            // 
             this.label141.Location = new System.Drawing.Point(3, 265);
             this.label141.Name = "label141";
             this.label141.Size = new System.Drawing.Size(120, 16);
             this.label141.Text = "订阅1";
+            // 
+            // Subtxt1
+            // 
             this.Subtxt1.Location = new System.Drawing.Point(124, 261);
             this.Subtxt1.Name = "Subtxt1";
             this.Subtxt1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label142
+            // 
             this.label142.Location = new System.Drawing.Point(3, 292);
             this.label142.Name = "label142";
             this.label142.Size = new System.Drawing.Size(120, 16);
             this.label142.Text = "订阅主题2";
+            // 
+            // SubQos2
+            // 
             this.SubQos2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SubQos2.FormattingEnabled = true;
             this.SubQos2.Items.AddRange(new object[] {
@@ -703,17 +958,29 @@ namespace TALVEBEX
             this.SubQos2.Location = new System.Drawing.Point(124, 288);
             this.SubQos2.Name = "SubQos2";
             this.SubQos2.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label143
+            // 
             this.label143.Location = new System.Drawing.Point(3, 319);
             this.label143.Name = "label143";
             this.label143.Size = new System.Drawing.Size(120, 16);
             this.label143.Text = "订阅2";
+            // 
+            // Subtxt2
+            // 
             this.Subtxt2.Location = new System.Drawing.Point(124, 315);
             this.Subtxt2.Name = "Subtxt2";
             this.Subtxt2.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label144
+            // 
             this.label144.Location = new System.Drawing.Point(3, 346);
             this.label144.Name = "label144";
             this.label144.Size = new System.Drawing.Size(120, 16);
             this.label144.Text = "订阅主题3";
+            // 
+            // SubQos3
+            // 
             this.SubQos3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SubQos3.FormattingEnabled = true;
             this.SubQos3.Items.AddRange(new object[] {
@@ -724,17 +991,29 @@ namespace TALVEBEX
             this.SubQos3.Location = new System.Drawing.Point(124, 342);
             this.SubQos3.Name = "SubQos3";
             this.SubQos3.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label145
+            // 
             this.label145.Location = new System.Drawing.Point(3, 373);
             this.label145.Name = "label145";
             this.label145.Size = new System.Drawing.Size(120, 16);
             this.label145.Text = "订阅3";
+            // 
+            // Subtxt3
+            // 
             this.Subtxt3.Location = new System.Drawing.Point(124, 369);
             this.Subtxt3.Name = "Subtxt3";
             this.Subtxt3.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label146
+            // 
             this.label146.Location = new System.Drawing.Point(3, 400);
             this.label146.Name = "label146";
             this.label146.Size = new System.Drawing.Size(120, 16);
             this.label146.Text = "订阅主题4";
+            // 
+            // SubQos4
+            // 
             this.SubQos4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SubQos4.FormattingEnabled = true;
             this.SubQos4.Items.AddRange(new object[] {
@@ -745,17 +1024,29 @@ namespace TALVEBEX
             this.SubQos4.Location = new System.Drawing.Point(124, 396);
             this.SubQos4.Name = "SubQos4";
             this.SubQos4.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label147
+            // 
             this.label147.Location = new System.Drawing.Point(3, 427);
             this.label147.Name = "label147";
             this.label147.Size = new System.Drawing.Size(120, 16);
             this.label147.Text = "订阅4";
+            // 
+            // Subtxt4
+            // 
             this.Subtxt4.Location = new System.Drawing.Point(124, 423);
             this.Subtxt4.Name = "Subtxt4";
             this.Subtxt4.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label148
+            // 
             this.label148.Location = new System.Drawing.Point(3, 454);
             this.label148.Name = "label148";
             this.label148.Size = new System.Drawing.Size(120, 16);
             this.label148.Text = "订阅主题5";
+            // 
+            // SubQos5
+            // 
             this.SubQos5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SubQos5.FormattingEnabled = true;
             this.SubQos5.Items.AddRange(new object[] {
@@ -766,10 +1057,16 @@ namespace TALVEBEX
             this.SubQos5.Location = new System.Drawing.Point(124, 450);
             this.SubQos5.Name = "SubQos5";
             this.SubQos5.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label149
+            // 
             this.label149.Location = new System.Drawing.Point(3, 481);
             this.label149.Name = "label149";
             this.label149.Size = new System.Drawing.Size(120, 16);
             this.label149.Text = "订阅5";
+            // 
+            // Subtxt5
+            // 
             this.Subtxt5.Location = new System.Drawing.Point(124, 477);
             this.Subtxt5.Name = "Subtxt5";
             this.Subtxt5.Size = new System.Drawing.Size(170, 21);
@@ -817,10 +1114,16 @@ namespace TALVEBEX
             this.groupBoxTopic.Size = new System.Drawing.Size(362, 506);
             this.groupBoxTopic.TabStop = false;
             this.groupBoxTopic.Text = "推送/订阅主题";
+            // 
+            // label150
+            // 
             this.label150.Location = new System.Drawing.Point(3, 22);
             this.label150.Name = "label150";
             this.label150.Size = new System.Drawing.Size(120, 16);
             this.label150.Text = "设备加密方式";
+            // 
+            // ALYStateModeSelected1
+            // 
             this.ALYStateModeSelected1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ALYStateModeSelected1.FormattingEnabled = true;
             this.ALYStateModeSelected1.Items.AddRange(new object[] {
@@ -829,38 +1132,68 @@ namespace TALVEBEX
             this.ALYStateModeSelected1.Location = new System.Drawing.Point(124, 18);
             this.ALYStateModeSelected1.Name = "ALYStateModeSelected1";
             this.ALYStateModeSelected1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label151
+            // 
             this.label151.Location = new System.Drawing.Point(3, 49);
             this.label151.Name = "label151";
             this.label151.Size = new System.Drawing.Size(120, 16);
             this.label151.Text = "ProductKey";
+            // 
+            // ALYProductKey1
+            // 
             this.ALYProductKey1.Location = new System.Drawing.Point(124, 45);
             this.ALYProductKey1.Name = "ALYProductKey1";
             this.ALYProductKey1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label152
+            // 
             this.label152.Location = new System.Drawing.Point(3, 76);
             this.label152.Name = "label152";
             this.label152.Size = new System.Drawing.Size(120, 16);
             this.label152.Text = "DeviceSecret";
+            // 
+            // ALYDeviceSecret1
+            // 
             this.ALYDeviceSecret1.Location = new System.Drawing.Point(124, 72);
             this.ALYDeviceSecret1.Name = "ALYDeviceSecret1";
             this.ALYDeviceSecret1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label153
+            // 
             this.label153.Location = new System.Drawing.Point(3, 103);
             this.label153.Name = "label153";
             this.label153.Size = new System.Drawing.Size(120, 16);
             this.label153.Text = "DeviceName";
+            // 
+            // ALYDeviceName1
+            // 
             this.ALYDeviceName1.Location = new System.Drawing.Point(124, 99);
             this.ALYDeviceName1.Name = "ALYDeviceName1";
             this.ALYDeviceName1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label154
+            // 
             this.label154.Location = new System.Drawing.Point(3, 130);
             this.label154.Name = "label154";
             this.label154.Size = new System.Drawing.Size(120, 16);
             this.label154.Text = "RegionID";
+            // 
+            // RegionID1
+            // 
             this.RegionID1.Location = new System.Drawing.Point(124, 126);
             this.RegionID1.Name = "RegionID1";
             this.RegionID1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label155
+            // 
             this.label155.Location = new System.Drawing.Point(3, 157);
             this.label155.Name = "label155";
             this.label155.Size = new System.Drawing.Size(120, 16);
             this.label155.Text = "服务器类型";
+            // 
+            // ALYServerMode1
+            // 
             this.ALYServerMode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ALYServerMode1.FormattingEnabled = true;
             this.ALYServerMode1.Items.AddRange(new object[] {
@@ -869,24 +1202,42 @@ namespace TALVEBEX
             this.ALYServerMode1.Location = new System.Drawing.Point(124, 153);
             this.ALYServerMode1.Name = "ALYServerMode1";
             this.ALYServerMode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label156
+            // 
             this.label156.Location = new System.Drawing.Point(3, 184);
             this.label156.Name = "label156";
             this.label156.Size = new System.Drawing.Size(120, 16);
             this.label156.Text = "IP地址";
+            // 
+            // MqttIP1_1
+            // 
             this.MqttIP1_1.Location = new System.Drawing.Point(124, 180);
             this.MqttIP1_1.Name = "MqttIP1_1";
             this.MqttIP1_1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label157
+            // 
             this.label157.Location = new System.Drawing.Point(3, 211);
             this.label157.Name = "label157";
             this.label157.Size = new System.Drawing.Size(120, 16);
             this.label157.Text = "端口";
+            // 
+            // MqttPort1_1
+            // 
             this.MqttPort1_1.Location = new System.Drawing.Point(124, 207);
             this.MqttPort1_1.Name = "MqttPort1_1";
             this.MqttPort1_1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label158
+            // 
             this.label158.Location = new System.Drawing.Point(3, 238);
             this.label158.Name = "label158";
             this.label158.Size = new System.Drawing.Size(120, 16);
             this.label158.Text = "屏蔽订阅";
+            // 
+            // ALYCloseSubtopic
+            // 
             this.ALYCloseSubtopic.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ALYCloseSubtopic.FormattingEnabled = true;
             this.ALYCloseSubtopic.Items.AddRange(new object[] {
@@ -921,31 +1272,55 @@ namespace TALVEBEX
             this.groupBoxALY.Size = new System.Drawing.Size(362, 263);
             this.groupBoxALY.TabStop = false;
             this.groupBoxALY.Text = "阿里云";
+            // 
+            // label159
+            // 
             this.label159.Location = new System.Drawing.Point(3, 22);
             this.label159.Name = "label159";
             this.label159.Size = new System.Drawing.Size(120, 16);
             this.label159.Text = "Product ID";
+            // 
+            // ONENETUsername1
+            // 
             this.ONENETUsername1.Location = new System.Drawing.Point(124, 18);
             this.ONENETUsername1.Name = "ONENETUsername1";
             this.ONENETUsername1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label160
+            // 
             this.label160.Location = new System.Drawing.Point(3, 49);
             this.label160.Name = "label160";
             this.label160.Size = new System.Drawing.Size(120, 16);
             this.label160.Text = "Device Name";
+            // 
+            // ONENETClientId1
+            // 
             this.ONENETClientId1.Location = new System.Drawing.Point(124, 45);
             this.ONENETClientId1.Name = "ONENETClientId1";
             this.ONENETClientId1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label161
+            // 
             this.label161.Location = new System.Drawing.Point(3, 76);
             this.label161.Name = "label161";
             this.label161.Size = new System.Drawing.Size(120, 16);
             this.label161.Text = "Device Secret";
+            // 
+            // ONENETProductKey1
+            // 
             this.ONENETProductKey1.Location = new System.Drawing.Point(124, 72);
             this.ONENETProductKey1.Name = "ONENETProductKey1";
             this.ONENETProductKey1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label162
+            // 
             this.label162.Location = new System.Drawing.Point(3, 103);
             this.label162.Name = "label162";
             this.label162.Size = new System.Drawing.Size(120, 16);
             this.label162.Text = "服务器类型";
+            // 
+            // ONENETServerMode1
+            // 
             this.ONENETServerMode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ONENETServerMode1.FormattingEnabled = true;
             this.ONENETServerMode1.Items.AddRange(new object[] {
@@ -954,24 +1329,42 @@ namespace TALVEBEX
             this.ONENETServerMode1.Location = new System.Drawing.Point(124, 99);
             this.ONENETServerMode1.Name = "ONENETServerMode1";
             this.ONENETServerMode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label163
+            // 
             this.label163.Location = new System.Drawing.Point(3, 130);
             this.label163.Name = "label163";
             this.label163.Size = new System.Drawing.Size(120, 16);
             this.label163.Text = "IP地址";
+            // 
+            // ONENETMqttIP1_1
+            // 
             this.ONENETMqttIP1_1.Location = new System.Drawing.Point(124, 126);
             this.ONENETMqttIP1_1.Name = "ONENETMqttIP1_1";
             this.ONENETMqttIP1_1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label164
+            // 
             this.label164.Location = new System.Drawing.Point(3, 157);
             this.label164.Name = "label164";
             this.label164.Size = new System.Drawing.Size(120, 16);
             this.label164.Text = "端口";
+            // 
+            // ONENETMqttPort1_1
+            // 
             this.ONENETMqttPort1_1.Location = new System.Drawing.Point(124, 153);
             this.ONENETMqttPort1_1.Name = "ONENETMqttPort1_1";
             this.ONENETMqttPort1_1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label165
+            // 
             this.label165.Location = new System.Drawing.Point(3, 184);
             this.label165.Name = "label165";
             this.label165.Size = new System.Drawing.Size(120, 16);
             this.label165.Text = "屏蔽订阅";
+            // 
+            // OnenetCloseSubtopic
+            // 
             this.OnenetCloseSubtopic.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.OnenetCloseSubtopic.FormattingEnabled = true;
             this.OnenetCloseSubtopic.Items.AddRange(new object[] {
@@ -1002,10 +1395,16 @@ namespace TALVEBEX
             this.groupBoxONENET.Size = new System.Drawing.Size(362, 209);
             this.groupBoxONENET.TabStop = false;
             this.groupBoxONENET.Text = "OneNET";
+            // 
+            // label166
+            // 
             this.label166.Location = new System.Drawing.Point(3, 22);
             this.label166.Name = "label166";
             this.label166.Size = new System.Drawing.Size(120, 16);
             this.label166.Text = "传输模式";
+            // 
+            // HTTPMode1
+            // 
             this.HTTPMode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.HTTPMode1.FormattingEnabled = true;
             this.HTTPMode1.Items.AddRange(new object[] {
@@ -1014,17 +1413,29 @@ namespace TALVEBEX
             this.HTTPMode1.Location = new System.Drawing.Point(124, 18);
             this.HTTPMode1.Name = "HTTPMode1";
             this.HTTPMode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label167
+            // 
             this.label167.Location = new System.Drawing.Point(3, 49);
             this.label167.Name = "label167";
             this.label167.Size = new System.Drawing.Size(120, 16);
             this.label167.Text = "URL内容";
+            // 
+            // HTTPURL1
+            // 
             this.HTTPURL1.Location = new System.Drawing.Point(124, 45);
             this.HTTPURL1.Name = "HTTPURL1";
             this.HTTPURL1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label168
+            // 
             this.label168.Location = new System.Drawing.Point(3, 76);
             this.label168.Name = "label168";
             this.label168.Size = new System.Drawing.Size(120, 16);
             this.label168.Text = "包头模式";
+            // 
+            // HTTPHeadMode1
+            // 
             this.HTTPHeadMode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.HTTPHeadMode1.FormattingEnabled = true;
             this.HTTPHeadMode1.Items.AddRange(new object[] {
@@ -1033,17 +1444,29 @@ namespace TALVEBEX
             this.HTTPHeadMode1.Location = new System.Drawing.Point(124, 72);
             this.HTTPHeadMode1.Name = "HTTPHeadMode1";
             this.HTTPHeadMode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label169
+            // 
             this.label169.Location = new System.Drawing.Point(3, 103);
             this.label169.Name = "label169";
             this.label169.Size = new System.Drawing.Size(120, 16);
             this.label169.Text = "包头内容";
+            // 
+            // HTTPHeadInformation1
+            // 
             this.HTTPHeadInformation1.Location = new System.Drawing.Point(124, 99);
             this.HTTPHeadInformation1.Name = "HTTPHeadInformation1";
             this.HTTPHeadInformation1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label170
+            // 
             this.label170.Location = new System.Drawing.Point(3, 130);
             this.label170.Name = "label170";
             this.label170.Size = new System.Drawing.Size(120, 16);
             this.label170.Text = "重连模式";
+            // 
+            // HTTPReconnectMode1
+            // 
             this.HTTPReconnectMode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.HTTPReconnectMode1.FormattingEnabled = true;
             this.HTTPReconnectMode1.Items.AddRange(new object[] {
@@ -1070,17 +1493,29 @@ namespace TALVEBEX
             this.groupBoxHTTP.Size = new System.Drawing.Size(362, 155);
             this.groupBoxHTTP.TabStop = false;
             this.groupBoxHTTP.Text = "HTTP";
+            // 
+            // label171
+            // 
             this.label171.Location = new System.Drawing.Point(3, 22);
             this.label171.Name = "label171";
             this.label171.Size = new System.Drawing.Size(120, 16);
             this.label171.Text = "URL内容";
+            // 
+            // HTTPURL2
+            // 
             this.HTTPURL2.Location = new System.Drawing.Point(124, 18);
             this.HTTPURL2.Name = "HTTPURL2";
             this.HTTPURL2.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label172
+            // 
             this.label172.Location = new System.Drawing.Point(3, 49);
             this.label172.Name = "label172";
             this.label172.Size = new System.Drawing.Size(120, 16);
             this.label172.Text = "数据类型";
+            // 
+            // URLFormat
+            // 
             this.URLFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.URLFormat.FormattingEnabled = true;
             this.URLFormat.Items.AddRange(new object[] {
@@ -1101,17 +1536,29 @@ namespace TALVEBEX
             this.groupBoxWebSocket.Size = new System.Drawing.Size(362, 74);
             this.groupBoxWebSocket.TabStop = false;
             this.groupBoxWebSocket.Text = "WebSocket";
+            // 
+            // label173
+            // 
             this.label173.Location = new System.Drawing.Point(3, 22);
             this.label173.Name = "label173";
             this.label173.Size = new System.Drawing.Size(120, 16);
             this.label173.Text = "心跳时间(秒)";
+            // 
+            // hearttime1
+            // 
             this.hearttime1.Location = new System.Drawing.Point(124, 18);
             this.hearttime1.Name = "hearttime1";
             this.hearttime1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label174
+            // 
             this.label174.Location = new System.Drawing.Point(3, 49);
             this.label174.Name = "label174";
             this.label174.Size = new System.Drawing.Size(120, 16);
             this.label174.Text = "心跳格式";
+            // 
+            // heartformat1
+            // 
             this.heartformat1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.heartformat1.FormattingEnabled = true;
             this.heartformat1.Items.AddRange(new object[] {
@@ -1120,17 +1567,29 @@ namespace TALVEBEX
             this.heartformat1.Location = new System.Drawing.Point(124, 45);
             this.heartformat1.Name = "heartformat1";
             this.heartformat1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label175
+            // 
             this.label175.Location = new System.Drawing.Point(3, 76);
             this.label175.Name = "label175";
             this.label175.Size = new System.Drawing.Size(120, 16);
             this.label175.Text = "心跳内容";
+            // 
+            // heart1
+            // 
             this.heart1.Location = new System.Drawing.Point(124, 72);
             this.heart1.Name = "heart1";
             this.heart1.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label176
+            // 
             this.label176.Location = new System.Drawing.Point(3, 103);
             this.label176.Name = "label176";
             this.label176.Size = new System.Drawing.Size(120, 16);
             this.label176.Text = "注册方式";
+            // 
+            // registmode1
+            // 
             this.registmode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.registmode1.FormattingEnabled = true;
             this.registmode1.Items.AddRange(new object[] {
@@ -1141,10 +1600,16 @@ namespace TALVEBEX
             this.registmode1.Location = new System.Drawing.Point(124, 99);
             this.registmode1.Name = "registmode1";
             this.registmode1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label177
+            // 
             this.label177.Location = new System.Drawing.Point(3, 130);
             this.label177.Name = "label177";
             this.label177.Size = new System.Drawing.Size(120, 16);
             this.label177.Text = "注册内容";
+            // 
+            // registcontent1
+            // 
             this.registcontent1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.registcontent1.FormattingEnabled = true;
             this.registcontent1.Items.AddRange(new object[] {
@@ -1154,10 +1619,16 @@ namespace TALVEBEX
             this.registcontent1.Location = new System.Drawing.Point(124, 126);
             this.registcontent1.Name = "registcontent1";
             this.registcontent1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label178
+            // 
             this.label178.Location = new System.Drawing.Point(3, 157);
             this.label178.Name = "label178";
             this.label178.Size = new System.Drawing.Size(120, 16);
             this.label178.Text = "数据类型";
+            // 
+            // registformat1
+            // 
             this.registformat1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.registformat1.FormattingEnabled = true;
             this.registformat1.Items.AddRange(new object[] {
@@ -1168,10 +1639,16 @@ namespace TALVEBEX
             this.registformat1.Location = new System.Drawing.Point(124, 153);
             this.registformat1.Name = "registformat1";
             this.registformat1.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label179
+            // 
             this.label179.Location = new System.Drawing.Point(3, 184);
             this.label179.Name = "label179";
             this.label179.Size = new System.Drawing.Size(120, 16);
             this.label179.Text = "数据内容";
+            // 
+            // registdata1
+            // 
             this.registdata1.Location = new System.Drawing.Point(124, 180);
             this.registdata1.Name = "registdata1";
             this.registdata1.Size = new System.Drawing.Size(170, 21);

@@ -156,26 +156,44 @@ namespace TALVEBEX
             this.DeviceLable.Text = "设备参数";
             this.DeviceLable.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.DeviceLable.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // label101
+            // 
             this.label101.Location = new System.Drawing.Point(3, 8);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(120, 16);
             this.label101.Text = "设备ID";
+            // 
+            // DeviceID
+            // 
             this.DeviceID.Location = new System.Drawing.Point(124, 4);
             this.DeviceID.Name = "DeviceID";
             this.DeviceID.Size = new System.Drawing.Size(170, 21);
+            // 
+            // buttonFrm363GetDeviceID
+            // 
             this.buttonFrm363GetDeviceID.Location = new System.Drawing.Point(298, 3);
             this.buttonFrm363GetDeviceID.Name = "buttonFrm363GetDeviceID";
             this.buttonFrm363GetDeviceID.Size = new System.Drawing.Size(48, 23);
             this.buttonFrm363GetDeviceID.Text = "获取";
             this.buttonFrm363GetDeviceID.UseVisualStyleBackColor = true;
             this.buttonFrm363GetDeviceID.Click += new System.EventHandler(this.buttonFrm363GetDeviceID_Click);
+            // 
+            // label102
+            // 
             this.label102.Location = new System.Drawing.Point(3, 35);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(120, 16);
             this.label102.Text = "软件版本";
+            // 
+            // Version
+            // 
             this.Version.Location = new System.Drawing.Point(124, 31);
             this.Version.Name = "Version";
             this.Version.Size = new System.Drawing.Size(170, 21);
+            // 
+            // buttonFrm363GetVersion
+            // 
             this.buttonFrm363GetVersion.Location = new System.Drawing.Point(298, 30);
             this.buttonFrm363GetVersion.Name = "buttonFrm363GetVersion";
             this.buttonFrm363GetVersion.Size = new System.Drawing.Size(48, 23);
@@ -204,10 +222,16 @@ namespace TALVEBEX
             this.SerialportLable.Text = "串口参数";
             this.SerialportLable.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.SerialportLable.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // label103
+            // 
             this.label103.Location = new System.Drawing.Point(3, 8);
             this.label103.Name = "label103";
             this.label103.Size = new System.Drawing.Size(120, 16);
             this.label103.Text = "波特率 / 数据位";
+            // 
+            // comboBox_baud
+            // 
             this.comboBox_baud.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_baud.FormattingEnabled = true;
             this.comboBox_baud.Items.AddRange(new object[] {
@@ -223,6 +247,9 @@ namespace TALVEBEX
             this.comboBox_baud.Location = new System.Drawing.Point(124, 4);
             this.comboBox_baud.Name = "comboBox_baud";
             this.comboBox_baud.Size = new System.Drawing.Size(80, 20);
+            // 
+            // comboBox_data_len
+            // 
             this.comboBox_data_len.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_data_len.FormattingEnabled = true;
             this.comboBox_data_len.Items.AddRange(new object[] {
@@ -231,10 +258,16 @@ namespace TALVEBEX
             this.comboBox_data_len.Location = new System.Drawing.Point(209, 4);
             this.comboBox_data_len.Name = "comboBox_data_len";
             this.comboBox_data_len.Size = new System.Drawing.Size(80, 20);
+            // 
+            // label104
+            // 
             this.label104.Location = new System.Drawing.Point(3, 35);
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(120, 16);
             this.label104.Text = "校验位 / 停止位";
+            // 
+            // comboBox_parity
+            // 
             this.comboBox_parity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_parity.FormattingEnabled = true;
             this.comboBox_parity.Items.AddRange(new object[] {
@@ -244,6 +277,9 @@ namespace TALVEBEX
             this.comboBox_parity.Location = new System.Drawing.Point(124, 31);
             this.comboBox_parity.Name = "comboBox_parity";
             this.comboBox_parity.Size = new System.Drawing.Size(80, 20);
+            // 
+            // comboBox_stop_bit
+            // 
             this.comboBox_stop_bit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_stop_bit.FormattingEnabled = true;
             this.comboBox_stop_bit.Items.AddRange(new object[] {
@@ -274,52 +310,88 @@ namespace TALVEBEX
             this.OtherInformationLabel.Text = "设备信息";
             this.OtherInformationLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.OtherInformationLabel.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // label105
+            // 
             this.label105.Location = new System.Drawing.Point(3, 8);
             this.label105.Name = "label105";
             this.label105.Size = new System.Drawing.Size(120, 16);
             this.label105.Text = "IMEI";
+            // 
+            // TxtIMEI
+            // 
             this.TxtIMEI.Location = new System.Drawing.Point(124, 4);
             this.TxtIMEI.Name = "TxtIMEI";
             this.TxtIMEI.Size = new System.Drawing.Size(170, 21);
+            // 
+            // buttonFrm363GetIMEI
+            // 
             this.buttonFrm363GetIMEI.Location = new System.Drawing.Point(298, 3);
             this.buttonFrm363GetIMEI.Name = "buttonFrm363GetIMEI";
             this.buttonFrm363GetIMEI.Size = new System.Drawing.Size(48, 23);
             this.buttonFrm363GetIMEI.Text = "获取";
             this.buttonFrm363GetIMEI.UseVisualStyleBackColor = true;
             this.buttonFrm363GetIMEI.Click += new System.EventHandler(this.buttonFrm363GetIMEI_Click);
+            // 
+            // label106
+            // 
             this.label106.Location = new System.Drawing.Point(3, 35);
             this.label106.Name = "label106";
             this.label106.Size = new System.Drawing.Size(120, 16);
             this.label106.Text = "ICCID";
+            // 
+            // TxtICCID
+            // 
             this.TxtICCID.Location = new System.Drawing.Point(124, 31);
             this.TxtICCID.Name = "TxtICCID";
             this.TxtICCID.Size = new System.Drawing.Size(170, 21);
+            // 
+            // buttonFrm363GetICCID
+            // 
             this.buttonFrm363GetICCID.Location = new System.Drawing.Point(298, 30);
             this.buttonFrm363GetICCID.Name = "buttonFrm363GetICCID";
             this.buttonFrm363GetICCID.Size = new System.Drawing.Size(48, 23);
             this.buttonFrm363GetICCID.Text = "获取";
             this.buttonFrm363GetICCID.UseVisualStyleBackColor = true;
             this.buttonFrm363GetICCID.Click += new System.EventHandler(this.buttonFrm363GetICCID_Click);
+            // 
+            // label107
+            // 
             this.label107.Location = new System.Drawing.Point(3, 62);
             this.label107.Name = "label107";
             this.label107.Size = new System.Drawing.Size(120, 16);
             this.label107.Text = "IMSI";
+            // 
+            // TxtIMSI
+            // 
             this.TxtIMSI.Location = new System.Drawing.Point(124, 58);
             this.TxtIMSI.Name = "TxtIMSI";
             this.TxtIMSI.Size = new System.Drawing.Size(170, 21);
+            // 
+            // buttonFrm363GetIMSI
+            // 
             this.buttonFrm363GetIMSI.Location = new System.Drawing.Point(298, 57);
             this.buttonFrm363GetIMSI.Name = "buttonFrm363GetIMSI";
             this.buttonFrm363GetIMSI.Size = new System.Drawing.Size(48, 23);
             this.buttonFrm363GetIMSI.Text = "获取";
             this.buttonFrm363GetIMSI.UseVisualStyleBackColor = true;
             this.buttonFrm363GetIMSI.Click += new System.EventHandler(this.buttonFrm363GetIMSI_Click);
+            // 
+            // label108
+            // 
             this.label108.Location = new System.Drawing.Point(3, 89);
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(120, 16);
             this.label108.Text = "信号强度";
+            // 
+            // TxtCSQ
+            // 
             this.TxtCSQ.Location = new System.Drawing.Point(124, 85);
             this.TxtCSQ.Name = "TxtCSQ";
             this.TxtCSQ.Size = new System.Drawing.Size(170, 21);
+            // 
+            // buttonFrm363GetCSQ
+            // 
             this.buttonFrm363GetCSQ.Location = new System.Drawing.Point(298, 84);
             this.buttonFrm363GetCSQ.Name = "buttonFrm363GetCSQ";
             this.buttonFrm363GetCSQ.Size = new System.Drawing.Size(48, 23);
@@ -354,31 +426,55 @@ namespace TALVEBEX
             this.APNLable.Text = "APN";
             this.APNLable.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.APNLable.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // label109
+            // 
             this.label109.Location = new System.Drawing.Point(3, 8);
             this.label109.Name = "label109";
             this.label109.Size = new System.Drawing.Size(120, 16);
             this.label109.Text = "APN";
+            // 
+            // APNpoint
+            // 
             this.APNpoint.Location = new System.Drawing.Point(124, 4);
             this.APNpoint.Name = "APNpoint";
             this.APNpoint.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label110
+            // 
             this.label110.Location = new System.Drawing.Point(3, 35);
             this.label110.Name = "label110";
             this.label110.Size = new System.Drawing.Size(120, 16);
             this.label110.Text = "APN账户";
+            // 
+            // APNaccount
+            // 
             this.APNaccount.Location = new System.Drawing.Point(124, 31);
             this.APNaccount.Name = "APNaccount";
             this.APNaccount.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label111
+            // 
             this.label111.Location = new System.Drawing.Point(3, 62);
             this.label111.Name = "label111";
             this.label111.Size = new System.Drawing.Size(120, 16);
             this.label111.Text = "APN密码";
+            // 
+            // APNPassword
+            // 
             this.APNPassword.Location = new System.Drawing.Point(124, 58);
             this.APNPassword.Name = "APNPassword";
             this.APNPassword.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label112
+            // 
             this.label112.Location = new System.Drawing.Point(3, 89);
             this.label112.Name = "label112";
             this.label112.Size = new System.Drawing.Size(120, 16);
             this.label112.Text = "加密方式";
+            // 
+            // APNEncryptionMode
+            // 
             this.APNEncryptionMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.APNEncryptionMode.FormattingEnabled = true;
             this.APNEncryptionMode.Items.AddRange(new object[] {
@@ -412,17 +508,29 @@ namespace TALVEBEX
             this.MessageLabel.Text = "短信";
             this.MessageLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.MessageLabel.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // label113
+            // 
             this.label113.Location = new System.Drawing.Point(3, 8);
             this.label113.Name = "label113";
             this.label113.Size = new System.Drawing.Size(120, 16);
             this.label113.Text = "手机号码";
+            // 
+            // PhoneNumber
+            // 
             this.PhoneNumber.Location = new System.Drawing.Point(124, 4);
             this.PhoneNumber.Name = "PhoneNumber";
             this.PhoneNumber.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label114
+            // 
             this.label114.Location = new System.Drawing.Point(3, 35);
             this.label114.Name = "label114";
             this.label114.Size = new System.Drawing.Size(120, 16);
             this.label114.Text = "短信透传";
+            // 
+            // MessageTransprant
+            // 
             this.MessageTransprant.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.MessageTransprant.FormattingEnabled = true;
             this.MessageTransprant.Items.AddRange(new object[] {
@@ -451,59 +559,107 @@ namespace TALVEBEX
             this.OtherParmeterLable.Text = "其它参数";
             this.OtherParmeterLable.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.OtherParmeterLable.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // label115
+            // 
             this.label115.Location = new System.Drawing.Point(3, 8);
             this.label115.Name = "label115";
             this.label115.Size = new System.Drawing.Size(120, 16);
             this.label115.Text = "打包时间";
+            // 
+            // packetTime
+            // 
             this.packetTime.Location = new System.Drawing.Point(124, 4);
             this.packetTime.Name = "packetTime";
             this.packetTime.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label116
+            // 
             this.label116.Location = new System.Drawing.Point(3, 35);
             this.label116.Name = "label116";
             this.label116.Size = new System.Drawing.Size(120, 16);
             this.label116.Text = "打包长度";
+            // 
+            // packetLen
+            // 
             this.packetLen.Location = new System.Drawing.Point(124, 31);
             this.packetLen.Name = "packetLen";
             this.packetLen.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label117
+            // 
             this.label117.Location = new System.Drawing.Point(3, 62);
             this.label117.Name = "label117";
             this.label117.Size = new System.Drawing.Size(120, 16);
             this.label117.Text = "重连时间(秒)";
+            // 
+            // RelinkTime
+            // 
             this.RelinkTime.Location = new System.Drawing.Point(124, 58);
             this.RelinkTime.Name = "RelinkTime";
             this.RelinkTime.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label118
+            // 
             this.label118.Location = new System.Drawing.Point(3, 89);
             this.label118.Name = "label118";
             this.label118.Size = new System.Drawing.Size(120, 16);
             this.label118.Text = "无网络超时重启";
+            // 
+            // textBox_Dsctime
+            // 
             this.textBox_Dsctime.Location = new System.Drawing.Point(124, 85);
             this.textBox_Dsctime.Name = "textBox_Dsctime";
             this.textBox_Dsctime.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label119
+            // 
             this.label119.Location = new System.Drawing.Point(3, 116);
             this.label119.Name = "label119";
             this.label119.Size = new System.Drawing.Size(120, 16);
             this.label119.Text = "上行无数据超时重启";
+            // 
+            // PortTime
+            // 
             this.PortTime.Location = new System.Drawing.Point(124, 112);
             this.PortTime.Name = "PortTime";
             this.PortTime.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label120
+            // 
             this.label120.Location = new System.Drawing.Point(3, 143);
             this.label120.Name = "label120";
             this.label120.Size = new System.Drawing.Size(120, 16);
             this.label120.Text = "下行无数据超时重启";
+            // 
+            // AckTime
+            // 
             this.AckTime.Location = new System.Drawing.Point(124, 139);
             this.AckTime.Name = "AckTime";
             this.AckTime.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label121
+            // 
             this.label121.Location = new System.Drawing.Point(3, 170);
             this.label121.Name = "label121";
             this.label121.Size = new System.Drawing.Size(120, 16);
             this.label121.Text = "定时重启";
+            // 
+            // RestarTime
+            // 
             this.RestarTime.Location = new System.Drawing.Point(124, 166);
             this.RestarTime.Name = "RestarTime";
             this.RestarTime.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label122
+            // 
             this.label122.Location = new System.Drawing.Point(3, 197);
             this.label122.Name = "label122";
             this.label122.Size = new System.Drawing.Size(120, 16);
             this.label122.Text = "缓存方式";
+            // 
+            // CacheSaveMode
+            // 
             this.CacheSaveMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CacheSaveMode.FormattingEnabled = true;
             this.CacheSaveMode.Items.AddRange(new object[] {
@@ -512,10 +668,16 @@ namespace TALVEBEX
             this.CacheSaveMode.Location = new System.Drawing.Point(124, 193);
             this.CacheSaveMode.Name = "CacheSaveMode";
             this.CacheSaveMode.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label123
+            // 
             this.label123.Location = new System.Drawing.Point(3, 224);
             this.label123.Name = "label123";
             this.label123.Size = new System.Drawing.Size(120, 16);
             this.label123.Text = "多通道区分协议";
+            // 
+            // ChannelProcotol
+            // 
             this.ChannelProcotol.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ChannelProcotol.FormattingEnabled = true;
             this.ChannelProcotol.Items.AddRange(new object[] {
@@ -524,10 +686,16 @@ namespace TALVEBEX
             this.ChannelProcotol.Location = new System.Drawing.Point(124, 220);
             this.ChannelProcotol.Name = "ChannelProcotol";
             this.ChannelProcotol.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label124
+            // 
             this.label124.Location = new System.Drawing.Point(3, 251);
             this.label124.Name = "label124";
             this.label124.Size = new System.Drawing.Size(120, 16);
             this.label124.Text = "连接状态上报";
+            // 
+            // ConnectReport
+            // 
             this.ConnectReport.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ConnectReport.FormattingEnabled = true;
             this.ConnectReport.Items.AddRange(new object[] {
@@ -536,10 +704,16 @@ namespace TALVEBEX
             this.ConnectReport.Location = new System.Drawing.Point(124, 247);
             this.ConnectReport.Name = "ConnectReport";
             this.ConnectReport.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label125
+            // 
             this.label125.Location = new System.Drawing.Point(3, 278);
             this.label125.Name = "label125";
             this.label125.Size = new System.Drawing.Size(120, 16);
             this.label125.Text = "AT Ready上报";
+            // 
+            // ATReadyReport
+            // 
             this.ATReadyReport.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ATReadyReport.FormattingEnabled = true;
             this.ATReadyReport.Items.AddRange(new object[] {
@@ -548,10 +722,16 @@ namespace TALVEBEX
             this.ATReadyReport.Location = new System.Drawing.Point(124, 274);
             this.ATReadyReport.Name = "ATReadyReport";
             this.ATReadyReport.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label126
+            // 
             this.label126.Location = new System.Drawing.Point(3, 305);
             this.label126.Name = "label126";
             this.label126.Size = new System.Drawing.Size(120, 16);
             this.label126.Text = "远程配置平台";
+            // 
+            // CboRCmdCloudEn
+            // 
             this.CboRCmdCloudEn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboRCmdCloudEn.FormattingEnabled = true;
             this.CboRCmdCloudEn.Items.AddRange(new object[] {
@@ -561,61 +741,97 @@ namespace TALVEBEX
             this.CboRCmdCloudEn.Location = new System.Drawing.Point(124, 301);
             this.CboRCmdCloudEn.Name = "CboRCmdCloudEn";
             this.CboRCmdCloudEn.Size = new System.Drawing.Size(170, 20);
+            // 
+            // PollStrFormat
+            // 
             this.PollStrFormat.AutoSize = true;
             this.PollStrFormat.Location = new System.Drawing.Point(124, 330);
             this.PollStrFormat.Name = "PollStrFormat";
             this.PollStrFormat.Text = "PollStrFormat";
             this.PollStrFormat.UseVisualStyleBackColor = true;
+            // 
+            // Keepdialog1
+            // 
             this.Keepdialog1.AutoSize = true;
             this.Keepdialog1.Location = new System.Drawing.Point(124, 357);
             this.Keepdialog1.Name = "Keepdialog1";
             this.Keepdialog1.Text = "Keepdialog1";
             this.Keepdialog1.UseVisualStyleBackColor = true;
+            // 
+            // KeepwillEn1
+            // 
             this.KeepwillEn1.AutoSize = true;
             this.KeepwillEn1.Location = new System.Drawing.Point(124, 384);
             this.KeepwillEn1.Name = "KeepwillEn1";
             this.KeepwillEn1.Text = "KeepwillEn1";
             this.KeepwillEn1.UseVisualStyleBackColor = true;
+            // 
+            // checkBox5
+            // 
             this.checkBox5.AutoSize = true;
             this.checkBox5.Location = new System.Drawing.Point(124, 411);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Text = "checkBox5";
             this.checkBox5.UseVisualStyleBackColor = true;
+            // 
+            // RKWill1
+            // 
             this.RKWill1.AutoSize = true;
             this.RKWill1.Location = new System.Drawing.Point(124, 438);
             this.RKWill1.Name = "RKWill1";
             this.RKWill1.Text = "RKWill1";
             this.RKWill1.UseVisualStyleBackColor = true;
+            // 
+            // RKeepLog1
+            // 
             this.RKeepLog1.AutoSize = true;
             this.RKeepLog1.Location = new System.Drawing.Point(124, 465);
             this.RKeepLog1.Name = "RKeepLog1";
             this.RKeepLog1.Text = "RKeepLog1";
             this.RKeepLog1.UseVisualStyleBackColor = true;
+            // 
+            // registformat1
+            // 
             this.registformat1.AutoSize = true;
             this.registformat1.Location = new System.Drawing.Point(124, 492);
             this.registformat1.Name = "registformat1";
             this.registformat1.Text = "registformat1";
             this.registformat1.UseVisualStyleBackColor = true;
+            // 
+            // heartformat1
+            // 
             this.heartformat1.AutoSize = true;
             this.heartformat1.Location = new System.Drawing.Point(124, 519);
             this.heartformat1.Name = "heartformat1";
             this.heartformat1.Text = "heartformat1";
             this.heartformat1.UseVisualStyleBackColor = true;
+            // 
+            // checkBox1
+            // 
             this.checkBox1.AutoSize = true;
             this.checkBox1.Location = new System.Drawing.Point(124, 546);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Text = "checkBox1";
             this.checkBox1.UseVisualStyleBackColor = true;
+            // 
+            // checkBox3
+            // 
             this.checkBox3.AutoSize = true;
             this.checkBox3.Location = new System.Drawing.Point(124, 573);
             this.checkBox3.Name = "checkBox3";
             this.checkBox3.Text = "checkBox3";
             this.checkBox3.UseVisualStyleBackColor = true;
+            // 
+            // TCPHex1
+            // 
             this.TCPHex1.AutoSize = true;
             this.TCPHex1.Location = new System.Drawing.Point(124, 600);
             this.TCPHex1.Name = "TCPHex1";
             this.TCPHex1.Text = "TCPHex1";
             this.TCPHex1.UseVisualStyleBackColor = true;
+            // 
+            // TCPModbus1
+            // 
             this.TCPModbus1.AutoSize = true;
             this.TCPModbus1.Location = new System.Drawing.Point(124, 627);
             this.TCPModbus1.Name = "TCPModbus1";
@@ -673,54 +889,90 @@ namespace TALVEBEX
             this.GPSParmeterLabel.Text = "GPS参数";
             this.GPSParmeterLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.GPSParmeterLabel.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // GPS0
+            // 
             this.GPS0.AutoSize = true;
             this.GPS0.Location = new System.Drawing.Point(124, 6);
             this.GPS0.Name = "GPS0";
             this.GPS0.Text = "GPS0";
             this.GPS0.UseVisualStyleBackColor = true;
+            // 
+            // GPS1
+            // 
             this.GPS1.AutoSize = true;
             this.GPS1.Location = new System.Drawing.Point(124, 33);
             this.GPS1.Name = "GPS1";
             this.GPS1.Text = "GPS1";
             this.GPS1.UseVisualStyleBackColor = true;
+            // 
+            // GPS2
+            // 
             this.GPS2.AutoSize = true;
             this.GPS2.Location = new System.Drawing.Point(124, 60);
             this.GPS2.Name = "GPS2";
             this.GPS2.Text = "GPS2";
             this.GPS2.UseVisualStyleBackColor = true;
+            // 
+            // GPS3
+            // 
             this.GPS3.AutoSize = true;
             this.GPS3.Location = new System.Drawing.Point(124, 87);
             this.GPS3.Name = "GPS3";
             this.GPS3.Text = "GPS3";
             this.GPS3.UseVisualStyleBackColor = true;
+            // 
+            // GPS4
+            // 
             this.GPS4.AutoSize = true;
             this.GPS4.Location = new System.Drawing.Point(124, 114);
             this.GPS4.Name = "GPS4";
             this.GPS4.Text = "GPS4";
             this.GPS4.UseVisualStyleBackColor = true;
+            // 
+            // GPS5
+            // 
             this.GPS5.AutoSize = true;
             this.GPS5.Location = new System.Drawing.Point(124, 141);
             this.GPS5.Name = "GPS5";
             this.GPS5.Text = "GPS5";
             this.GPS5.UseVisualStyleBackColor = true;
+            // 
+            // label127
+            // 
             this.label127.Location = new System.Drawing.Point(3, 170);
             this.label127.Name = "label127";
             this.label127.Size = new System.Drawing.Size(120, 16);
             this.label127.Text = "GPS6";
+            // 
+            // GPS6
+            // 
             this.GPS6.Location = new System.Drawing.Point(124, 166);
             this.GPS6.Name = "GPS6";
             this.GPS6.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label128
+            // 
             this.label128.Location = new System.Drawing.Point(3, 197);
             this.label128.Name = "label128";
             this.label128.Size = new System.Drawing.Size(120, 16);
             this.label128.Text = "GPS7";
+            // 
+            // GPS7
+            // 
             this.GPS7.Location = new System.Drawing.Point(124, 193);
             this.GPS7.Name = "GPS7";
             this.GPS7.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label129
+            // 
             this.label129.Location = new System.Drawing.Point(3, 224);
             this.label129.Name = "label129";
             this.label129.Size = new System.Drawing.Size(120, 16);
             this.label129.Text = "GPS8";
+            // 
+            // GPS8
+            // 
             this.GPS8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.GPS8.FormattingEnabled = true;
             this.GPS8.Items.AddRange(new object[] {
@@ -759,10 +1011,16 @@ namespace TALVEBEX
             this.SerialPort2Label.Text = "串口2参数";
             this.SerialPort2Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.SerialPort2Label.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // label130
+            // 
             this.label130.Location = new System.Drawing.Point(3, 8);
             this.label130.Name = "label130";
             this.label130.Size = new System.Drawing.Size(120, 16);
             this.label130.Text = "工作模式";
+            // 
+            // SerialPort2WorkMode
+            // 
             this.SerialPort2WorkMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SerialPort2WorkMode.FormattingEnabled = true;
             this.SerialPort2WorkMode.Items.AddRange(new object[] {
@@ -771,10 +1029,16 @@ namespace TALVEBEX
             this.SerialPort2WorkMode.Location = new System.Drawing.Point(124, 4);
             this.SerialPort2WorkMode.Name = "SerialPort2WorkMode";
             this.SerialPort2WorkMode.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label131
+            // 
             this.label131.Location = new System.Drawing.Point(3, 35);
             this.label131.Name = "label131";
             this.label131.Size = new System.Drawing.Size(120, 16);
             this.label131.Text = "波特率";
+            // 
+            // SerialPort2BaudRate
+            // 
             this.SerialPort2BaudRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SerialPort2BaudRate.FormattingEnabled = true;
             this.SerialPort2BaudRate.Items.AddRange(new object[] {
@@ -790,10 +1054,16 @@ namespace TALVEBEX
             this.SerialPort2BaudRate.Location = new System.Drawing.Point(124, 31);
             this.SerialPort2BaudRate.Name = "SerialPort2BaudRate";
             this.SerialPort2BaudRate.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label132
+            // 
             this.label132.Location = new System.Drawing.Point(3, 62);
             this.label132.Name = "label132";
             this.label132.Size = new System.Drawing.Size(120, 16);
             this.label132.Text = "数据位";
+            // 
+            // SerialProt2DataLen
+            // 
             this.SerialProt2DataLen.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SerialProt2DataLen.FormattingEnabled = true;
             this.SerialProt2DataLen.Items.AddRange(new object[] {
@@ -802,10 +1072,16 @@ namespace TALVEBEX
             this.SerialProt2DataLen.Location = new System.Drawing.Point(124, 58);
             this.SerialProt2DataLen.Name = "SerialProt2DataLen";
             this.SerialProt2DataLen.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label133
+            // 
             this.label133.Location = new System.Drawing.Point(3, 89);
             this.label133.Name = "label133";
             this.label133.Size = new System.Drawing.Size(120, 16);
             this.label133.Text = "校验位";
+            // 
+            // SerialPort2Parity
+            // 
             this.SerialPort2Parity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SerialPort2Parity.FormattingEnabled = true;
             this.SerialPort2Parity.Items.AddRange(new object[] {
@@ -815,10 +1091,16 @@ namespace TALVEBEX
             this.SerialPort2Parity.Location = new System.Drawing.Point(124, 85);
             this.SerialPort2Parity.Name = "SerialPort2Parity";
             this.SerialPort2Parity.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label134
+            // 
             this.label134.Location = new System.Drawing.Point(3, 116);
             this.label134.Name = "label134";
             this.label134.Size = new System.Drawing.Size(120, 16);
             this.label134.Text = "停止位";
+            // 
+            // SerialPort2Stopbit
+            // 
             this.SerialPort2Stopbit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.SerialPort2Stopbit.FormattingEnabled = true;
             this.SerialPort2Stopbit.Items.AddRange(new object[] {
@@ -853,10 +1135,16 @@ namespace TALVEBEX
             this.Certificatelabel.Text = "证书";
             this.Certificatelabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.Certificatelabel.Click += new System.EventHandler(this.Label_Click);
+            // 
+            // label135
+            // 
             this.label135.Location = new System.Drawing.Point(3, 8);
             this.label135.Name = "label135";
             this.label135.Size = new System.Drawing.Size(120, 16);
             this.label135.Text = "证书认证";
+            // 
+            // AcrtCombox
+            // 
             this.AcrtCombox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.AcrtCombox.FormattingEnabled = true;
             this.AcrtCombox.Items.AddRange(new object[] {
@@ -866,31 +1154,55 @@ namespace TALVEBEX
             this.AcrtCombox.Location = new System.Drawing.Point(124, 4);
             this.AcrtCombox.Name = "AcrtCombox";
             this.AcrtCombox.Size = new System.Drawing.Size(170, 20);
+            // 
+            // label136
+            // 
             this.label136.Location = new System.Drawing.Point(3, 35);
             this.label136.Name = "label136";
             this.label136.Size = new System.Drawing.Size(120, 16);
             this.label136.Text = "CA证书";
+            // 
+            // CacrtTextbox
+            // 
             this.CacrtTextbox.Location = new System.Drawing.Point(124, 31);
             this.CacrtTextbox.Name = "CacrtTextbox";
             this.CacrtTextbox.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label137
+            // 
             this.label137.Location = new System.Drawing.Point(3, 62);
             this.label137.Name = "label137";
             this.label137.Size = new System.Drawing.Size(120, 16);
             this.label137.Text = "客户端证书";
+            // 
+            // CertTextbox
+            // 
             this.CertTextbox.Location = new System.Drawing.Point(124, 58);
             this.CertTextbox.Name = "CertTextbox";
             this.CertTextbox.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label138
+            // 
             this.label138.Location = new System.Drawing.Point(3, 89);
             this.label138.Name = "label138";
             this.label138.Size = new System.Drawing.Size(120, 16);
             this.label138.Text = "客户端密钥";
+            // 
+            // KeyTextbox
+            // 
             this.KeyTextbox.Location = new System.Drawing.Point(124, 85);
             this.KeyTextbox.Name = "KeyTextbox";
             this.KeyTextbox.Size = new System.Drawing.Size(170, 21);
+            // 
+            // label139
+            // 
             this.label139.Location = new System.Drawing.Point(3, 116);
             this.label139.Name = "label139";
             this.label139.Size = new System.Drawing.Size(120, 16);
             this.label139.Text = "密钥密码";
+            // 
+            // PasswordTextbox
+            // 
             this.PasswordTextbox.Location = new System.Drawing.Point(124, 112);
             this.PasswordTextbox.Name = "PasswordTextbox";
             this.PasswordTextbox.Size = new System.Drawing.Size(170, 21);

@@ -19,8 +19,9 @@
 // on CR/LF; input that stays without CR/LF for 300 ms is taken as a command.
 // UDP: "at+tas" (any case) -> the search record; other datagrams need "+MAC:<own MAC>" first
 // (others are ignored), then "+++" (+ 6 secret bytes when ENCRYPT:1) or AT commands. A wrong
-// secret gets "PASSWORD ERROR". Replies go to the sender (loopback only), in datagrams of at
-// most 8000 bytes.
+// secret gets "PASSWORD ERROR". Replies go to the sender (a sender outside loopback gets them on
+// 127.0.0.1, same port), in datagrams of at most 8000 bytes. "over" (a window's "choose
+// product" broadcast, which it hears itself on a LAN) is sent back as it is.
 //
 // Data file format (UTF-8 text, one model per file):
 //   # ...                      comment; blank lines are ignored
@@ -31,7 +32,10 @@
 //                              argument, when the file has several +TAG lines; a single line is
 //                              simply replaced)
 //   @column <TAG>              AT+TAG=value,n sets column n of the single "+TAG: v1,v2" line
+//   @store <TAG> <template>    AT+TAG=k,a1,a2,... is stored as k,<template> with {n} = an
+//                              without quotes (the form the device reports it in)
 //   @suffix <TAG>              AT+TAG=k,rest is stored as "+TAGk: rest"
+//   @length <TAG>              AT+TAG=n,text is stored as "+TAG: n,<length of text>,text"
 //   @reply <CMD> <line>        fixed reply line for the command CMD (repeat for more lines)
 //   @error <prefix>            commands starting with prefix answer ERROR
 //   @tas <line>                UDP search record line ({IP}, {MAC}, {MAC-} are replaced); the
@@ -76,8 +80,10 @@ namespace DeviceStandIn
         public List<string> Start = new List<string>();
         public List<string> Cgmr = new List<string>();
         public Dictionary<string, int[]> Keys = new Dictionary<string, int[]>();
+        public Dictionary<string, string> Stores = new Dictionary<string, string>();
         public HashSet<string> Columns = new HashSet<string>();
         public HashSet<string> Suffix = new HashSet<string>();
+        public HashSet<string> Lengths = new HashSet<string>();
         public Dictionary<string, List<string>> Replies = new Dictionary<string, List<string>>();
         public List<string> Errors = new List<string>();
         public List<string> Tas = new List<string>();
@@ -102,7 +108,9 @@ namespace DeviceStandIn
                         case "@cgmr": m.Cgmr.Add(arg); break;
                         case "@key": m.Keys[first] = rest.Split(',').Select(s => int.Parse(s.Trim())).ToArray(); break;
                         case "@column": m.Columns.Add(first); break;
+                        case "@store": m.Stores[first] = rest; break;
                         case "@suffix": m.Suffix.Add(first); break;
+                        case "@length": m.Lengths.Add(first); break;
                         case "@reply":
                             if (!m.Replies.ContainsKey(first)) m.Replies[first] = new List<string>();
                             m.Replies[first].Add(rest); break;
@@ -272,10 +280,22 @@ namespace DeviceStandIn
         void Store(string tag, string args)
         {
             List<string> a = Args(args);
+            string template;
+            if (m.Stores.TryGetValue(tag, out template) && a.Count > 1)
+            {
+                args = a[0] + "," + Regex.Replace(template, @"\{(\d+)\}", mt => { int i = int.Parse(mt.Groups[1].Value); return i < a.Count ? a[i].Trim('"') : ""; });
+                a = Args(args);
+            }
             if (m.Suffix.Contains(tag) && a.Count > 1)
             {
                 tag = tag + a[0];
                 args = args.Substring(args.IndexOf(',') + 1).Trim();
+                a = Args(args);
+            }
+            if (m.Lengths.Contains(tag) && a.Count > 1)
+            {
+                string text = args.Substring(args.IndexOf(',') + 1).Trim();
+                args = a[0] + "," + text.Length + "," + text;
                 a = Args(args);
             }
             List<int> inline; int header;
@@ -294,6 +314,12 @@ namespace DeviceStandIn
                 for (; i < lines.Count && ChanLine.IsMatch(lines[i]); i++)
                     if (ChanLine.Match(lines[i]).Groups[1].Value == a[0]) { lines[i] = newLine; return; }
                 lines.Insert(i, newLine);
+                return;
+            }
+            if (inline.Count == 0 && m.Start.Any(l => TagOf(l) == tag))
+            {
+                // a tag of the body whose lines were cleared: its new lines go back into the body
+                lines.Add("+" + tag + ": " + args);
                 return;
             }
             if (inline.Count == 0)
@@ -453,14 +479,21 @@ namespace DeviceStandIn
                 var sender = (IPEndPoint)from;
                 if (!IPAddress.IsLoopback(sender.Address))
                 {
-                    // replies go to loopback only; bind the window's sender to 127.0.0.1
-                    Console.Error.WriteLine("DeviceStandIn: ignored datagram from " + sender);
-                    continue;
+                    // replies go to loopback only. A datagram to 127.x comes from this machine;
+                    // a window that sends from its own LAN address (Frm468Udp binds each local
+                    // IPv4 on its port) gets the reply on 127.0.0.1 at the same port
+                    sender = new IPEndPoint(IPAddress.Loopback, sender.Port);
                 }
                 byte[] d = data.Take(n).ToArray();
                 string text = Encoding.UTF8.GetString(d);
                 string reply = null;
-                if (text.TrimStart().StartsWith("at+tas", StringComparison.OrdinalIgnoreCase))
+                if (text == "over")
+                {
+                    // stands in for the LAN, where a window hears its own broadcast "over"
+                    // (sent on "choose product"); that wakes its listener so that it ends
+                    reply = "over";
+                }
+                else if (text.TrimStart().StartsWith("at+tas", StringComparison.OrdinalIgnoreCase))
                 {
                     dev.Log(text.Trim());
                     reply = string.Join("\r\n", tas) + "\r\nOK\r\n";

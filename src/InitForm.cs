@@ -14,6 +14,8 @@ namespace TALVEBEX
         internal static readonly List<KeyValuePair<string, Func<Form>>> Products = new List<KeyValuePair<string, Func<Form>>>
         {
             new KeyValuePair<string, Func<Form>>("LTE-364-S4", () => new LTE364_S4()),
+            new KeyValuePair<string, Func<Form>>("LTE-892F", () => new LTE892F()),
+            new KeyValuePair<string, Func<Form>>("LTE-363", () => new LTE363()),
         };
 
         public InitForm()

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using CCWin;
 using System.Threading;
 using System.IO;
 

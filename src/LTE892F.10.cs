@@ -15,7 +15,16 @@ namespace TALVEBEX
             DRANOVAN_LTE_363,
             DRANOVAN_LTE_363E,
             E39,
-            DRANOVAN_LTE_4G
+            DRANOVAN_LTE_4G,
+            TAS_LTE_363,
+            TAS_LTE_363E,
+            TAS_LTE_4G,
+            TAS_LTE_892CE,
+            LU_892F,
+            LTE530b,
+            LTE_892F,
+            LTE200L,
+            TAS_LTE_361C
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Timers;
 using System.Web.Script.Serialization;
-using PC工具;
 
 namespace TALVEBEX
 {
@@ -41,7 +40,7 @@ namespace TALVEBEX
                 {
                     toolName = match.Groups[1].Value;
 
-                    if (toolName != "TAS-LTE-892F")
+                    if (toolName != "DRANOVAN-LTE-892F")
                     {
                         tempStr1 = "\r\n 工具错误，请重新选择导入工具";
                         // Each message is written with 读取 and turned into 导入 here, so the same

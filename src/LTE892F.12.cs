@@ -1,6 +1,4 @@
-using TALVEBEX.clsHelp;
 using TALVEBEX.Properties;
-using TALVEBEX.xfrmControl;
 using System;
 using System.IO;
 using System.Data;
@@ -8,7 +6,6 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using C5;
 using System.Web.Script.Serialization;
 
 namespace TALVEBEX

@@ -233,6 +233,9 @@ namespace TALVEBEX
         private delegate void DelegateLoadLabelImage(Label name, Bitmap imageName);
         private delegate bool DelegateReadCheckBoxChecked(CheckBox Name);
         private delegate string DelegateReadTextBoxText(TextBox Name);
+        private delegate void DelegateChangeButtonEnabled(Button Name, bool Enabled);
+        private delegate void ChangeRichTextBoxText(RichTextBox Name, string Data, Color color);
+        private delegate void ChangeComboBoxEnabled(ComboBox Name, bool State);
 
         public delegate void PrintInfodelegate(string str);
         public delegate void SpecialDelegate();

@@ -1,7 +1,3 @@
-using ConsoleApp1.Class;
-using ConsoleApp1.typeEnum;
-using TALVEBEX.Class;
-using TALVEBEX.typeEnum;
 using System;
 using System.CodeDom;
 using System.Drawing;

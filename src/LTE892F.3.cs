@@ -13,9 +13,6 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using CCWin;
-using CCWin.Win32;
-using CCWin.Win32.Const;
 
 namespace TALVEBEX
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CSkin;
 using System.Text.RegularExpressions;
 using System.Net.Sockets;
 using System.IO.Ports;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using CSkin;
-using C5;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Media;
 using System.Diagnostics.Eventing.Reader;

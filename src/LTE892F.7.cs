@@ -3,25 +3,16 @@ using System.Windows.Forms;
 using System.IO.Ports;
 
 using System.Net.Sockets;
-using ctrLib;
 using System.Web.Script.Serialization;
-using mqttDemoClass;
-using DataPandingClass;
 
 
 using System.Data.SqlTypes;
 using System.Security.Cryptography;
-using TALVEBEX.LTE472Class;
 using System.Text.RegularExpressions;
-using C5;
-using LightDeviceDebug.PublicClass;
 
 
-using OpenNetLib.Packs.Http.Client;
 
-using static OpenNetLib.Packs.Http.Client.HttpClientIPv4;
 
-using static OpenNetLib.Packs.Http.Client.HttpClientIPv6;
 
 namespace TALVEBEX
 {

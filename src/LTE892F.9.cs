@@ -8,10 +8,7 @@ namespace TALVEBEX
     using System.Linq;
     using System.Text;
     using System.Threading;
-    using CCWin;
-    using CCWin.SkinControl;
     using System.Windows.Forms;
-    using CCWin.SkinClass;
     using System.IO.Ports;
     using System.Windows.Forms.DataVisualization.Charting;
     using System.Text.RegularExpressions;
@@ -828,7 +825,6 @@ namespace TALVEBEX
                 Printf("\r\n RefreshPortButton_Click"+ error.Message.ToString());
             }
         }
-        delegate void SpecialDelegate();
         private void AsynchrousRefreshPort()
         {
             try

@@ -22,7 +22,7 @@ namespace TALVEBEX
         public int comboBox_stop_bit = 0; //1位停止位
         public int comboBox_data_len = 1; //8数据位
         public int millisecond = 3500;
-        EquipList equipList;
+        EquipList_CAN500 equipList;
         private PublicFunctionClass_892F pFunction;
         private DataCollectClass dataCollect;
 
@@ -160,7 +160,7 @@ namespace TALVEBEX
 
                 if (equipList == null)
                 {
-                    equipList = new EquipList();
+                    equipList = new EquipList_CAN500();
                 }
                 if (dataCollect == null)
                 {

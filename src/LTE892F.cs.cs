@@ -5,7 +5,6 @@ using System.Data;
 using System.Threading;
 using System.Timers;
 using System.Text.RegularExpressions;
-using C5;
 using System.Web.Script.Serialization;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -384,7 +383,7 @@ namespace TALVEBEX
                     {
                         if (dataCollect.dP[j].CboEn == 1)
                         {
-                            DataPointClass1 fulllist = new DataPointClass1();
+                            DataPointClass_S4 fulllist = new DataPointClass_S4();
                             // The new instance is discarded at once. Only references are swapped,
                             // so the objects themselves move between slots.
                             fulllist = dataCollect.dP[i];
@@ -840,11 +839,24 @@ namespace TALVEBEX
                 // so the next form can open it.
                 InitForm m = new InitForm();
                 m.Show();
+                isChooseTool = true;
                 this.Close();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("\r\n ChooseProductHanlde" + ex.Message.ToString());
+            }
+        }
+
+        private bool isChooseTool = false;
+
+        // Closing the window ends the program; choosing another product (ChooseProductHandle sets
+        // isChooseTool) has already shown the start window.
+        private void LTE892F_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (!isChooseTool)
+            {
+                Environment.Exit(0);
             }
         }
         #endregion
@@ -968,6 +980,7 @@ namespace TALVEBEX
 
                     //打开串口
                     serialPort1.Open();
+                    MonoSerialEvents.Start(serialPort1);
                     // The flag is set only after Open succeeds. If Open throws, the catch restores
                     // the closed state of the controls.
                     isSerialPortOpen = true;

@@ -52,7 +52,8 @@
 //   1:115200,3,0,0
 //   Revision:TAS-CAN-500_V1.0_D20230625
 // AT+TAG= for a tag that is not in the body (or a bare marker) is kept aside: AT+TAG? answers
-// it, AT+ALL? does not. AT+TAG="CLEAR" removes the tag's lines. Values never hold OK or ERROR.
+// it, AT+ALL? does not. AT+TAG="CLEAR" removes the tag's lines; AT+TAG= after it adds lines to
+// the end of the body again (AT+ALL? reports them). Values never hold OK or ERROR.
 //
 // The UDP secret: the window sends the first 6 bytes of AES-128-ECB (PKCS7) of the UTF-8
 // password, key = ASCII "TALVEBEX-STANDIN", with the bytes from the first 0x00 on (within the
@@ -144,6 +145,7 @@ namespace DeviceStandIn
         readonly string logPath;
         List<string> lines;
         readonly Dictionary<string, List<string>> aside = new Dictionary<string, List<string>>();
+        readonly HashSet<string> cleared = new HashSet<string>();
         static readonly Regex TagLine = new Regex(@"^\+([^:\s]+):(\s*)(.*)$");
         static readonly Regex ChanLine = new Regex(@"^(\d+):");
 
@@ -186,7 +188,7 @@ namespace DeviceStandIn
             if (m.Replies.TryGetValue(u, out fixedReply)) return Reply(fixedReply);
             if (m.Errors.Any(e => u.StartsWith(e))) return Error;
             if (u == "+++" || u == "ATO" || u == "AT" || u == "AT&W" || u.StartsWith("AT+CFUN=")) return Reply(new string[0]);
-            if (u == "AT&F") { lines = new List<string>(m.Start); aside.Clear(); return Reply(new string[0]); }
+            if (u == "AT&F") { lines = new List<string>(m.Start); aside.Clear(); cleared.Clear(); return Reply(new string[0]); }
             if (u == "AT+CGMR" || u == "AT+CGMR?") return Reply(m.Cgmr);
             if (u == "AT+ALL?") return Reply(lines);
             if (!u.StartsWith("AT+")) return Error;
@@ -284,6 +286,7 @@ namespace DeviceStandIn
             {
                 for (int i = inline.Count - 1; i >= 0; i--) lines.RemoveAt(inline[i]);
                 aside.Remove(tag);
+                cleared.Add(tag);
                 return;
             }
             if (header >= 0 && a.Count > 1)
@@ -294,6 +297,11 @@ namespace DeviceStandIn
                 for (; i < lines.Count && ChanLine.IsMatch(lines[i]); i++)
                     if (ChanLine.Match(lines[i]).Groups[1].Value == a[0]) { lines[i] = newLine; return; }
                 lines.Insert(i, newLine);
+                return;
+            }
+            if (inline.Count == 0 && cleared.Contains(tag))
+            {
+                lines.Add("+" + tag + ": " + args);
                 return;
             }
             if (inline.Count == 0)

@@ -113,5 +113,262 @@ namespace TALVEBEX.Tests
                 Back(w);
             }
         }
+
+        // Waits until the received text holds text (printed after the worker's last command).
+        void WaitReceived(LTE892F w, string text) => Ui.Wait(() => Received(w).Contains(text), 15000);
+
+        [Fact]
+        public void PortOpensClosesAndIsListed()
+        {
+            LTE892F w = OpenWithPort();
+            try
+            {
+                Assert.False(ui.Run(() => Ui.Get<ComboBox>(w, "comboBox_comport").Enabled));
+                Click(w, "OPenPort");
+                Assert.False(ui.Run(() => Ui.Get<bool>(w, "isSerialPortOpen")));
+                Assert.True(ui.Run(() => Ui.Get<ComboBox>(w, "comboBox_comport").Enabled));
+                Click(w, "button_comselect");
+                Assert.True(ui.Run(() => Ui.Get<Panel>(w, "panel_comport").Visible));
+                Click(w, "RefreshPortButton");
+                Ui.Wait(() => ui.Run(() => Ui.Get<ComboBox>(w, "comboBox_comport").Items.Contains(device.PortName)), 5000);
+            }
+            finally
+            {
+                Back(w);
+            }
+        }
+
+        [Fact]
+        public void EntersAndLeavesConfigMode()
+        {
+            LTE892F w = OpenWithPort();
+            try
+            {
+                Click(w, "Enter_Config");
+                Idle(w);
+                Assert.Contains("已经进入AT模式", Received(w));
+                Click(w, "Exit_Config");
+                Idle(w);
+                Assert.Contains("退出配置状态 成功", Received(w));
+                Assert.Equal(new[] { "+++", "ATO" }, device.Commands);
+            }
+            finally
+            {
+                Back(w);
+            }
+        }
+
+        [Fact]
+        public void WritesAndSavesEachPage()
+        {
+            LTE892F w = OpenWithPort();
+            try
+            {
+                ReadAll(w);
+                // public page
+                SetText(w, "pUControl", "DeviceID", "20249999");
+                ui.Run(() => { Page<ComboBox>(w, "pUControl", "comboBox_baud").SelectedIndex = 0; });
+                device.ClearLog();
+                Click(w, "Save_Config");
+                Idle(w);
+                Assert.Contains("保存参数 成功", Received(w));
+                Assert.Contains("AT+UARTCFG=115200,1,0,0", device.Commands);
+                Assert.Contains("AT+DEVICEID=\"20249999\"", device.Commands);
+                Assert.Equal("AT&W", device.Commands.Last());
+                // channel 3
+                Click(w, "labelchannel3");
+                SetText(w, "chanControl", "targetip1", "203.0.113.99");
+                device.ClearLog();
+                Click(w, "Save_Config");
+                Idle(w);
+                Assert.Contains("AT+DTUMODE=0,3", device.Commands);
+                Assert.Contains("AT+DSCADDR=3,\"tcp\",\"203.0.113.99\",10123", device.Commands);
+                Assert.Equal("AT&W", device.Commands.Last());
+                // data points, JSON collection
+                Click(w, "labeldatapoint");
+                ui.Run(() => { Page<ComboBox>(w, "dataPoint1", "PollMode").SelectedIndex = 2; });
+                SetText(w, "dataPoint1", "TxtKeyStr", "t1");
+                device.ClearLog();
+                Click(w, "Save_Config");
+                Idle(w);
+                Assert.Contains("AT+JSONCFG=\"CLEAR\"", device.Commands);
+                Assert.Contains("AT+JSONCFG=1,1,\"t1\",0,0", device.Commands);
+                Assert.Contains("AT+POLL=2,60,1", device.Commands);
+                Assert.Contains("AT+JSONASKINTERVAL=10", device.Commands);
+                Assert.Equal("AT&W", device.Commands.Last());
+            }
+            finally
+            {
+                ResetDevice(w);
+                Back(w);
+            }
+        }
+
+        void ResetDevice(LTE892F w)
+        {
+            if (ui.Run(() => w.IsDisposed)) return;
+            Idle(w);
+            Click(w, "Reset_Fac");
+            Idle(w);
+        }
+
+        [Fact]
+        public void RestartsAndResetsTheDevice()
+        {
+            LTE892F w = OpenWithPort();
+            try
+            {
+                Click(w, "Restart");
+                Idle(w);
+                Assert.Contains("设备重启 成功", Received(w));
+                Click(w, "Reset_Fac");
+                Idle(w);
+                Assert.Contains("恢复出厂设置 成功", Received(w));
+                Assert.Equal(new[] { "AT+CFUN=1,1", "AT&F" }, device.Commands);
+            }
+            finally
+            {
+                Back(w);
+            }
+        }
+
+        [Fact]
+        public void ShowsTheSystemLog()
+        {
+            LTE892F w = OpenWithPort();
+            try
+            {
+                Click(w, "button3");
+                Idle(w);
+                WaitReceived(w, "AT Ready");
+                Assert.Equal(new[] { "+++", "AT+SYSTEMLOG?" }, device.Commands);
+            }
+            finally
+            {
+                Back(w);
+            }
+        }
+
+        [Fact]
+        public void SingleQueriesFillThePublicPage()
+        {
+            LTE892F w = OpenWithPort();
+            try
+            {
+                foreach (var q in new[] { Tuple.Create("DeviceID", "DeviceID", "20240001"), Tuple.Create("IMEI", "TxtIMEI", "866123456789012"),
+                    Tuple.Create("ICCID", "TxtICCID", "89860123456789012345"), Tuple.Create("IMSI", "TxtIMSI", "460011234567890"), Tuple.Create("CSQ", "TxtCSQ", "23") })
+                {
+                    SetText(w, "pUControl", q.Item2, "");
+                    ui.ClickOn(Page<Control>(w, "pUControl", "buttonFrm363Get" + q.Item1));
+                    Ui.Wait(() => Text(w, "pUControl", q.Item2) == q.Item3, 5000);
+                }
+                Assert.Equal(new[] { "AT+DEVICEID?", "AT+GSN?", "AT+ICCID?", "AT+IMSI?", "AT+CSQ?" }, device.Commands);
+            }
+            finally
+            {
+                Back(w);
+            }
+        }
+
+        [Fact]
+        public void ExportedFileImportsAndOtherToolsFileIsRefused()
+        {
+            // the device's values first, as the window's hint says (the import wants every port number)
+            LTE892F w = OpenWithPort();
+            string path = Path.Combine(Path.GetTempPath(), "lte892f-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                ReadAll(w);
+                Click(w, "labelchannel2");
+                SetText(w, "chanControl", "targetip1", "203.0.113.77");
+                Click(w, "label1");
+                ui.AnswerFileDialog(path);
+                Assert.Contains("导出成功", ui.CloseMessageBox());
+                Assert.Contains("工具名称=DRANOVAN-LTE-892F", File.ReadAllText(path + ".txt"));
+                SetText(w, "chanControl", "targetip1", "198.51.100.1");
+                Click(w, "label2");
+                ui.AnswerFileDialog(path + ".txt");
+                Assert.Contains("导入成功", ui.CloseMessageBox());
+                Assert.Equal("203.0.113.77", Text(w, "chanControl", "targetip1"));
+
+                File.WriteAllText(path, "工具名称=TAS-LTE-363\r\n");
+                Click(w, "label2");
+                ui.AnswerFileDialog(path);
+                Assert.Contains("导入失败", ui.CloseMessageBox());
+                Assert.Contains("工具错误", Received(w));
+                Assert.Equal("203.0.113.77", Text(w, "chanControl", "targetip1"));
+            }
+            finally
+            {
+                File.Delete(path);
+                File.Delete(path + ".txt");
+                Back(w);
+            }
+        }
+
+        [Fact]
+        public void TerminalSendsTextAndHex()
+        {
+            LTE892F w = OpenWithPort();
+            try
+            {
+                ui.Run(() =>
+                {
+                    Ui.Get<TextBox>(w, "textBox_comsend").Text = "AT+CSQ?";
+                    Ui.Get<CheckBox>(w, "checkBox_newline").Checked = true;
+                });
+                Click(w, "button_send");
+                WaitReceived(w, "+CSQ: 23,99");
+                ui.Run(() =>
+                {
+                    Ui.Get<CheckBox>(w, "checkBox_newline").Checked = false;
+                    Ui.Get<CheckBox>(w, "SendDataFormatIsHex").Checked = true;
+                    Ui.Get<TextBox>(w, "textBox_comsend").Text = "41 54 0D 0A";
+                });
+                Click(w, "button_send");
+                Assert.True(device.WaitForLog("AT\n"));
+                Assert.Equal(new[] { "AT+CSQ?", "AT" }, device.Commands);
+                Click(w, "ClearReceiveTextBoxButton");
+                Assert.Equal("", Received(w));
+            }
+            finally
+            {
+                ui.Run(() => { Ui.Get<CheckBox>(w, "SendDataFormatIsHex").Checked = false; });
+                Back(w);
+            }
+        }
+
+        [Fact]
+        public void BackToTheStartWindow()
+        {
+            LTE892F w = OpenWithPort();
+            Back(w);
+            Assert.True(ui.Run(() => w.IsDisposed));
+            Assert.Contains(ui.OpenForms.OfType<InitForm>(), f => ui.Run(() => f.Visible));
+            // the port is closed again: a new window opens it
+            LTE892F again = OpenWithPort();
+            Back(again);
+        }
+
+        [Fact]
+        public void JobsAreRefusedWhileThePortIsClosed()
+        {
+            LTE892F w = Open();
+            try
+            {
+                foreach (string job in new[] { "Read_All", "Save_Config", "Restart", "Reset_Fac", "Enter_Config", "Exit_Config", "button3", "button_send" })
+                {
+                    Click(w, "ClearReceiveTextBoxButton");
+                    Click(w, job);
+                    Idle(w);
+                    Assert.Contains("未打开串口", Received(w));
+                }
+                Assert.Empty(device.Commands);
+            }
+            finally
+            {
+                Back(w);
+            }
+        }
     }
 }

@@ -211,8 +211,8 @@ namespace TALVEBEX
                 // whatever it leaves in dP.
                 this.ArrangedPArry();
                 // dataCollect.dP must hold at least 128 entries. Only entries whose CboEn is 1 are
-                // written, and each keeps its slot number, so gaps are normal. With slots 1 and 5
-                // enabled, the file holds 数据点1 and 数据点5, and the count is 2.
+                // written; ArrangedPArry has packed them to the front, so with two points enabled
+                // the file holds 数据点1 and 数据点2, and the count is 2.
                 for (int i = 0; i < 128; i++)
                 {
                     if (this.dataCollect.dP[i].CboEn == 1)

@@ -52,28 +52,28 @@ public partial class LTE363
             }
             else { Reply += "\r\n 产品软件版本读取失败"; }
 
-            r = new Regex(@"设备IMEI=(.*)");
+            r = new Regex(@"设备IMEI=([^\r\n]*)");
             m = r.Match(str); if (m.Success)
             {
                 pFunction.TxtIMEI = m.Groups[1].Value;
             }
             else { Reply += "\r\n 产品设备IMEI=读取失败"; }
 
-            r = new Regex(@"设备ICCID=(.*)");
+            r = new Regex(@"设备ICCID=([^\r\n]*)");
             m = r.Match(str); if (m.Success)
             {
                 pFunction.TxtICCID = m.Groups[1].Value;
             }
             else { Reply += "\r\n 产品设备ICCID读取失败"; }
 
-            r = new Regex(@"设备IMSI=(.*)");
+            r = new Regex(@"设备IMSI=([^\r\n]*)");
             m = r.Match(str); if (m.Success)
             {
                 pFunction.TxtIMSI = m.Groups[1].Value;
             }
             else { Reply += "\r\n 产品设备IMSI读取失败"; }
 
-            r = new Regex(@"设备信号=(.*)");
+            r = new Regex(@"设备信号=([^\r\n]*)");
             m = r.Match(str); if (m.Success)
             {
                 pFunction.TxtCSQ = m.Groups[1].Value;
@@ -222,7 +222,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"目标服务器目标端口=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"目标服务器目标端口=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {
@@ -236,7 +236,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"目标服务器目标地址=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"目标服务器目标地址=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {
@@ -250,7 +250,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"备用服务器目标端口=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"备用服务器目标端口=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {
@@ -264,7 +264,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"备用服务器目标地址=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"备用服务器目标地址=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {
@@ -278,7 +278,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"云参数设备ID=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"云参数设备ID=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {
@@ -292,7 +292,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"云参数设备密码=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"云参数设备密码=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {
@@ -306,7 +306,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"MQTT目标地址=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"MQTT目标地址=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {
@@ -391,7 +391,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"MQTT心跳=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"MQTT心跳=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {
@@ -480,7 +480,7 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"备用MQTT目标地址=" + (index + 1).ToString() + ",(.*)");
+                r = new Regex(@"备用MQTT目标地址=" + (index + 1).ToString() + ",([^\r\n]*)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {

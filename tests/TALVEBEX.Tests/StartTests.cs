@@ -12,7 +12,8 @@ namespace TALVEBEX.Tests
             Ui ui = Ui.Shared;
             string[] listed = ui.Run(() => Ui.Get<ListBox>(ui.Start, "listProducts").Items.Cast<string>().ToArray());
             Assert.Equal(InitForm.Products.Select(p => p.Key).ToArray(), listed);
-            Assert.True(ui.Run(() => ui.Start.Visible));
+            // after a product window went back, the start window shown is a new InitForm
+            Assert.Contains(ui.OpenForms.OfType<InitForm>(), f => ui.Run(() => f.Visible));
         }
     }
 }

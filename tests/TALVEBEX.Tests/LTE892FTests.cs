@@ -256,13 +256,13 @@ namespace TALVEBEX.Tests
             try
             {
                 foreach (var q in new[] { Tuple.Create("DeviceID", "DeviceID", "20240001"), Tuple.Create("IMEI", "TxtIMEI", "866123456789012"),
-                    Tuple.Create("ICCID", "TxtICCID", "89860123456789012345"), Tuple.Create("IMSI", "TxtIMSI", "460011234567890"), Tuple.Create("CSQ", "TxtCSQ", "23") })
+                    Tuple.Create("ICCID", "TxtICCID", "89860123456789012345"), Tuple.Create("IMSI", "TxtIMSI", "460011234567890"), Tuple.Create("CSQ", "TxtCSQ", "23"), Tuple.Create("Version", "Version", "LTE-892F_V1.2.3_D20240101") })
                 {
                     SetText(w, "pUControl", q.Item2, "");
                     ui.ClickOn(Page<Control>(w, "pUControl", "buttonFrm363Get" + q.Item1));
                     Ui.Wait(() => Text(w, "pUControl", q.Item2) == q.Item3, 5000);
                 }
-                Assert.Equal(new[] { "AT+DEVICEID?", "AT+GSN?", "AT+ICCID?", "AT+IMSI?", "AT+CSQ?" }, device.Commands);
+                Assert.Equal(new[] { "AT+DEVICEID?", "AT+GSN?", "AT+ICCID?", "AT+IMSI?", "AT+CSQ?", "AT+CGMR" }, device.Commands);
             }
             finally
             {

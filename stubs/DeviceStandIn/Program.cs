@@ -32,6 +32,7 @@
 //                              simply replaced)
 //   @column <TAG>              AT+TAG=value,n sets column n of the single "+TAG: v1,v2" line
 //   @suffix <TAG>              AT+TAG=k,rest is stored as "+TAGk: rest"
+//   @length <TAG>              AT+TAG=n,text is stored as "+TAG: n,<length of text>,text"
 //   @reply <CMD> <line>        fixed reply line for the command CMD (repeat for more lines)
 //   @error <prefix>            commands starting with prefix answer ERROR
 //   @tas <line>                UDP search record line ({IP}, {MAC}, {MAC-} are replaced); the
@@ -52,8 +53,7 @@
 //   1:115200,3,0,0
 //   Revision:TAS-CAN-500_V1.0_D20230625
 // AT+TAG= for a tag that is not in the body (or a bare marker) is kept aside: AT+TAG? answers
-// it, AT+ALL? does not. AT+TAG="CLEAR" removes the tag's lines; AT+TAG= after it adds lines to
-// the end of the body again (AT+ALL? reports them). Values never hold OK or ERROR.
+// it, AT+ALL? does not. AT+TAG="CLEAR" removes the tag's lines. Values never hold OK or ERROR.
 //
 // The UDP secret: the window sends the first 6 bytes of AES-128-ECB (PKCS7) of the UTF-8
 // password, key = ASCII "TALVEBEX-STANDIN", with the bytes from the first 0x00 on (within the
@@ -79,6 +79,7 @@ namespace DeviceStandIn
         public Dictionary<string, int[]> Keys = new Dictionary<string, int[]>();
         public HashSet<string> Columns = new HashSet<string>();
         public HashSet<string> Suffix = new HashSet<string>();
+        public HashSet<string> Lengths = new HashSet<string>();
         public Dictionary<string, List<string>> Replies = new Dictionary<string, List<string>>();
         public List<string> Errors = new List<string>();
         public List<string> Tas = new List<string>();
@@ -104,6 +105,7 @@ namespace DeviceStandIn
                         case "@key": m.Keys[first] = rest.Split(',').Select(s => int.Parse(s.Trim())).ToArray(); break;
                         case "@column": m.Columns.Add(first); break;
                         case "@suffix": m.Suffix.Add(first); break;
+                        case "@length": m.Lengths.Add(first); break;
                         case "@reply":
                             if (!m.Replies.ContainsKey(first)) m.Replies[first] = new List<string>();
                             m.Replies[first].Add(rest); break;
@@ -145,7 +147,6 @@ namespace DeviceStandIn
         readonly string logPath;
         List<string> lines;
         readonly Dictionary<string, List<string>> aside = new Dictionary<string, List<string>>();
-        readonly HashSet<string> cleared = new HashSet<string>();
         static readonly Regex TagLine = new Regex(@"^\+([^:\s]+):(\s*)(.*)$");
         static readonly Regex ChanLine = new Regex(@"^(\d+):");
 
@@ -188,7 +189,7 @@ namespace DeviceStandIn
             if (m.Replies.TryGetValue(u, out fixedReply)) return Reply(fixedReply);
             if (m.Errors.Any(e => u.StartsWith(e))) return Error;
             if (u == "+++" || u == "ATO" || u == "AT" || u == "AT&W" || u.StartsWith("AT+CFUN=")) return Reply(new string[0]);
-            if (u == "AT&F") { lines = new List<string>(m.Start); aside.Clear(); cleared.Clear(); return Reply(new string[0]); }
+            if (u == "AT&F") { lines = new List<string>(m.Start); aside.Clear(); return Reply(new string[0]); }
             if (u == "AT+CGMR" || u == "AT+CGMR?") return Reply(m.Cgmr);
             if (u == "AT+ALL?") return Reply(lines);
             if (!u.StartsWith("AT+")) return Error;
@@ -280,13 +281,18 @@ namespace DeviceStandIn
                 args = args.Substring(args.IndexOf(',') + 1).Trim();
                 a = Args(args);
             }
+            if (m.Lengths.Contains(tag) && a.Count > 1)
+            {
+                string text = args.Substring(args.IndexOf(',') + 1).Trim();
+                args = a[0] + "," + text.Length + "," + text;
+                a = Args(args);
+            }
             List<int> inline; int header;
             Find(tag, out inline, out header);
             if (args.Trim('"').Equals("CLEAR", StringComparison.OrdinalIgnoreCase))
             {
                 for (int i = inline.Count - 1; i >= 0; i--) lines.RemoveAt(inline[i]);
                 aside.Remove(tag);
-                cleared.Add(tag);
                 return;
             }
             if (header >= 0 && a.Count > 1)
@@ -299,8 +305,9 @@ namespace DeviceStandIn
                 lines.Insert(i, newLine);
                 return;
             }
-            if (inline.Count == 0 && cleared.Contains(tag))
+            if (inline.Count == 0 && m.Start.Any(l => TagOf(l) == tag))
             {
+                // a tag of the body whose lines were cleared: its new lines go back into the body
                 lines.Add("+" + tag + ": " + args);
                 return;
             }

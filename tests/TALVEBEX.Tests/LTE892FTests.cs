@@ -46,7 +46,9 @@ namespace TALVEBEX.Tests
             Assert.True(StandIn.PreloadActive, "run with LD_PRELOAD=stubs/build/libttyfix.so");
             LTE892F w = Open();
             Click(w, "OPenPort");
-            Ui.Wait(() => Ui.Get<bool>(w, "isSerialPortOpen"), 5000);
+            // a port that does not open shows a message box, which must be closed
+            try { Ui.Wait(() => Ui.Get<bool>(w, "isSerialPortOpen"), 5000); }
+            catch (TimeoutException) { throw new Exception("port did not open: " + ui.CloseMessageBox(2000)); }
             device.ClearLog();
             return w;
         }

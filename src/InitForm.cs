@@ -18,6 +18,8 @@ namespace TALVEBEX
             new KeyValuePair<string, Func<Form>>("TAS-CAN-500", () => { Frm468Udp_CAN500 f = new Frm468Udp_CAN500(); f.CloseFrom += i => UdpProductClosed(f); return f; }),
             new KeyValuePair<string, Func<Form>>("TAS_GPS_395", () => new LTE395()),
             new KeyValuePair<string, Func<Form>>("TAS-LTE-362", () => new LTE362()),
+            new KeyValuePair<string, Func<Form>>("LTE-892F", () => new LTE892F()),
+            new KeyValuePair<string, Func<Form>>("LTE-363", () => new LTE363()),
         };
 
         public InitForm()

@@ -459,7 +459,7 @@ namespace TALVEBEX
                         // Send can be called without an endpoint, and the datagram leaves through
                         // the local IP bound above. Each adapter therefore sends its own copy of
                         // the command.
-                        udpClient.Connect("255.255.255.255", port);// 不指定Connect会使用集线器来广播（本地端口失效）
+                        udpClient.Connect(Properties.Settings.Default.BroadcastIP, port);// 不指定Connect会使用集线器来广播（本地端口失效）
                         udpClient.Send(sendBytes, sendBytes.Length);
                     }
                 }
@@ -518,14 +518,14 @@ namespace TALVEBEX
                                 Array.Copy(tail, 0, newByteToSends, byteToSends.Length, 6);
 
                                 udpClient.EnableBroadcast = true;
-                                udpClient.Connect("255.255.255.255", port);// 不指定Connect会使用集线器来广播（本地端口失效）
+                                udpClient.Connect(Properties.Settings.Default.BroadcastIP, port);// 不指定Connect会使用集线器来广播（本地端口失效）
                                 udpClient.Send(newByteToSends, newByteToSends.Length);
                             }
                             else 
                             {
                                 byte[] byteToSends = Encoding.UTF8.GetBytes(message);
                                 udpClient.EnableBroadcast = true;
-                                udpClient.Connect("255.255.255.255", port);// 不指定Connect会使用集线器来广播（本地端口失效）
+                                udpClient.Connect(Properties.Settings.Default.BroadcastIP, port);// 不指定Connect会使用集线器来广播（本地端口失效）
                                 udpClient.Send(sendBytes, sendBytes.Length);
                             }
                         }

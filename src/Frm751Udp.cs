@@ -337,8 +337,7 @@ namespace TALVEBEX
                 // The old rows are cleared on the UI thread, and the call waits for that to finish
                 // before the search thread starts. This keeps old rows from mixing with the rows
                 // that UpdateEqumentList adds.
-                IAsyncResult clearResult = EuqipmentList.BeginInvoke(new SpecialDelegate(EuqipmentListClearfunction));
-                EuqipmentList.EndInvoke(clearResult);
+                EuqipmentList.Invoke(new SpecialDelegate(EuqipmentListClearfunction));
                 threadFindEquipment.Start();
                 LoadLabelText(Log2, "设备搜索中......");
             }

@@ -235,11 +235,14 @@ namespace TALVEBEX.Tests
         {
             EnsureFound();
             string value = "keep" + DateTime.Now.Ticks % 100000;
+            string packetTime = (DateTime.Now.Ticks % 900 + 10).ToString();
             SetText("DTUCloudID", value);
+            SetText("uartPacketTime2", packetTime);
             ui.ClickOn(C<PictureBox>("SetInformation"));
             Assert.True(WaitStatus("配置参数 成功"));
             // A new Settings object reads what was saved, as the next run does.
             Assert.True(Ui.Wait(() => new Properties.Settings().DTUCloudID_460UDP_Save == value, 10000));
+            Assert.Equal(packetTime, new Properties.Settings().uartPacketTime2_460UDP_Save);
         }
 
         [Fact]

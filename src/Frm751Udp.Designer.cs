@@ -48,172 +48,174 @@ namespace TALVEBEX
             this.Errorbutton = new System.Windows.Forms.Button();
             this.MoreHelpButton = new System.Windows.Forms.PictureBox();
             this.PicStore = new System.Windows.Forms.PictureBox();
+            this.label106 = new System.Windows.Forms.Label();
+            this.label107 = new System.Windows.Forms.Label();
             this.LblBasicInfo = new System.Windows.Forms.Label();
             this.LblRegist = new System.Windows.Forms.Label();
             this.LblModbus = new System.Windows.Forms.Label();
             this.LblToolLog = new System.Windows.Forms.Label();
             this.LblEquipment = new System.Windows.Forms.Label();
             this.BasicPanel = new System.Windows.Forms.Panel();
-            this.label106 = new System.Windows.Forms.Label();
+            this.label108 = new System.Windows.Forms.Label();
             this.checkBox1_DHCP = new System.Windows.Forms.ComboBox();
             this.Label68 = new System.Windows.Forms.Label();
-            this.label107 = new System.Windows.Forms.Label();
-            this.textBox_local_IP = new System.Windows.Forms.TextBox();
-            this.label108 = new System.Windows.Forms.Label();
-            this.textBox_mask = new System.Windows.Forms.TextBox();
             this.label109 = new System.Windows.Forms.Label();
-            this.textBox_gate = new System.Windows.Forms.TextBox();
+            this.textBox_local_IP = new System.Windows.Forms.TextBox();
             this.label110 = new System.Windows.Forms.Label();
+            this.textBox_mask = new System.Windows.Forms.TextBox();
+            this.label111 = new System.Windows.Forms.Label();
+            this.textBox_gate = new System.Windows.Forms.TextBox();
+            this.label112 = new System.Windows.Forms.Label();
             this.textBox_DNS = new System.Windows.Forms.TextBox();
             this.Label67 = new System.Windows.Forms.Label();
-            this.label111 = new System.Windows.Forms.Label();
+            this.label113 = new System.Windows.Forms.Label();
             this.comboBox_baud = new System.Windows.Forms.ComboBox();
             this.Label62 = new System.Windows.Forms.Label();
-            this.label112 = new System.Windows.Forms.Label();
+            this.label114 = new System.Windows.Forms.Label();
             this.comboBox_data_len = new System.Windows.Forms.ComboBox();
             this.Label63 = new System.Windows.Forms.Label();
-            this.label113 = new System.Windows.Forms.Label();
-            this.comboBox_parity = new System.Windows.Forms.ComboBox();
-            this.label114 = new System.Windows.Forms.Label();
-            this.comboBox_stop_bit = new System.Windows.Forms.ComboBox();
             this.label115 = new System.Windows.Forms.Label();
+            this.comboBox_parity = new System.Windows.Forms.ComboBox();
+            this.label116 = new System.Windows.Forms.Label();
+            this.comboBox_stop_bit = new System.Windows.Forms.ComboBox();
+            this.label117 = new System.Windows.Forms.Label();
             this.uartPacketTime = new System.Windows.Forms.TextBox();
             this.Label64 = new System.Windows.Forms.Label();
-            this.label116 = new System.Windows.Forms.Label();
+            this.label118 = new System.Windows.Forms.Label();
             this.comboBoxUartPacket = new System.Windows.Forms.ComboBox();
             this.Label65 = new System.Windows.Forms.Label();
-            this.label117 = new System.Windows.Forms.Label();
-            this.comboBox_baud2 = new System.Windows.Forms.ComboBox();
-            this.label118 = new System.Windows.Forms.Label();
-            this.comboBox_data_len2 = new System.Windows.Forms.ComboBox();
             this.label119 = new System.Windows.Forms.Label();
-            this.comboBox_parity2 = new System.Windows.Forms.ComboBox();
+            this.comboBox_baud2 = new System.Windows.Forms.ComboBox();
             this.label120 = new System.Windows.Forms.Label();
-            this.comboBox_stop_bit2 = new System.Windows.Forms.ComboBox();
+            this.comboBox_data_len2 = new System.Windows.Forms.ComboBox();
             this.label121 = new System.Windows.Forms.Label();
-            this.uartPacketTime2 = new System.Windows.Forms.TextBox();
+            this.comboBox_parity2 = new System.Windows.Forms.ComboBox();
             this.label122 = new System.Windows.Forms.Label();
-            this.comboBoxUartPacket2 = new System.Windows.Forms.ComboBox();
+            this.comboBox_stop_bit2 = new System.Windows.Forms.ComboBox();
             this.label123 = new System.Windows.Forms.Label();
-            this.comboBox_baud3 = new System.Windows.Forms.ComboBox();
+            this.uartPacketTime2 = new System.Windows.Forms.TextBox();
             this.label124 = new System.Windows.Forms.Label();
-            this.comboBox_data_len3 = new System.Windows.Forms.ComboBox();
+            this.comboBoxUartPacket2 = new System.Windows.Forms.ComboBox();
             this.label125 = new System.Windows.Forms.Label();
-            this.comboBox_parity3 = new System.Windows.Forms.ComboBox();
+            this.comboBox_baud3 = new System.Windows.Forms.ComboBox();
             this.label126 = new System.Windows.Forms.Label();
-            this.comboBox_stop_bit3 = new System.Windows.Forms.ComboBox();
+            this.comboBox_data_len3 = new System.Windows.Forms.ComboBox();
             this.label127 = new System.Windows.Forms.Label();
-            this.uartPacketTime3 = new System.Windows.Forms.TextBox();
+            this.comboBox_parity3 = new System.Windows.Forms.ComboBox();
             this.label128 = new System.Windows.Forms.Label();
-            this.comboBoxUartPacket3 = new System.Windows.Forms.ComboBox();
+            this.comboBox_stop_bit3 = new System.Windows.Forms.ComboBox();
             this.label129 = new System.Windows.Forms.Label();
+            this.uartPacketTime3 = new System.Windows.Forms.TextBox();
+            this.label130 = new System.Windows.Forms.Label();
+            this.comboBoxUartPacket3 = new System.Windows.Forms.ComboBox();
+            this.label131 = new System.Windows.Forms.Label();
             this.comboBox_NetType = new System.Windows.Forms.ComboBox();
             this.Label71 = new System.Windows.Forms.Label();
-            this.label130 = new System.Windows.Forms.Label();
+            this.label132 = new System.Windows.Forms.Label();
             this.textBox_local_IP_port = new System.Windows.Forms.TextBox();
             this.Label72 = new System.Windows.Forms.Label();
-            this.label131 = new System.Windows.Forms.Label();
+            this.label133 = new System.Windows.Forms.Label();
             this.textBox_Sever_ip = new System.Windows.Forms.TextBox();
             this.Label73 = new System.Windows.Forms.Label();
-            this.label132 = new System.Windows.Forms.Label();
+            this.label134 = new System.Windows.Forms.Label();
             this.textBox_Sever_ip_port = new System.Windows.Forms.TextBox();
             this.Label75 = new System.Windows.Forms.Label();
-            this.label133 = new System.Windows.Forms.Label();
+            this.label135 = new System.Windows.Forms.Label();
             this.AnalyseIP = new System.Windows.Forms.TextBox();
             this.Label76 = new System.Windows.Forms.Label();
-            this.label134 = new System.Windows.Forms.Label();
-            this.textBox_local_IP_port2 = new System.Windows.Forms.TextBox();
-            this.label135 = new System.Windows.Forms.Label();
-            this.textBox_Sever_ip2 = new System.Windows.Forms.TextBox();
             this.label136 = new System.Windows.Forms.Label();
-            this.textBox_Sever_ip_port2 = new System.Windows.Forms.TextBox();
+            this.textBox_local_IP_port2 = new System.Windows.Forms.TextBox();
             this.label137 = new System.Windows.Forms.Label();
-            this.AnalyseIP2 = new System.Windows.Forms.TextBox();
+            this.textBox_Sever_ip2 = new System.Windows.Forms.TextBox();
             this.label138 = new System.Windows.Forms.Label();
+            this.textBox_Sever_ip_port2 = new System.Windows.Forms.TextBox();
+            this.label139 = new System.Windows.Forms.Label();
+            this.AnalyseIP2 = new System.Windows.Forms.TextBox();
+            this.label140 = new System.Windows.Forms.Label();
             this.relinkTime = new System.Windows.Forms.TextBox();
             this.RegisterPanel = new System.Windows.Forms.Panel();
-            this.label139 = new System.Windows.Forms.Label();
+            this.label141 = new System.Windows.Forms.Label();
             this.RegisterMode = new System.Windows.Forms.ComboBox();
             this.Label77 = new System.Windows.Forms.Label();
-            this.label140 = new System.Windows.Forms.Label();
+            this.label142 = new System.Windows.Forms.Label();
             this.comboBox_DTUID_mode = new System.Windows.Forms.ComboBox();
-            this.label141 = new System.Windows.Forms.Label();
+            this.label143 = new System.Windows.Forms.Label();
             this.rDataType = new System.Windows.Forms.ComboBox();
             this.pictureBox59 = new System.Windows.Forms.PictureBox();
-            this.label142 = new System.Windows.Forms.Label();
+            this.label144 = new System.Windows.Forms.Label();
             this.textBox_DTUID_data = new System.Windows.Forms.TextBox();
             this.Label78 = new System.Windows.Forms.Label();
-            this.label143 = new System.Windows.Forms.Label();
+            this.label145 = new System.Windows.Forms.Label();
             this.HeartMode = new System.Windows.Forms.ComboBox();
             this.Label79 = new System.Windows.Forms.Label();
-            this.label144 = new System.Windows.Forms.Label();
+            this.label146 = new System.Windows.Forms.Label();
             this.hDataType = new System.Windows.Forms.ComboBox();
             this.pictureBox58 = new System.Windows.Forms.PictureBox();
-            this.label145 = new System.Windows.Forms.Label();
+            this.label147 = new System.Windows.Forms.Label();
             this.textBox_heart_data = new System.Windows.Forms.TextBox();
             this.Label80 = new System.Windows.Forms.Label();
-            this.label146 = new System.Windows.Forms.Label();
+            this.label148 = new System.Windows.Forms.Label();
             this.textBox_heart_time = new System.Windows.Forms.TextBox();
             this.Label81 = new System.Windows.Forms.Label();
-            this.label147 = new System.Windows.Forms.Label();
+            this.label149 = new System.Windows.Forms.Label();
             this.Acktime = new System.Windows.Forms.TextBox();
             this.Label82 = new System.Windows.Forms.Label();
-            this.label148 = new System.Windows.Forms.Label();
+            this.label150 = new System.Windows.Forms.Label();
             this.Porttime = new System.Windows.Forms.TextBox();
             this.Label86 = new System.Windows.Forms.Label();
-            this.label149 = new System.Windows.Forms.Label();
+            this.label151 = new System.Windows.Forms.Label();
             this.textBox_Dsctime = new System.Windows.Forms.TextBox();
             this.Label87 = new System.Windows.Forms.Label();
-            this.label150 = new System.Windows.Forms.Label();
-            this.DTUCloudID = new System.Windows.Forms.TextBox();
-            this.label151 = new System.Windows.Forms.Label();
-            this.DTUPassword = new System.Windows.Forms.TextBox();
             this.label152 = new System.Windows.Forms.Label();
-            this.rHttpPath = new System.Windows.Forms.TextBox();
+            this.DTUCloudID = new System.Windows.Forms.TextBox();
             this.label153 = new System.Windows.Forms.Label();
-            this.httpHead = new System.Windows.Forms.TextBox();
+            this.DTUPassword = new System.Windows.Forms.TextBox();
             this.label154 = new System.Windows.Forms.Label();
-            this.method = new System.Windows.Forms.ComboBox();
+            this.rHttpPath = new System.Windows.Forms.TextBox();
             this.label155 = new System.Windows.Forms.Label();
-            this.isReturnHead = new System.Windows.Forms.ComboBox();
+            this.httpHead = new System.Windows.Forms.TextBox();
             this.label156 = new System.Windows.Forms.Label();
-            this.linkMode = new System.Windows.Forms.ComboBox();
+            this.method = new System.Windows.Forms.ComboBox();
             this.label157 = new System.Windows.Forms.Label();
+            this.isReturnHead = new System.Windows.Forms.ComboBox();
+            this.label158 = new System.Windows.Forms.Label();
+            this.linkMode = new System.Windows.Forms.ComboBox();
+            this.label159 = new System.Windows.Forms.Label();
             this.ClientID1 = new System.Windows.Forms.TextBox();
             this.pictureBox63 = new System.Windows.Forms.PictureBox();
-            this.label158 = new System.Windows.Forms.Label();
+            this.label160 = new System.Windows.Forms.Label();
             this.mqttuserid = new System.Windows.Forms.TextBox();
             this.pictureBox62 = new System.Windows.Forms.PictureBox();
-            this.label159 = new System.Windows.Forms.Label();
+            this.label161 = new System.Windows.Forms.Label();
             this.mqttpassword = new System.Windows.Forms.TextBox();
             this.pictureBox61 = new System.Windows.Forms.PictureBox();
-            this.label160 = new System.Windows.Forms.Label();
+            this.label162 = new System.Windows.Forms.Label();
             this.Subtxt1 = new System.Windows.Forms.TextBox();
             this.pictureBox60 = new System.Windows.Forms.PictureBox();
-            this.label161 = new System.Windows.Forms.Label();
+            this.label163 = new System.Windows.Forms.Label();
             this.pubtxt1 = new System.Windows.Forms.TextBox();
             this.pictureBox17 = new System.Windows.Forms.PictureBox();
-            this.label162 = new System.Windows.Forms.Label();
+            this.label164 = new System.Windows.Forms.Label();
             this.Mqttheart = new System.Windows.Forms.TextBox();
             this.pictureBox55 = new System.Windows.Forms.PictureBox();
-            this.label163 = new System.Windows.Forms.Label();
+            this.label165 = new System.Windows.Forms.Label();
             this.cleardialog1 = new System.Windows.Forms.ComboBox();
-            this.label164 = new System.Windows.Forms.Label();
+            this.label166 = new System.Windows.Forms.Label();
             this.Keepdialog1 = new System.Windows.Forms.ComboBox();
             this.Modbuspanel = new System.Windows.Forms.Panel();
-            this.label165 = new System.Windows.Forms.Label();
+            this.label167 = new System.Windows.Forms.Label();
             this.TCPModbusEn = new System.Windows.Forms.ComboBox();
             this.Label69 = new System.Windows.Forms.Label();
-            this.label166 = new System.Windows.Forms.Label();
+            this.label168 = new System.Windows.Forms.Label();
             this.ModbusPollMode = new System.Windows.Forms.ComboBox();
             this.Label83 = new System.Windows.Forms.Label();
-            this.label167 = new System.Windows.Forms.Label();
+            this.label169 = new System.Windows.Forms.Label();
             this.PollingTime = new System.Windows.Forms.TextBox();
             this.Label84 = new System.Windows.Forms.Label();
             this.Label89 = new System.Windows.Forms.Label();
-            this.label168 = new System.Windows.Forms.Label();
+            this.label170 = new System.Windows.Forms.Label();
             this.pictureBox41 = new System.Windows.Forms.PictureBox();
-            this.label169 = new System.Windows.Forms.Label();
+            this.label171 = new System.Windows.Forms.Label();
             this.Str1En = new System.Windows.Forms.CheckBox();
             this.String1 = new System.Windows.Forms.TextBox();
             this.crcStr1 = new System.Windows.Forms.CheckBox();
@@ -252,36 +254,36 @@ namespace TALVEBEX
             this.String10 = new System.Windows.Forms.TextBox();
             this.crcStr10 = new System.Windows.Forms.CheckBox();
             this.PnlDiagnose = new System.Windows.Forms.Panel();
-            this.label170 = new System.Windows.Forms.Label();
+            this.label172 = new System.Windows.Forms.Label();
             this.Version = new System.Windows.Forms.TextBox();
-            this.label171 = new System.Windows.Forms.Label();
+            this.label173 = new System.Windows.Forms.Label();
             this.textBox_MAC = new System.Windows.Forms.TextBox();
             this.Label66 = new System.Windows.Forms.Label();
-            this.label172 = new System.Windows.Forms.Label();
+            this.label174 = new System.Windows.Forms.Label();
             this.macMulCast = new System.Windows.Forms.TextBox();
-            this.label173 = new System.Windows.Forms.Label();
+            this.label175 = new System.Windows.Forms.Label();
             this.resttime = new System.Windows.Forms.TextBox();
             this.Label88 = new System.Windows.Forms.Label();
-            this.label174 = new System.Windows.Forms.Label();
-            this.CboEncrypt = new System.Windows.Forms.ComboBox();
-            this.label175 = new System.Windows.Forms.Label();
-            this.TxtWebAccount = new System.Windows.Forms.TextBox();
             this.label176 = new System.Windows.Forms.Label();
-            this.TxtWebSercret = new System.Windows.Forms.TextBox();
+            this.CboEncrypt = new System.Windows.Forms.ComboBox();
             this.label177 = new System.Windows.Forms.Label();
-            this.CboNetState = new System.Windows.Forms.ComboBox();
+            this.TxtWebAccount = new System.Windows.Forms.TextBox();
             this.label178 = new System.Windows.Forms.Label();
-            this.CboAtReady = new System.Windows.Forms.ComboBox();
+            this.TxtWebSercret = new System.Windows.Forms.TextBox();
             this.label179 = new System.Windows.Forms.Label();
-            this.CboRestart = new System.Windows.Forms.ComboBox();
+            this.CboNetState = new System.Windows.Forms.ComboBox();
             this.label180 = new System.Windows.Forms.Label();
+            this.CboAtReady = new System.Windows.Forms.ComboBox();
+            this.label181 = new System.Windows.Forms.Label();
+            this.CboRestart = new System.Windows.Forms.ComboBox();
+            this.label182 = new System.Windows.Forms.Label();
             this.PinReuse = new System.Windows.Forms.ComboBox();
             this.textBox_comrev = new System.Windows.Forms.TextBox();
             this.button4 = new System.Windows.Forms.Button();
             this.PicExport = new System.Windows.Forms.PictureBox();
-            this.label181 = new System.Windows.Forms.Label();
+            this.label183 = new System.Windows.Forms.Label();
             this.pictureBox53 = new System.Windows.Forms.PictureBox();
-            this.label182 = new System.Windows.Forms.Label();
+            this.label184 = new System.Windows.Forms.Label();
             this.LogPanel = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
@@ -484,6 +486,20 @@ namespace TALVEBEX
             this.PicStore.MouseEnter += new System.EventHandler(this.Button5_MouseEnter);
             this.PicStore.MouseLeave += new System.EventHandler(this.Button5_MouseLeave);
             // 
+            // label106
+            // 
+            this.label106.Location = new System.Drawing.Point(5, 515);
+            this.label106.Name = "label106";
+            this.label106.Size = new System.Drawing.Size(95, 18);
+            this.label106.Text = "使用帮助";
+            // 
+            // label107
+            // 
+            this.label107.Location = new System.Drawing.Point(105, 515);
+            this.label107.Name = "label107";
+            this.label107.Size = new System.Drawing.Size(95, 18);
+            this.label107.Text = "淘宝店铺";
+            // 
             // LblBasicInfo
             // 
             this.LblBasicInfo.Location = new System.Drawing.Point(415, 5);
@@ -546,90 +562,90 @@ namespace TALVEBEX
             this.BasicPanel.Size = new System.Drawing.Size(340, 500);
             this.BasicPanel.AutoScroll = true;
             this.BasicPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.BasicPanel.Controls.Add(this.label106);
+            this.BasicPanel.Controls.Add(this.label108);
             this.BasicPanel.Controls.Add(this.checkBox1_DHCP);
             this.BasicPanel.Controls.Add(this.Label68);
-            this.BasicPanel.Controls.Add(this.label107);
-            this.BasicPanel.Controls.Add(this.textBox_local_IP);
-            this.BasicPanel.Controls.Add(this.label108);
-            this.BasicPanel.Controls.Add(this.textBox_mask);
             this.BasicPanel.Controls.Add(this.label109);
-            this.BasicPanel.Controls.Add(this.textBox_gate);
+            this.BasicPanel.Controls.Add(this.textBox_local_IP);
             this.BasicPanel.Controls.Add(this.label110);
+            this.BasicPanel.Controls.Add(this.textBox_mask);
+            this.BasicPanel.Controls.Add(this.label111);
+            this.BasicPanel.Controls.Add(this.textBox_gate);
+            this.BasicPanel.Controls.Add(this.label112);
             this.BasicPanel.Controls.Add(this.textBox_DNS);
             this.BasicPanel.Controls.Add(this.Label67);
-            this.BasicPanel.Controls.Add(this.label111);
+            this.BasicPanel.Controls.Add(this.label113);
             this.BasicPanel.Controls.Add(this.comboBox_baud);
             this.BasicPanel.Controls.Add(this.Label62);
-            this.BasicPanel.Controls.Add(this.label112);
+            this.BasicPanel.Controls.Add(this.label114);
             this.BasicPanel.Controls.Add(this.comboBox_data_len);
             this.BasicPanel.Controls.Add(this.Label63);
-            this.BasicPanel.Controls.Add(this.label113);
-            this.BasicPanel.Controls.Add(this.comboBox_parity);
-            this.BasicPanel.Controls.Add(this.label114);
-            this.BasicPanel.Controls.Add(this.comboBox_stop_bit);
             this.BasicPanel.Controls.Add(this.label115);
+            this.BasicPanel.Controls.Add(this.comboBox_parity);
+            this.BasicPanel.Controls.Add(this.label116);
+            this.BasicPanel.Controls.Add(this.comboBox_stop_bit);
+            this.BasicPanel.Controls.Add(this.label117);
             this.BasicPanel.Controls.Add(this.uartPacketTime);
             this.BasicPanel.Controls.Add(this.Label64);
-            this.BasicPanel.Controls.Add(this.label116);
+            this.BasicPanel.Controls.Add(this.label118);
             this.BasicPanel.Controls.Add(this.comboBoxUartPacket);
             this.BasicPanel.Controls.Add(this.Label65);
-            this.BasicPanel.Controls.Add(this.label117);
-            this.BasicPanel.Controls.Add(this.comboBox_baud2);
-            this.BasicPanel.Controls.Add(this.label118);
-            this.BasicPanel.Controls.Add(this.comboBox_data_len2);
             this.BasicPanel.Controls.Add(this.label119);
-            this.BasicPanel.Controls.Add(this.comboBox_parity2);
+            this.BasicPanel.Controls.Add(this.comboBox_baud2);
             this.BasicPanel.Controls.Add(this.label120);
-            this.BasicPanel.Controls.Add(this.comboBox_stop_bit2);
+            this.BasicPanel.Controls.Add(this.comboBox_data_len2);
             this.BasicPanel.Controls.Add(this.label121);
-            this.BasicPanel.Controls.Add(this.uartPacketTime2);
+            this.BasicPanel.Controls.Add(this.comboBox_parity2);
             this.BasicPanel.Controls.Add(this.label122);
-            this.BasicPanel.Controls.Add(this.comboBoxUartPacket2);
+            this.BasicPanel.Controls.Add(this.comboBox_stop_bit2);
             this.BasicPanel.Controls.Add(this.label123);
-            this.BasicPanel.Controls.Add(this.comboBox_baud3);
+            this.BasicPanel.Controls.Add(this.uartPacketTime2);
             this.BasicPanel.Controls.Add(this.label124);
-            this.BasicPanel.Controls.Add(this.comboBox_data_len3);
+            this.BasicPanel.Controls.Add(this.comboBoxUartPacket2);
             this.BasicPanel.Controls.Add(this.label125);
-            this.BasicPanel.Controls.Add(this.comboBox_parity3);
+            this.BasicPanel.Controls.Add(this.comboBox_baud3);
             this.BasicPanel.Controls.Add(this.label126);
-            this.BasicPanel.Controls.Add(this.comboBox_stop_bit3);
+            this.BasicPanel.Controls.Add(this.comboBox_data_len3);
             this.BasicPanel.Controls.Add(this.label127);
-            this.BasicPanel.Controls.Add(this.uartPacketTime3);
+            this.BasicPanel.Controls.Add(this.comboBox_parity3);
             this.BasicPanel.Controls.Add(this.label128);
-            this.BasicPanel.Controls.Add(this.comboBoxUartPacket3);
+            this.BasicPanel.Controls.Add(this.comboBox_stop_bit3);
             this.BasicPanel.Controls.Add(this.label129);
+            this.BasicPanel.Controls.Add(this.uartPacketTime3);
+            this.BasicPanel.Controls.Add(this.label130);
+            this.BasicPanel.Controls.Add(this.comboBoxUartPacket3);
+            this.BasicPanel.Controls.Add(this.label131);
             this.BasicPanel.Controls.Add(this.comboBox_NetType);
             this.BasicPanel.Controls.Add(this.Label71);
-            this.BasicPanel.Controls.Add(this.label130);
+            this.BasicPanel.Controls.Add(this.label132);
             this.BasicPanel.Controls.Add(this.textBox_local_IP_port);
             this.BasicPanel.Controls.Add(this.Label72);
-            this.BasicPanel.Controls.Add(this.label131);
+            this.BasicPanel.Controls.Add(this.label133);
             this.BasicPanel.Controls.Add(this.textBox_Sever_ip);
             this.BasicPanel.Controls.Add(this.Label73);
-            this.BasicPanel.Controls.Add(this.label132);
+            this.BasicPanel.Controls.Add(this.label134);
             this.BasicPanel.Controls.Add(this.textBox_Sever_ip_port);
             this.BasicPanel.Controls.Add(this.Label75);
-            this.BasicPanel.Controls.Add(this.label133);
+            this.BasicPanel.Controls.Add(this.label135);
             this.BasicPanel.Controls.Add(this.AnalyseIP);
             this.BasicPanel.Controls.Add(this.Label76);
-            this.BasicPanel.Controls.Add(this.label134);
-            this.BasicPanel.Controls.Add(this.textBox_local_IP_port2);
-            this.BasicPanel.Controls.Add(this.label135);
-            this.BasicPanel.Controls.Add(this.textBox_Sever_ip2);
             this.BasicPanel.Controls.Add(this.label136);
-            this.BasicPanel.Controls.Add(this.textBox_Sever_ip_port2);
+            this.BasicPanel.Controls.Add(this.textBox_local_IP_port2);
             this.BasicPanel.Controls.Add(this.label137);
-            this.BasicPanel.Controls.Add(this.AnalyseIP2);
+            this.BasicPanel.Controls.Add(this.textBox_Sever_ip2);
             this.BasicPanel.Controls.Add(this.label138);
+            this.BasicPanel.Controls.Add(this.textBox_Sever_ip_port2);
+            this.BasicPanel.Controls.Add(this.label139);
+            this.BasicPanel.Controls.Add(this.AnalyseIP2);
+            this.BasicPanel.Controls.Add(this.label140);
             this.BasicPanel.Controls.Add(this.relinkTime);
             // 
-            // label106
+            // label108
             // 
-            this.label106.Location = new System.Drawing.Point(3, 8);
-            this.label106.Name = "label106";
-            this.label106.Size = new System.Drawing.Size(125, 18);
-            this.label106.Text = "IP获取方式";
+            this.label108.Location = new System.Drawing.Point(3, 8);
+            this.label108.Name = "label108";
+            this.label108.Size = new System.Drawing.Size(125, 18);
+            this.label108.Text = "IP获取方式";
             // 
             // checkBox1_DHCP
             // 
@@ -649,12 +665,12 @@ namespace TALVEBEX
             this.Label68.Text = "?";
             this.Label68.Click += new System.EventHandler(this.Label68_Click);
             // 
-            // label107
+            // label109
             // 
-            this.label107.Location = new System.Drawing.Point(3, 34);
-            this.label107.Name = "label107";
-            this.label107.Size = new System.Drawing.Size(125, 18);
-            this.label107.Text = "本机IP";
+            this.label109.Location = new System.Drawing.Point(3, 34);
+            this.label109.Name = "label109";
+            this.label109.Size = new System.Drawing.Size(125, 18);
+            this.label109.Text = "本机IP";
             // 
             // textBox_local_IP
             // 
@@ -662,12 +678,12 @@ namespace TALVEBEX
             this.textBox_local_IP.Name = "textBox_local_IP";
             this.textBox_local_IP.Size = new System.Drawing.Size(160, 21);
             // 
-            // label108
+            // label110
             // 
-            this.label108.Location = new System.Drawing.Point(3, 60);
-            this.label108.Name = "label108";
-            this.label108.Size = new System.Drawing.Size(125, 18);
-            this.label108.Text = "子网掩码";
+            this.label110.Location = new System.Drawing.Point(3, 60);
+            this.label110.Name = "label110";
+            this.label110.Size = new System.Drawing.Size(125, 18);
+            this.label110.Text = "子网掩码";
             // 
             // textBox_mask
             // 
@@ -675,12 +691,12 @@ namespace TALVEBEX
             this.textBox_mask.Name = "textBox_mask";
             this.textBox_mask.Size = new System.Drawing.Size(160, 21);
             // 
-            // label109
+            // label111
             // 
-            this.label109.Location = new System.Drawing.Point(3, 86);
-            this.label109.Name = "label109";
-            this.label109.Size = new System.Drawing.Size(125, 18);
-            this.label109.Text = "网关";
+            this.label111.Location = new System.Drawing.Point(3, 86);
+            this.label111.Name = "label111";
+            this.label111.Size = new System.Drawing.Size(125, 18);
+            this.label111.Text = "网关";
             // 
             // textBox_gate
             // 
@@ -688,12 +704,12 @@ namespace TALVEBEX
             this.textBox_gate.Name = "textBox_gate";
             this.textBox_gate.Size = new System.Drawing.Size(160, 21);
             // 
-            // label110
+            // label112
             // 
-            this.label110.Location = new System.Drawing.Point(3, 112);
-            this.label110.Name = "label110";
-            this.label110.Size = new System.Drawing.Size(125, 18);
-            this.label110.Text = "DNS";
+            this.label112.Location = new System.Drawing.Point(3, 112);
+            this.label112.Name = "label112";
+            this.label112.Size = new System.Drawing.Size(125, 18);
+            this.label112.Text = "DNS";
             // 
             // textBox_DNS
             // 
@@ -710,12 +726,12 @@ namespace TALVEBEX
             this.Label67.Text = "?";
             this.Label67.Click += new System.EventHandler(this.Label67_Click);
             // 
-            // label111
+            // label113
             // 
-            this.label111.Location = new System.Drawing.Point(3, 138);
-            this.label111.Name = "label111";
-            this.label111.Size = new System.Drawing.Size(125, 18);
-            this.label111.Text = "串口1波特率";
+            this.label113.Location = new System.Drawing.Point(3, 138);
+            this.label113.Name = "label113";
+            this.label113.Size = new System.Drawing.Size(125, 18);
+            this.label113.Text = "串口1波特率";
             // 
             // comboBox_baud
             // 
@@ -735,12 +751,12 @@ namespace TALVEBEX
             this.Label62.Text = "?";
             this.Label62.Click += new System.EventHandler(this.Label62_Click);
             // 
-            // label112
+            // label114
             // 
-            this.label112.Location = new System.Drawing.Point(3, 164);
-            this.label112.Name = "label112";
-            this.label112.Size = new System.Drawing.Size(125, 18);
-            this.label112.Text = "串口1数据位";
+            this.label114.Location = new System.Drawing.Point(3, 164);
+            this.label114.Name = "label114";
+            this.label114.Size = new System.Drawing.Size(125, 18);
+            this.label114.Text = "串口1数据位";
             // 
             // comboBox_data_len
             // 
@@ -760,12 +776,12 @@ namespace TALVEBEX
             this.Label63.Text = "?";
             this.Label63.Click += new System.EventHandler(this.Label63_Click);
             // 
-            // label113
+            // label115
             // 
-            this.label113.Location = new System.Drawing.Point(3, 190);
-            this.label113.Name = "label113";
-            this.label113.Size = new System.Drawing.Size(125, 18);
-            this.label113.Text = "串口1校验位";
+            this.label115.Location = new System.Drawing.Point(3, 190);
+            this.label115.Name = "label115";
+            this.label115.Size = new System.Drawing.Size(125, 18);
+            this.label115.Text = "串口1校验位";
             // 
             // comboBox_parity
             // 
@@ -776,12 +792,12 @@ namespace TALVEBEX
             this.comboBox_parity.FormattingEnabled = true;
             this.comboBox_parity.Items.AddRange(new object[] { "NONE", "ODD", "EVEN" });
             // 
-            // label114
+            // label116
             // 
-            this.label114.Location = new System.Drawing.Point(3, 216);
-            this.label114.Name = "label114";
-            this.label114.Size = new System.Drawing.Size(125, 18);
-            this.label114.Text = "串口1停止位";
+            this.label116.Location = new System.Drawing.Point(3, 216);
+            this.label116.Name = "label116";
+            this.label116.Size = new System.Drawing.Size(125, 18);
+            this.label116.Text = "串口1停止位";
             // 
             // comboBox_stop_bit
             // 
@@ -792,12 +808,12 @@ namespace TALVEBEX
             this.comboBox_stop_bit.FormattingEnabled = true;
             this.comboBox_stop_bit.Items.AddRange(new object[] { "1", "2" });
             // 
-            // label115
+            // label117
             // 
-            this.label115.Location = new System.Drawing.Point(3, 242);
-            this.label115.Name = "label115";
-            this.label115.Size = new System.Drawing.Size(125, 18);
-            this.label115.Text = "串口1打包时间(ms)";
+            this.label117.Location = new System.Drawing.Point(3, 242);
+            this.label117.Name = "label117";
+            this.label117.Size = new System.Drawing.Size(125, 18);
+            this.label117.Text = "串口1打包时间(ms)";
             // 
             // uartPacketTime
             // 
@@ -814,12 +830,12 @@ namespace TALVEBEX
             this.Label64.Text = "?";
             this.Label64.Click += new System.EventHandler(this.Label64_Click);
             // 
-            // label116
+            // label118
             // 
-            this.label116.Location = new System.Drawing.Point(3, 268);
-            this.label116.Name = "label116";
-            this.label116.Size = new System.Drawing.Size(125, 18);
-            this.label116.Text = "串口1打包长度";
+            this.label118.Location = new System.Drawing.Point(3, 268);
+            this.label118.Name = "label118";
+            this.label118.Size = new System.Drawing.Size(125, 18);
+            this.label118.Text = "串口1打包长度";
             // 
             // comboBoxUartPacket
             // 
@@ -839,12 +855,12 @@ namespace TALVEBEX
             this.Label65.Text = "?";
             this.Label65.Click += new System.EventHandler(this.Label65_Click);
             // 
-            // label117
+            // label119
             // 
-            this.label117.Location = new System.Drawing.Point(3, 294);
-            this.label117.Name = "label117";
-            this.label117.Size = new System.Drawing.Size(125, 18);
-            this.label117.Text = "串口2波特率";
+            this.label119.Location = new System.Drawing.Point(3, 294);
+            this.label119.Name = "label119";
+            this.label119.Size = new System.Drawing.Size(125, 18);
+            this.label119.Text = "串口2波特率";
             // 
             // comboBox_baud2
             // 
@@ -855,12 +871,12 @@ namespace TALVEBEX
             this.comboBox_baud2.FormattingEnabled = true;
             this.comboBox_baud2.Items.AddRange(new object[] { "115200", "57600", "38400", "19200", "14400", "9600", "4800", "2400", "1200" });
             // 
-            // label118
+            // label120
             // 
-            this.label118.Location = new System.Drawing.Point(3, 320);
-            this.label118.Name = "label118";
-            this.label118.Size = new System.Drawing.Size(125, 18);
-            this.label118.Text = "串口2数据位";
+            this.label120.Location = new System.Drawing.Point(3, 320);
+            this.label120.Name = "label120";
+            this.label120.Size = new System.Drawing.Size(125, 18);
+            this.label120.Text = "串口2数据位";
             // 
             // comboBox_data_len2
             // 
@@ -871,12 +887,12 @@ namespace TALVEBEX
             this.comboBox_data_len2.FormattingEnabled = true;
             this.comboBox_data_len2.Items.AddRange(new object[] { "5", "6", "7", "8" });
             // 
-            // label119
+            // label121
             // 
-            this.label119.Location = new System.Drawing.Point(3, 346);
-            this.label119.Name = "label119";
-            this.label119.Size = new System.Drawing.Size(125, 18);
-            this.label119.Text = "串口2校验位";
+            this.label121.Location = new System.Drawing.Point(3, 346);
+            this.label121.Name = "label121";
+            this.label121.Size = new System.Drawing.Size(125, 18);
+            this.label121.Text = "串口2校验位";
             // 
             // comboBox_parity2
             // 
@@ -887,12 +903,12 @@ namespace TALVEBEX
             this.comboBox_parity2.FormattingEnabled = true;
             this.comboBox_parity2.Items.AddRange(new object[] { "NONE", "ODD", "EVEN" });
             // 
-            // label120
+            // label122
             // 
-            this.label120.Location = new System.Drawing.Point(3, 372);
-            this.label120.Name = "label120";
-            this.label120.Size = new System.Drawing.Size(125, 18);
-            this.label120.Text = "串口2停止位";
+            this.label122.Location = new System.Drawing.Point(3, 372);
+            this.label122.Name = "label122";
+            this.label122.Size = new System.Drawing.Size(125, 18);
+            this.label122.Text = "串口2停止位";
             // 
             // comboBox_stop_bit2
             // 
@@ -903,12 +919,12 @@ namespace TALVEBEX
             this.comboBox_stop_bit2.FormattingEnabled = true;
             this.comboBox_stop_bit2.Items.AddRange(new object[] { "1", "2" });
             // 
-            // label121
+            // label123
             // 
-            this.label121.Location = new System.Drawing.Point(3, 398);
-            this.label121.Name = "label121";
-            this.label121.Size = new System.Drawing.Size(125, 18);
-            this.label121.Text = "串口2打包时间(ms)";
+            this.label123.Location = new System.Drawing.Point(3, 398);
+            this.label123.Name = "label123";
+            this.label123.Size = new System.Drawing.Size(125, 18);
+            this.label123.Text = "串口2打包时间(ms)";
             // 
             // uartPacketTime2
             // 
@@ -916,12 +932,12 @@ namespace TALVEBEX
             this.uartPacketTime2.Name = "uartPacketTime2";
             this.uartPacketTime2.Size = new System.Drawing.Size(160, 21);
             // 
-            // label122
+            // label124
             // 
-            this.label122.Location = new System.Drawing.Point(3, 424);
-            this.label122.Name = "label122";
-            this.label122.Size = new System.Drawing.Size(125, 18);
-            this.label122.Text = "串口2打包长度";
+            this.label124.Location = new System.Drawing.Point(3, 424);
+            this.label124.Name = "label124";
+            this.label124.Size = new System.Drawing.Size(125, 18);
+            this.label124.Text = "串口2打包长度";
             // 
             // comboBoxUartPacket2
             // 
@@ -932,12 +948,12 @@ namespace TALVEBEX
             this.comboBoxUartPacket2.FormattingEnabled = true;
             this.comboBoxUartPacket2.Items.AddRange(new object[] { "128", "256", "512", "1024" });
             // 
-            // label123
+            // label125
             // 
-            this.label123.Location = new System.Drawing.Point(3, 450);
-            this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(125, 18);
-            this.label123.Text = "串口3波特率";
+            this.label125.Location = new System.Drawing.Point(3, 450);
+            this.label125.Name = "label125";
+            this.label125.Size = new System.Drawing.Size(125, 18);
+            this.label125.Text = "串口3波特率";
             // 
             // comboBox_baud3
             // 
@@ -948,12 +964,12 @@ namespace TALVEBEX
             this.comboBox_baud3.FormattingEnabled = true;
             this.comboBox_baud3.Items.AddRange(new object[] { "115200", "57600", "38400", "19200", "14400", "9600", "4800", "2400", "1200" });
             // 
-            // label124
+            // label126
             // 
-            this.label124.Location = new System.Drawing.Point(3, 476);
-            this.label124.Name = "label124";
-            this.label124.Size = new System.Drawing.Size(125, 18);
-            this.label124.Text = "串口3数据位";
+            this.label126.Location = new System.Drawing.Point(3, 476);
+            this.label126.Name = "label126";
+            this.label126.Size = new System.Drawing.Size(125, 18);
+            this.label126.Text = "串口3数据位";
             // 
             // comboBox_data_len3
             // 
@@ -964,12 +980,12 @@ namespace TALVEBEX
             this.comboBox_data_len3.FormattingEnabled = true;
             this.comboBox_data_len3.Items.AddRange(new object[] { "5", "6", "7", "8" });
             // 
-            // label125
+            // label127
             // 
-            this.label125.Location = new System.Drawing.Point(3, 502);
-            this.label125.Name = "label125";
-            this.label125.Size = new System.Drawing.Size(125, 18);
-            this.label125.Text = "串口3校验位";
+            this.label127.Location = new System.Drawing.Point(3, 502);
+            this.label127.Name = "label127";
+            this.label127.Size = new System.Drawing.Size(125, 18);
+            this.label127.Text = "串口3校验位";
             // 
             // comboBox_parity3
             // 
@@ -980,12 +996,12 @@ namespace TALVEBEX
             this.comboBox_parity3.FormattingEnabled = true;
             this.comboBox_parity3.Items.AddRange(new object[] { "NONE", "ODD", "EVEN" });
             // 
-            // label126
+            // label128
             // 
-            this.label126.Location = new System.Drawing.Point(3, 528);
-            this.label126.Name = "label126";
-            this.label126.Size = new System.Drawing.Size(125, 18);
-            this.label126.Text = "串口3停止位";
+            this.label128.Location = new System.Drawing.Point(3, 528);
+            this.label128.Name = "label128";
+            this.label128.Size = new System.Drawing.Size(125, 18);
+            this.label128.Text = "串口3停止位";
             // 
             // comboBox_stop_bit3
             // 
@@ -996,12 +1012,12 @@ namespace TALVEBEX
             this.comboBox_stop_bit3.FormattingEnabled = true;
             this.comboBox_stop_bit3.Items.AddRange(new object[] { "1", "2" });
             // 
-            // label127
+            // label129
             // 
-            this.label127.Location = new System.Drawing.Point(3, 554);
-            this.label127.Name = "label127";
-            this.label127.Size = new System.Drawing.Size(125, 18);
-            this.label127.Text = "串口3打包时间(ms)";
+            this.label129.Location = new System.Drawing.Point(3, 554);
+            this.label129.Name = "label129";
+            this.label129.Size = new System.Drawing.Size(125, 18);
+            this.label129.Text = "串口3打包时间(ms)";
             // 
             // uartPacketTime3
             // 
@@ -1009,12 +1025,12 @@ namespace TALVEBEX
             this.uartPacketTime3.Name = "uartPacketTime3";
             this.uartPacketTime3.Size = new System.Drawing.Size(160, 21);
             // 
-            // label128
+            // label130
             // 
-            this.label128.Location = new System.Drawing.Point(3, 580);
-            this.label128.Name = "label128";
-            this.label128.Size = new System.Drawing.Size(125, 18);
-            this.label128.Text = "串口3打包长度";
+            this.label130.Location = new System.Drawing.Point(3, 580);
+            this.label130.Name = "label130";
+            this.label130.Size = new System.Drawing.Size(125, 18);
+            this.label130.Text = "串口3打包长度";
             // 
             // comboBoxUartPacket3
             // 
@@ -1025,12 +1041,12 @@ namespace TALVEBEX
             this.comboBoxUartPacket3.FormattingEnabled = true;
             this.comboBoxUartPacket3.Items.AddRange(new object[] { "128", "256", "512", "1024" });
             // 
-            // label129
+            // label131
             // 
-            this.label129.Location = new System.Drawing.Point(3, 606);
-            this.label129.Name = "label129";
-            this.label129.Size = new System.Drawing.Size(125, 18);
-            this.label129.Text = "工作模式";
+            this.label131.Location = new System.Drawing.Point(3, 606);
+            this.label131.Name = "label131";
+            this.label131.Size = new System.Drawing.Size(125, 18);
+            this.label131.Text = "工作模式";
             // 
             // comboBox_NetType
             // 
@@ -1050,12 +1066,12 @@ namespace TALVEBEX
             this.Label71.Text = "?";
             this.Label71.Click += new System.EventHandler(this.Label71_Click);
             // 
-            // label130
+            // label132
             // 
-            this.label130.Location = new System.Drawing.Point(3, 632);
-            this.label130.Name = "label130";
-            this.label130.Size = new System.Drawing.Size(125, 18);
-            this.label130.Text = "本地端口1";
+            this.label132.Location = new System.Drawing.Point(3, 632);
+            this.label132.Name = "label132";
+            this.label132.Size = new System.Drawing.Size(125, 18);
+            this.label132.Text = "本地端口1";
             // 
             // textBox_local_IP_port
             // 
@@ -1072,12 +1088,12 @@ namespace TALVEBEX
             this.Label72.Text = "?";
             this.Label72.Click += new System.EventHandler(this.Label72_Click);
             // 
-            // label131
+            // label133
             // 
-            this.label131.Location = new System.Drawing.Point(3, 658);
-            this.label131.Name = "label131";
-            this.label131.Size = new System.Drawing.Size(125, 18);
-            this.label131.Text = "目标地址1";
+            this.label133.Location = new System.Drawing.Point(3, 658);
+            this.label133.Name = "label133";
+            this.label133.Size = new System.Drawing.Size(125, 18);
+            this.label133.Text = "目标地址1";
             // 
             // textBox_Sever_ip
             // 
@@ -1094,12 +1110,12 @@ namespace TALVEBEX
             this.Label73.Text = "?";
             this.Label73.Click += new System.EventHandler(this.Label73_Click);
             // 
-            // label132
+            // label134
             // 
-            this.label132.Location = new System.Drawing.Point(3, 684);
-            this.label132.Name = "label132";
-            this.label132.Size = new System.Drawing.Size(125, 18);
-            this.label132.Text = "目标端口1";
+            this.label134.Location = new System.Drawing.Point(3, 684);
+            this.label134.Name = "label134";
+            this.label134.Size = new System.Drawing.Size(125, 18);
+            this.label134.Text = "目标端口1";
             // 
             // textBox_Sever_ip_port
             // 
@@ -1116,12 +1132,12 @@ namespace TALVEBEX
             this.Label75.Text = "?";
             this.Label75.Click += new System.EventHandler(this.Label75_Click);
             // 
-            // label133
+            // label135
             // 
-            this.label133.Location = new System.Drawing.Point(3, 710);
-            this.label133.Name = "label133";
-            this.label133.Size = new System.Drawing.Size(125, 18);
-            this.label133.Text = "域名解析1";
+            this.label135.Location = new System.Drawing.Point(3, 710);
+            this.label135.Name = "label135";
+            this.label135.Size = new System.Drawing.Size(125, 18);
+            this.label135.Text = "域名解析1";
             // 
             // AnalyseIP
             // 
@@ -1138,12 +1154,12 @@ namespace TALVEBEX
             this.Label76.Text = "?";
             this.Label76.Click += new System.EventHandler(this.Label76_Click);
             // 
-            // label134
+            // label136
             // 
-            this.label134.Location = new System.Drawing.Point(3, 736);
-            this.label134.Name = "label134";
-            this.label134.Size = new System.Drawing.Size(125, 18);
-            this.label134.Text = "本地端口2";
+            this.label136.Location = new System.Drawing.Point(3, 736);
+            this.label136.Name = "label136";
+            this.label136.Size = new System.Drawing.Size(125, 18);
+            this.label136.Text = "本地端口2";
             // 
             // textBox_local_IP_port2
             // 
@@ -1151,12 +1167,12 @@ namespace TALVEBEX
             this.textBox_local_IP_port2.Name = "textBox_local_IP_port2";
             this.textBox_local_IP_port2.Size = new System.Drawing.Size(160, 21);
             // 
-            // label135
+            // label137
             // 
-            this.label135.Location = new System.Drawing.Point(3, 762);
-            this.label135.Name = "label135";
-            this.label135.Size = new System.Drawing.Size(125, 18);
-            this.label135.Text = "目标地址2";
+            this.label137.Location = new System.Drawing.Point(3, 762);
+            this.label137.Name = "label137";
+            this.label137.Size = new System.Drawing.Size(125, 18);
+            this.label137.Text = "目标地址2";
             // 
             // textBox_Sever_ip2
             // 
@@ -1164,12 +1180,12 @@ namespace TALVEBEX
             this.textBox_Sever_ip2.Name = "textBox_Sever_ip2";
             this.textBox_Sever_ip2.Size = new System.Drawing.Size(160, 21);
             // 
-            // label136
+            // label138
             // 
-            this.label136.Location = new System.Drawing.Point(3, 788);
-            this.label136.Name = "label136";
-            this.label136.Size = new System.Drawing.Size(125, 18);
-            this.label136.Text = "目标端口2";
+            this.label138.Location = new System.Drawing.Point(3, 788);
+            this.label138.Name = "label138";
+            this.label138.Size = new System.Drawing.Size(125, 18);
+            this.label138.Text = "目标端口2";
             // 
             // textBox_Sever_ip_port2
             // 
@@ -1177,12 +1193,12 @@ namespace TALVEBEX
             this.textBox_Sever_ip_port2.Name = "textBox_Sever_ip_port2";
             this.textBox_Sever_ip_port2.Size = new System.Drawing.Size(160, 21);
             // 
-            // label137
+            // label139
             // 
-            this.label137.Location = new System.Drawing.Point(3, 814);
-            this.label137.Name = "label137";
-            this.label137.Size = new System.Drawing.Size(125, 18);
-            this.label137.Text = "域名解析2";
+            this.label139.Location = new System.Drawing.Point(3, 814);
+            this.label139.Name = "label139";
+            this.label139.Size = new System.Drawing.Size(125, 18);
+            this.label139.Text = "域名解析2";
             // 
             // AnalyseIP2
             // 
@@ -1190,12 +1206,12 @@ namespace TALVEBEX
             this.AnalyseIP2.Name = "AnalyseIP2";
             this.AnalyseIP2.Size = new System.Drawing.Size(160, 21);
             // 
-            // label138
+            // label140
             // 
-            this.label138.Location = new System.Drawing.Point(3, 840);
-            this.label138.Name = "label138";
-            this.label138.Size = new System.Drawing.Size(125, 18);
-            this.label138.Text = "重连时间(s)";
+            this.label140.Location = new System.Drawing.Point(3, 840);
+            this.label140.Name = "label140";
+            this.label140.Size = new System.Drawing.Size(125, 18);
+            this.label140.Text = "重连时间(s)";
             // 
             // relinkTime
             // 
@@ -1210,81 +1226,81 @@ namespace TALVEBEX
             this.RegisterPanel.Size = new System.Drawing.Size(340, 500);
             this.RegisterPanel.AutoScroll = true;
             this.RegisterPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.RegisterPanel.Controls.Add(this.label139);
+            this.RegisterPanel.Controls.Add(this.label141);
             this.RegisterPanel.Controls.Add(this.RegisterMode);
             this.RegisterPanel.Controls.Add(this.Label77);
-            this.RegisterPanel.Controls.Add(this.label140);
+            this.RegisterPanel.Controls.Add(this.label142);
             this.RegisterPanel.Controls.Add(this.comboBox_DTUID_mode);
-            this.RegisterPanel.Controls.Add(this.label141);
+            this.RegisterPanel.Controls.Add(this.label143);
             this.RegisterPanel.Controls.Add(this.rDataType);
             this.RegisterPanel.Controls.Add(this.pictureBox59);
-            this.RegisterPanel.Controls.Add(this.label142);
+            this.RegisterPanel.Controls.Add(this.label144);
             this.RegisterPanel.Controls.Add(this.textBox_DTUID_data);
             this.RegisterPanel.Controls.Add(this.Label78);
-            this.RegisterPanel.Controls.Add(this.label143);
+            this.RegisterPanel.Controls.Add(this.label145);
             this.RegisterPanel.Controls.Add(this.HeartMode);
             this.RegisterPanel.Controls.Add(this.Label79);
-            this.RegisterPanel.Controls.Add(this.label144);
+            this.RegisterPanel.Controls.Add(this.label146);
             this.RegisterPanel.Controls.Add(this.hDataType);
             this.RegisterPanel.Controls.Add(this.pictureBox58);
-            this.RegisterPanel.Controls.Add(this.label145);
+            this.RegisterPanel.Controls.Add(this.label147);
             this.RegisterPanel.Controls.Add(this.textBox_heart_data);
             this.RegisterPanel.Controls.Add(this.Label80);
-            this.RegisterPanel.Controls.Add(this.label146);
+            this.RegisterPanel.Controls.Add(this.label148);
             this.RegisterPanel.Controls.Add(this.textBox_heart_time);
             this.RegisterPanel.Controls.Add(this.Label81);
-            this.RegisterPanel.Controls.Add(this.label147);
+            this.RegisterPanel.Controls.Add(this.label149);
             this.RegisterPanel.Controls.Add(this.Acktime);
             this.RegisterPanel.Controls.Add(this.Label82);
-            this.RegisterPanel.Controls.Add(this.label148);
+            this.RegisterPanel.Controls.Add(this.label150);
             this.RegisterPanel.Controls.Add(this.Porttime);
             this.RegisterPanel.Controls.Add(this.Label86);
-            this.RegisterPanel.Controls.Add(this.label149);
+            this.RegisterPanel.Controls.Add(this.label151);
             this.RegisterPanel.Controls.Add(this.textBox_Dsctime);
             this.RegisterPanel.Controls.Add(this.Label87);
-            this.RegisterPanel.Controls.Add(this.label150);
-            this.RegisterPanel.Controls.Add(this.DTUCloudID);
-            this.RegisterPanel.Controls.Add(this.label151);
-            this.RegisterPanel.Controls.Add(this.DTUPassword);
             this.RegisterPanel.Controls.Add(this.label152);
-            this.RegisterPanel.Controls.Add(this.rHttpPath);
+            this.RegisterPanel.Controls.Add(this.DTUCloudID);
             this.RegisterPanel.Controls.Add(this.label153);
-            this.RegisterPanel.Controls.Add(this.httpHead);
+            this.RegisterPanel.Controls.Add(this.DTUPassword);
             this.RegisterPanel.Controls.Add(this.label154);
-            this.RegisterPanel.Controls.Add(this.method);
+            this.RegisterPanel.Controls.Add(this.rHttpPath);
             this.RegisterPanel.Controls.Add(this.label155);
-            this.RegisterPanel.Controls.Add(this.isReturnHead);
+            this.RegisterPanel.Controls.Add(this.httpHead);
             this.RegisterPanel.Controls.Add(this.label156);
-            this.RegisterPanel.Controls.Add(this.linkMode);
+            this.RegisterPanel.Controls.Add(this.method);
             this.RegisterPanel.Controls.Add(this.label157);
+            this.RegisterPanel.Controls.Add(this.isReturnHead);
+            this.RegisterPanel.Controls.Add(this.label158);
+            this.RegisterPanel.Controls.Add(this.linkMode);
+            this.RegisterPanel.Controls.Add(this.label159);
             this.RegisterPanel.Controls.Add(this.ClientID1);
             this.RegisterPanel.Controls.Add(this.pictureBox63);
-            this.RegisterPanel.Controls.Add(this.label158);
+            this.RegisterPanel.Controls.Add(this.label160);
             this.RegisterPanel.Controls.Add(this.mqttuserid);
             this.RegisterPanel.Controls.Add(this.pictureBox62);
-            this.RegisterPanel.Controls.Add(this.label159);
+            this.RegisterPanel.Controls.Add(this.label161);
             this.RegisterPanel.Controls.Add(this.mqttpassword);
             this.RegisterPanel.Controls.Add(this.pictureBox61);
-            this.RegisterPanel.Controls.Add(this.label160);
+            this.RegisterPanel.Controls.Add(this.label162);
             this.RegisterPanel.Controls.Add(this.Subtxt1);
             this.RegisterPanel.Controls.Add(this.pictureBox60);
-            this.RegisterPanel.Controls.Add(this.label161);
+            this.RegisterPanel.Controls.Add(this.label163);
             this.RegisterPanel.Controls.Add(this.pubtxt1);
             this.RegisterPanel.Controls.Add(this.pictureBox17);
-            this.RegisterPanel.Controls.Add(this.label162);
+            this.RegisterPanel.Controls.Add(this.label164);
             this.RegisterPanel.Controls.Add(this.Mqttheart);
             this.RegisterPanel.Controls.Add(this.pictureBox55);
-            this.RegisterPanel.Controls.Add(this.label163);
+            this.RegisterPanel.Controls.Add(this.label165);
             this.RegisterPanel.Controls.Add(this.cleardialog1);
-            this.RegisterPanel.Controls.Add(this.label164);
+            this.RegisterPanel.Controls.Add(this.label166);
             this.RegisterPanel.Controls.Add(this.Keepdialog1);
             // 
-            // label139
+            // label141
             // 
-            this.label139.Location = new System.Drawing.Point(3, 8);
-            this.label139.Name = "label139";
-            this.label139.Size = new System.Drawing.Size(125, 18);
-            this.label139.Text = "注册包";
+            this.label141.Location = new System.Drawing.Point(3, 8);
+            this.label141.Name = "label141";
+            this.label141.Size = new System.Drawing.Size(125, 18);
+            this.label141.Text = "注册包";
             // 
             // RegisterMode
             // 
@@ -1304,12 +1320,12 @@ namespace TALVEBEX
             this.Label77.Text = "?";
             this.Label77.Click += new System.EventHandler(this.Label77_Click);
             // 
-            // label140
+            // label142
             // 
-            this.label140.Location = new System.Drawing.Point(3, 34);
-            this.label140.Name = "label140";
-            this.label140.Size = new System.Drawing.Size(125, 18);
-            this.label140.Text = "注册包内容";
+            this.label142.Location = new System.Drawing.Point(3, 34);
+            this.label142.Name = "label142";
+            this.label142.Size = new System.Drawing.Size(125, 18);
+            this.label142.Text = "注册包内容";
             // 
             // comboBox_DTUID_mode
             // 
@@ -1320,12 +1336,12 @@ namespace TALVEBEX
             this.comboBox_DTUID_mode.FormattingEnabled = true;
             this.comboBox_DTUID_mode.Items.AddRange(new object[] { "自定义数据", "MAC地址" });
             // 
-            // label141
+            // label143
             // 
-            this.label141.Location = new System.Drawing.Point(3, 60);
-            this.label141.Name = "label141";
-            this.label141.Size = new System.Drawing.Size(125, 18);
-            this.label141.Text = "注册包格式";
+            this.label143.Location = new System.Drawing.Point(3, 60);
+            this.label143.Name = "label143";
+            this.label143.Size = new System.Drawing.Size(125, 18);
+            this.label143.Text = "注册包格式";
             // 
             // rDataType
             // 
@@ -1346,12 +1362,12 @@ namespace TALVEBEX
             this.pictureBox59.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox59.Click += new System.EventHandler(this.pictureBox59_Click);
             // 
-            // label142
+            // label144
             // 
-            this.label142.Location = new System.Drawing.Point(3, 86);
-            this.label142.Name = "label142";
-            this.label142.Size = new System.Drawing.Size(125, 18);
-            this.label142.Text = "注册包数据";
+            this.label144.Location = new System.Drawing.Point(3, 86);
+            this.label144.Name = "label144";
+            this.label144.Size = new System.Drawing.Size(125, 18);
+            this.label144.Text = "注册包数据";
             // 
             // textBox_DTUID_data
             // 
@@ -1368,12 +1384,12 @@ namespace TALVEBEX
             this.Label78.Text = "?";
             this.Label78.Click += new System.EventHandler(this.Label78_Click);
             // 
-            // label143
+            // label145
             // 
-            this.label143.Location = new System.Drawing.Point(3, 112);
-            this.label143.Name = "label143";
-            this.label143.Size = new System.Drawing.Size(125, 18);
-            this.label143.Text = "心跳包";
+            this.label145.Location = new System.Drawing.Point(3, 112);
+            this.label145.Name = "label145";
+            this.label145.Size = new System.Drawing.Size(125, 18);
+            this.label145.Text = "心跳包";
             // 
             // HeartMode
             // 
@@ -1393,12 +1409,12 @@ namespace TALVEBEX
             this.Label79.Text = "?";
             this.Label79.Click += new System.EventHandler(this.Label79_Click);
             // 
-            // label144
+            // label146
             // 
-            this.label144.Location = new System.Drawing.Point(3, 138);
-            this.label144.Name = "label144";
-            this.label144.Size = new System.Drawing.Size(125, 18);
-            this.label144.Text = "心跳包格式";
+            this.label146.Location = new System.Drawing.Point(3, 138);
+            this.label146.Name = "label146";
+            this.label146.Size = new System.Drawing.Size(125, 18);
+            this.label146.Text = "心跳包格式";
             // 
             // hDataType
             // 
@@ -1419,12 +1435,12 @@ namespace TALVEBEX
             this.pictureBox58.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox58.Click += new System.EventHandler(this.pictureBox58_Click);
             // 
-            // label145
+            // label147
             // 
-            this.label145.Location = new System.Drawing.Point(3, 164);
-            this.label145.Name = "label145";
-            this.label145.Size = new System.Drawing.Size(125, 18);
-            this.label145.Text = "心跳包数据";
+            this.label147.Location = new System.Drawing.Point(3, 164);
+            this.label147.Name = "label147";
+            this.label147.Size = new System.Drawing.Size(125, 18);
+            this.label147.Text = "心跳包数据";
             // 
             // textBox_heart_data
             // 
@@ -1441,12 +1457,12 @@ namespace TALVEBEX
             this.Label80.Text = "?";
             this.Label80.Click += new System.EventHandler(this.Label80_Click);
             // 
-            // label146
+            // label148
             // 
-            this.label146.Location = new System.Drawing.Point(3, 190);
-            this.label146.Name = "label146";
-            this.label146.Size = new System.Drawing.Size(125, 18);
-            this.label146.Text = "心跳时间(s)";
+            this.label148.Location = new System.Drawing.Point(3, 190);
+            this.label148.Name = "label148";
+            this.label148.Size = new System.Drawing.Size(125, 18);
+            this.label148.Text = "心跳时间(s)";
             // 
             // textBox_heart_time
             // 
@@ -1463,12 +1479,12 @@ namespace TALVEBEX
             this.Label81.Text = "?";
             this.Label81.Click += new System.EventHandler(this.Label81_Click);
             // 
-            // label147
+            // label149
             // 
-            this.label147.Location = new System.Drawing.Point(3, 216);
-            this.label147.Name = "label147";
-            this.label147.Size = new System.Drawing.Size(125, 18);
-            this.label147.Text = "应答超时(s)";
+            this.label149.Location = new System.Drawing.Point(3, 216);
+            this.label149.Name = "label149";
+            this.label149.Size = new System.Drawing.Size(125, 18);
+            this.label149.Text = "应答超时(s)";
             // 
             // Acktime
             // 
@@ -1485,12 +1501,12 @@ namespace TALVEBEX
             this.Label82.Text = "?";
             this.Label82.Click += new System.EventHandler(this.Label82_Click);
             // 
-            // label148
+            // label150
             // 
-            this.label148.Location = new System.Drawing.Point(3, 242);
-            this.label148.Name = "label148";
-            this.label148.Size = new System.Drawing.Size(125, 18);
-            this.label148.Text = "串口超时(s)";
+            this.label150.Location = new System.Drawing.Point(3, 242);
+            this.label150.Name = "label150";
+            this.label150.Size = new System.Drawing.Size(125, 18);
+            this.label150.Text = "串口超时(s)";
             // 
             // Porttime
             // 
@@ -1507,12 +1523,12 @@ namespace TALVEBEX
             this.Label86.Text = "?";
             this.Label86.Click += new System.EventHandler(this.Label86_Click);
             // 
-            // label149
+            // label151
             // 
-            this.label149.Location = new System.Drawing.Point(3, 268);
-            this.label149.Name = "label149";
-            this.label149.Size = new System.Drawing.Size(125, 18);
-            this.label149.Text = "断开时间(s)";
+            this.label151.Location = new System.Drawing.Point(3, 268);
+            this.label151.Name = "label151";
+            this.label151.Size = new System.Drawing.Size(125, 18);
+            this.label151.Text = "断开时间(s)";
             // 
             // textBox_Dsctime
             // 
@@ -1529,12 +1545,12 @@ namespace TALVEBEX
             this.Label87.Text = "?";
             this.Label87.Click += new System.EventHandler(this.Label87_Click);
             // 
-            // label150
+            // label152
             // 
-            this.label150.Location = new System.Drawing.Point(3, 294);
-            this.label150.Name = "label150";
-            this.label150.Size = new System.Drawing.Size(125, 18);
-            this.label150.Text = "云平台ID";
+            this.label152.Location = new System.Drawing.Point(3, 294);
+            this.label152.Name = "label152";
+            this.label152.Size = new System.Drawing.Size(125, 18);
+            this.label152.Text = "云平台ID";
             // 
             // DTUCloudID
             // 
@@ -1542,12 +1558,12 @@ namespace TALVEBEX
             this.DTUCloudID.Name = "DTUCloudID";
             this.DTUCloudID.Size = new System.Drawing.Size(160, 21);
             // 
-            // label151
+            // label153
             // 
-            this.label151.Location = new System.Drawing.Point(3, 320);
-            this.label151.Name = "label151";
-            this.label151.Size = new System.Drawing.Size(125, 18);
-            this.label151.Text = "云平台密码";
+            this.label153.Location = new System.Drawing.Point(3, 320);
+            this.label153.Name = "label153";
+            this.label153.Size = new System.Drawing.Size(125, 18);
+            this.label153.Text = "云平台密码";
             // 
             // DTUPassword
             // 
@@ -1555,12 +1571,12 @@ namespace TALVEBEX
             this.DTUPassword.Name = "DTUPassword";
             this.DTUPassword.Size = new System.Drawing.Size(160, 21);
             // 
-            // label152
+            // label154
             // 
-            this.label152.Location = new System.Drawing.Point(3, 346);
-            this.label152.Name = "label152";
-            this.label152.Size = new System.Drawing.Size(125, 18);
-            this.label152.Text = "HTTP路径";
+            this.label154.Location = new System.Drawing.Point(3, 346);
+            this.label154.Name = "label154";
+            this.label154.Size = new System.Drawing.Size(125, 18);
+            this.label154.Text = "HTTP路径";
             // 
             // rHttpPath
             // 
@@ -1568,12 +1584,12 @@ namespace TALVEBEX
             this.rHttpPath.Name = "rHttpPath";
             this.rHttpPath.Size = new System.Drawing.Size(160, 21);
             // 
-            // label153
+            // label155
             // 
-            this.label153.Location = new System.Drawing.Point(3, 372);
-            this.label153.Name = "label153";
-            this.label153.Size = new System.Drawing.Size(125, 18);
-            this.label153.Text = "HTTP头";
+            this.label155.Location = new System.Drawing.Point(3, 372);
+            this.label155.Name = "label155";
+            this.label155.Size = new System.Drawing.Size(125, 18);
+            this.label155.Text = "HTTP头";
             // 
             // httpHead
             // 
@@ -1581,12 +1597,12 @@ namespace TALVEBEX
             this.httpHead.Name = "httpHead";
             this.httpHead.Size = new System.Drawing.Size(160, 21);
             // 
-            // label154
+            // label156
             // 
-            this.label154.Location = new System.Drawing.Point(3, 398);
-            this.label154.Name = "label154";
-            this.label154.Size = new System.Drawing.Size(125, 18);
-            this.label154.Text = "HTTP方式";
+            this.label156.Location = new System.Drawing.Point(3, 398);
+            this.label156.Name = "label156";
+            this.label156.Size = new System.Drawing.Size(125, 18);
+            this.label156.Text = "HTTP方式";
             // 
             // method
             // 
@@ -1597,12 +1613,12 @@ namespace TALVEBEX
             this.method.FormattingEnabled = true;
             this.method.Items.AddRange(new object[] { "GET", "POST" });
             // 
-            // label155
+            // label157
             // 
-            this.label155.Location = new System.Drawing.Point(3, 424);
-            this.label155.Name = "label155";
-            this.label155.Size = new System.Drawing.Size(125, 18);
-            this.label155.Text = "返回HTTP头";
+            this.label157.Location = new System.Drawing.Point(3, 424);
+            this.label157.Name = "label157";
+            this.label157.Size = new System.Drawing.Size(125, 18);
+            this.label157.Text = "返回HTTP头";
             // 
             // isReturnHead
             // 
@@ -1613,12 +1629,12 @@ namespace TALVEBEX
             this.isReturnHead.FormattingEnabled = true;
             this.isReturnHead.Items.AddRange(new object[] { "不返回", "返回" });
             // 
-            // label156
+            // label158
             // 
-            this.label156.Location = new System.Drawing.Point(3, 450);
-            this.label156.Name = "label156";
-            this.label156.Size = new System.Drawing.Size(125, 18);
-            this.label156.Text = "HTTP连接";
+            this.label158.Location = new System.Drawing.Point(3, 450);
+            this.label158.Name = "label158";
+            this.label158.Size = new System.Drawing.Size(125, 18);
+            this.label158.Text = "HTTP连接";
             // 
             // linkMode
             // 
@@ -1629,12 +1645,12 @@ namespace TALVEBEX
             this.linkMode.FormattingEnabled = true;
             this.linkMode.Items.AddRange(new object[] { "短连接", "长连接" });
             // 
-            // label157
+            // label159
             // 
-            this.label157.Location = new System.Drawing.Point(3, 476);
-            this.label157.Name = "label157";
-            this.label157.Size = new System.Drawing.Size(125, 18);
-            this.label157.Text = "MQTT ClientID";
+            this.label159.Location = new System.Drawing.Point(3, 476);
+            this.label159.Name = "label159";
+            this.label159.Size = new System.Drawing.Size(125, 18);
+            this.label159.Text = "MQTT ClientID";
             // 
             // ClientID1
             // 
@@ -1652,12 +1668,12 @@ namespace TALVEBEX
             this.pictureBox63.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox63.Click += new System.EventHandler(this.pictureBox63_Click);
             // 
-            // label158
+            // label160
             // 
-            this.label158.Location = new System.Drawing.Point(3, 502);
-            this.label158.Name = "label158";
-            this.label158.Size = new System.Drawing.Size(125, 18);
-            this.label158.Text = "MQTT用户名";
+            this.label160.Location = new System.Drawing.Point(3, 502);
+            this.label160.Name = "label160";
+            this.label160.Size = new System.Drawing.Size(125, 18);
+            this.label160.Text = "MQTT用户名";
             // 
             // mqttuserid
             // 
@@ -1675,12 +1691,12 @@ namespace TALVEBEX
             this.pictureBox62.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox62.Click += new System.EventHandler(this.pictureBox62_Click);
             // 
-            // label159
+            // label161
             // 
-            this.label159.Location = new System.Drawing.Point(3, 528);
-            this.label159.Name = "label159";
-            this.label159.Size = new System.Drawing.Size(125, 18);
-            this.label159.Text = "MQTT密码";
+            this.label161.Location = new System.Drawing.Point(3, 528);
+            this.label161.Name = "label161";
+            this.label161.Size = new System.Drawing.Size(125, 18);
+            this.label161.Text = "MQTT密码";
             // 
             // mqttpassword
             // 
@@ -1698,12 +1714,12 @@ namespace TALVEBEX
             this.pictureBox61.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox61.Click += new System.EventHandler(this.pictureBox61_Click);
             // 
-            // label160
+            // label162
             // 
-            this.label160.Location = new System.Drawing.Point(3, 554);
-            this.label160.Name = "label160";
-            this.label160.Size = new System.Drawing.Size(125, 18);
-            this.label160.Text = "订阅主题";
+            this.label162.Location = new System.Drawing.Point(3, 554);
+            this.label162.Name = "label162";
+            this.label162.Size = new System.Drawing.Size(125, 18);
+            this.label162.Text = "订阅主题";
             // 
             // Subtxt1
             // 
@@ -1721,12 +1737,12 @@ namespace TALVEBEX
             this.pictureBox60.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox60.Click += new System.EventHandler(this.pictureBox60_Click);
             // 
-            // label161
+            // label163
             // 
-            this.label161.Location = new System.Drawing.Point(3, 580);
-            this.label161.Name = "label161";
-            this.label161.Size = new System.Drawing.Size(125, 18);
-            this.label161.Text = "发布主题";
+            this.label163.Location = new System.Drawing.Point(3, 580);
+            this.label163.Name = "label163";
+            this.label163.Size = new System.Drawing.Size(125, 18);
+            this.label163.Text = "发布主题";
             // 
             // pubtxt1
             // 
@@ -1744,12 +1760,12 @@ namespace TALVEBEX
             this.pictureBox17.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox17.Click += new System.EventHandler(this.pictureBox17_Click);
             // 
-            // label162
+            // label164
             // 
-            this.label162.Location = new System.Drawing.Point(3, 606);
-            this.label162.Name = "label162";
-            this.label162.Size = new System.Drawing.Size(125, 18);
-            this.label162.Text = "MQTT心跳(s)";
+            this.label164.Location = new System.Drawing.Point(3, 606);
+            this.label164.Name = "label164";
+            this.label164.Size = new System.Drawing.Size(125, 18);
+            this.label164.Text = "MQTT心跳(s)";
             // 
             // Mqttheart
             // 
@@ -1767,12 +1783,12 @@ namespace TALVEBEX
             this.pictureBox55.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox55.Click += new System.EventHandler(this.pictureBox55_Click);
             // 
-            // label163
+            // label165
             // 
-            this.label163.Location = new System.Drawing.Point(3, 632);
-            this.label163.Name = "label163";
-            this.label163.Size = new System.Drawing.Size(125, 18);
-            this.label163.Text = "清除会话";
+            this.label165.Location = new System.Drawing.Point(3, 632);
+            this.label165.Name = "label165";
+            this.label165.Size = new System.Drawing.Size(125, 18);
+            this.label165.Text = "清除会话";
             // 
             // cleardialog1
             // 
@@ -1783,12 +1799,12 @@ namespace TALVEBEX
             this.cleardialog1.FormattingEnabled = true;
             this.cleardialog1.Items.AddRange(new object[] { "关闭", "开启" });
             // 
-            // label164
+            // label166
             // 
-            this.label164.Location = new System.Drawing.Point(3, 658);
-            this.label164.Name = "label164";
-            this.label164.Size = new System.Drawing.Size(125, 18);
-            this.label164.Text = "保留信息";
+            this.label166.Location = new System.Drawing.Point(3, 658);
+            this.label166.Name = "label166";
+            this.label166.Size = new System.Drawing.Size(125, 18);
+            this.label166.Text = "保留信息";
             // 
             // Keepdialog1
             // 
@@ -1806,19 +1822,19 @@ namespace TALVEBEX
             this.Modbuspanel.Size = new System.Drawing.Size(340, 500);
             this.Modbuspanel.AutoScroll = true;
             this.Modbuspanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Modbuspanel.Controls.Add(this.label165);
+            this.Modbuspanel.Controls.Add(this.label167);
             this.Modbuspanel.Controls.Add(this.TCPModbusEn);
             this.Modbuspanel.Controls.Add(this.Label69);
-            this.Modbuspanel.Controls.Add(this.label166);
+            this.Modbuspanel.Controls.Add(this.label168);
             this.Modbuspanel.Controls.Add(this.ModbusPollMode);
             this.Modbuspanel.Controls.Add(this.Label83);
-            this.Modbuspanel.Controls.Add(this.label167);
+            this.Modbuspanel.Controls.Add(this.label169);
             this.Modbuspanel.Controls.Add(this.PollingTime);
             this.Modbuspanel.Controls.Add(this.Label84);
             this.Modbuspanel.Controls.Add(this.Label89);
-            this.Modbuspanel.Controls.Add(this.label168);
+            this.Modbuspanel.Controls.Add(this.label170);
             this.Modbuspanel.Controls.Add(this.pictureBox41);
-            this.Modbuspanel.Controls.Add(this.label169);
+            this.Modbuspanel.Controls.Add(this.label171);
             this.Modbuspanel.Controls.Add(this.Str1En);
             this.Modbuspanel.Controls.Add(this.String1);
             this.Modbuspanel.Controls.Add(this.crcStr1);
@@ -1857,12 +1873,12 @@ namespace TALVEBEX
             this.Modbuspanel.Controls.Add(this.String10);
             this.Modbuspanel.Controls.Add(this.crcStr10);
             // 
-            // label165
+            // label167
             // 
-            this.label165.Location = new System.Drawing.Point(3, 8);
-            this.label165.Name = "label165";
-            this.label165.Size = new System.Drawing.Size(125, 18);
-            this.label165.Text = "TCP Modbus";
+            this.label167.Location = new System.Drawing.Point(3, 8);
+            this.label167.Name = "label167";
+            this.label167.Size = new System.Drawing.Size(125, 18);
+            this.label167.Text = "TCP Modbus";
             // 
             // TCPModbusEn
             // 
@@ -1882,12 +1898,12 @@ namespace TALVEBEX
             this.Label69.Text = "?";
             this.Label69.Click += new System.EventHandler(this.Label69_Click);
             // 
-            // label166
+            // label168
             // 
-            this.label166.Location = new System.Drawing.Point(3, 34);
-            this.label166.Name = "label166";
-            this.label166.Size = new System.Drawing.Size(125, 18);
-            this.label166.Text = "轮询模式";
+            this.label168.Location = new System.Drawing.Point(3, 34);
+            this.label168.Name = "label168";
+            this.label168.Size = new System.Drawing.Size(125, 18);
+            this.label168.Text = "轮询模式";
             // 
             // ModbusPollMode
             // 
@@ -1907,12 +1923,12 @@ namespace TALVEBEX
             this.Label83.Text = "?";
             this.Label83.Click += new System.EventHandler(this.Label83_Click);
             // 
-            // label167
+            // label169
             // 
-            this.label167.Location = new System.Drawing.Point(3, 60);
-            this.label167.Name = "label167";
-            this.label167.Size = new System.Drawing.Size(125, 18);
-            this.label167.Text = "轮询时间(s)";
+            this.label169.Location = new System.Drawing.Point(3, 60);
+            this.label169.Name = "label169";
+            this.label169.Size = new System.Drawing.Size(125, 18);
+            this.label169.Text = "轮询时间(s)";
             // 
             // PollingTime
             // 
@@ -1938,12 +1954,12 @@ namespace TALVEBEX
             this.Label89.Text = "?";
             this.Label89.Click += new System.EventHandler(this.Label89_Click);
             // 
-            // label168
+            // label170
             // 
-            this.label168.Location = new System.Drawing.Point(23, 86);
-            this.label168.Name = "label168";
-            this.label168.Size = new System.Drawing.Size(80, 18);
-            this.label168.Text = "轮询字符串";
+            this.label170.Location = new System.Drawing.Point(23, 86);
+            this.label170.Name = "label170";
+            this.label170.Size = new System.Drawing.Size(80, 18);
+            this.label170.Text = "轮询字符串";
             // 
             // pictureBox41
             // 
@@ -1955,12 +1971,12 @@ namespace TALVEBEX
             this.pictureBox41.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox41.Click += new System.EventHandler(this.pictureBox41_Click);
             // 
-            // label169
+            // label171
             // 
-            this.label169.Location = new System.Drawing.Point(273, 86);
-            this.label169.Name = "label169";
-            this.label169.Size = new System.Drawing.Size(40, 18);
-            this.label169.Text = "CRC";
+            this.label171.Location = new System.Drawing.Point(273, 86);
+            this.label171.Name = "label171";
+            this.label171.Size = new System.Drawing.Size(40, 18);
+            this.label171.Text = "CRC";
             // 
             // Str1En
             // 
@@ -2259,37 +2275,37 @@ namespace TALVEBEX
             this.PnlDiagnose.Size = new System.Drawing.Size(340, 500);
             this.PnlDiagnose.AutoScroll = true;
             this.PnlDiagnose.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.PnlDiagnose.Controls.Add(this.label170);
+            this.PnlDiagnose.Controls.Add(this.label172);
             this.PnlDiagnose.Controls.Add(this.Version);
-            this.PnlDiagnose.Controls.Add(this.label171);
+            this.PnlDiagnose.Controls.Add(this.label173);
             this.PnlDiagnose.Controls.Add(this.textBox_MAC);
             this.PnlDiagnose.Controls.Add(this.Label66);
-            this.PnlDiagnose.Controls.Add(this.label172);
+            this.PnlDiagnose.Controls.Add(this.label174);
             this.PnlDiagnose.Controls.Add(this.macMulCast);
-            this.PnlDiagnose.Controls.Add(this.label173);
+            this.PnlDiagnose.Controls.Add(this.label175);
             this.PnlDiagnose.Controls.Add(this.resttime);
             this.PnlDiagnose.Controls.Add(this.Label88);
-            this.PnlDiagnose.Controls.Add(this.label174);
-            this.PnlDiagnose.Controls.Add(this.CboEncrypt);
-            this.PnlDiagnose.Controls.Add(this.label175);
-            this.PnlDiagnose.Controls.Add(this.TxtWebAccount);
             this.PnlDiagnose.Controls.Add(this.label176);
-            this.PnlDiagnose.Controls.Add(this.TxtWebSercret);
+            this.PnlDiagnose.Controls.Add(this.CboEncrypt);
             this.PnlDiagnose.Controls.Add(this.label177);
-            this.PnlDiagnose.Controls.Add(this.CboNetState);
+            this.PnlDiagnose.Controls.Add(this.TxtWebAccount);
             this.PnlDiagnose.Controls.Add(this.label178);
-            this.PnlDiagnose.Controls.Add(this.CboAtReady);
+            this.PnlDiagnose.Controls.Add(this.TxtWebSercret);
             this.PnlDiagnose.Controls.Add(this.label179);
-            this.PnlDiagnose.Controls.Add(this.CboRestart);
+            this.PnlDiagnose.Controls.Add(this.CboNetState);
             this.PnlDiagnose.Controls.Add(this.label180);
+            this.PnlDiagnose.Controls.Add(this.CboAtReady);
+            this.PnlDiagnose.Controls.Add(this.label181);
+            this.PnlDiagnose.Controls.Add(this.CboRestart);
+            this.PnlDiagnose.Controls.Add(this.label182);
             this.PnlDiagnose.Controls.Add(this.PinReuse);
             // 
-            // label170
+            // label172
             // 
-            this.label170.Location = new System.Drawing.Point(3, 8);
-            this.label170.Name = "label170";
-            this.label170.Size = new System.Drawing.Size(125, 18);
-            this.label170.Text = "软件版本";
+            this.label172.Location = new System.Drawing.Point(3, 8);
+            this.label172.Name = "label172";
+            this.label172.Size = new System.Drawing.Size(125, 18);
+            this.label172.Text = "软件版本";
             // 
             // Version
             // 
@@ -2297,12 +2313,12 @@ namespace TALVEBEX
             this.Version.Name = "Version";
             this.Version.Size = new System.Drawing.Size(160, 21);
             // 
-            // label171
+            // label173
             // 
-            this.label171.Location = new System.Drawing.Point(3, 34);
-            this.label171.Name = "label171";
-            this.label171.Size = new System.Drawing.Size(125, 18);
-            this.label171.Text = "MAC地址";
+            this.label173.Location = new System.Drawing.Point(3, 34);
+            this.label173.Name = "label173";
+            this.label173.Size = new System.Drawing.Size(125, 18);
+            this.label173.Text = "MAC地址";
             // 
             // textBox_MAC
             // 
@@ -2319,12 +2335,12 @@ namespace TALVEBEX
             this.Label66.Text = "?";
             this.Label66.Click += new System.EventHandler(this.Label66_Click);
             // 
-            // label172
+            // label174
             // 
-            this.label172.Location = new System.Drawing.Point(3, 60);
-            this.label172.Name = "label172";
-            this.label172.Size = new System.Drawing.Size(125, 18);
-            this.label172.Text = "MAC方式(1组播2广播)";
+            this.label174.Location = new System.Drawing.Point(3, 60);
+            this.label174.Name = "label174";
+            this.label174.Size = new System.Drawing.Size(125, 18);
+            this.label174.Text = "MAC方式(1组播2广播)";
             // 
             // macMulCast
             // 
@@ -2332,12 +2348,12 @@ namespace TALVEBEX
             this.macMulCast.Name = "macMulCast";
             this.macMulCast.Size = new System.Drawing.Size(160, 21);
             // 
-            // label173
+            // label175
             // 
-            this.label173.Location = new System.Drawing.Point(3, 86);
-            this.label173.Name = "label173";
-            this.label173.Size = new System.Drawing.Size(125, 18);
-            this.label173.Text = "定时重启(s)";
+            this.label175.Location = new System.Drawing.Point(3, 86);
+            this.label175.Name = "label175";
+            this.label175.Size = new System.Drawing.Size(125, 18);
+            this.label175.Text = "定时重启(s)";
             // 
             // resttime
             // 
@@ -2354,12 +2370,12 @@ namespace TALVEBEX
             this.Label88.Text = "?";
             this.Label88.Click += new System.EventHandler(this.Label88_Click);
             // 
-            // label174
+            // label176
             // 
-            this.label174.Location = new System.Drawing.Point(3, 112);
-            this.label174.Name = "label174";
-            this.label174.Size = new System.Drawing.Size(125, 18);
-            this.label174.Text = "UDP配置管控";
+            this.label176.Location = new System.Drawing.Point(3, 112);
+            this.label176.Name = "label176";
+            this.label176.Size = new System.Drawing.Size(125, 18);
+            this.label176.Text = "UDP配置管控";
             // 
             // CboEncrypt
             // 
@@ -2370,12 +2386,12 @@ namespace TALVEBEX
             this.CboEncrypt.FormattingEnabled = true;
             this.CboEncrypt.Items.AddRange(new object[] { "关闭", "开启" });
             // 
-            // label175
+            // label177
             // 
-            this.label175.Location = new System.Drawing.Point(3, 138);
-            this.label175.Name = "label175";
-            this.label175.Size = new System.Drawing.Size(125, 18);
-            this.label175.Text = "网页账号";
+            this.label177.Location = new System.Drawing.Point(3, 138);
+            this.label177.Name = "label177";
+            this.label177.Size = new System.Drawing.Size(125, 18);
+            this.label177.Text = "网页账号";
             // 
             // TxtWebAccount
             // 
@@ -2383,12 +2399,12 @@ namespace TALVEBEX
             this.TxtWebAccount.Name = "TxtWebAccount";
             this.TxtWebAccount.Size = new System.Drawing.Size(160, 21);
             // 
-            // label176
+            // label178
             // 
-            this.label176.Location = new System.Drawing.Point(3, 164);
-            this.label176.Name = "label176";
-            this.label176.Size = new System.Drawing.Size(125, 18);
-            this.label176.Text = "网页密码";
+            this.label178.Location = new System.Drawing.Point(3, 164);
+            this.label178.Name = "label178";
+            this.label178.Size = new System.Drawing.Size(125, 18);
+            this.label178.Text = "网页密码";
             // 
             // TxtWebSercret
             // 
@@ -2396,12 +2412,12 @@ namespace TALVEBEX
             this.TxtWebSercret.Name = "TxtWebSercret";
             this.TxtWebSercret.Size = new System.Drawing.Size(160, 21);
             // 
-            // label177
+            // label179
             // 
-            this.label177.Location = new System.Drawing.Point(3, 190);
-            this.label177.Name = "label177";
-            this.label177.Size = new System.Drawing.Size(125, 18);
-            this.label177.Text = "网络状态日志";
+            this.label179.Location = new System.Drawing.Point(3, 190);
+            this.label179.Name = "label179";
+            this.label179.Size = new System.Drawing.Size(125, 18);
+            this.label179.Text = "网络状态日志";
             // 
             // CboNetState
             // 
@@ -2412,12 +2428,12 @@ namespace TALVEBEX
             this.CboNetState.FormattingEnabled = true;
             this.CboNetState.Items.AddRange(new object[] { "关闭", "开启" });
             // 
-            // label178
+            // label180
             // 
-            this.label178.Location = new System.Drawing.Point(3, 216);
-            this.label178.Name = "label178";
-            this.label178.Size = new System.Drawing.Size(125, 18);
-            this.label178.Text = "启动信息日志";
+            this.label180.Location = new System.Drawing.Point(3, 216);
+            this.label180.Name = "label180";
+            this.label180.Size = new System.Drawing.Size(125, 18);
+            this.label180.Text = "启动信息日志";
             // 
             // CboAtReady
             // 
@@ -2428,12 +2444,12 @@ namespace TALVEBEX
             this.CboAtReady.FormattingEnabled = true;
             this.CboAtReady.Items.AddRange(new object[] { "关闭", "开启" });
             // 
-            // label179
+            // label181
             // 
-            this.label179.Location = new System.Drawing.Point(3, 242);
-            this.label179.Name = "label179";
-            this.label179.Size = new System.Drawing.Size(125, 18);
-            this.label179.Text = "异常重启日志";
+            this.label181.Location = new System.Drawing.Point(3, 242);
+            this.label181.Name = "label181";
+            this.label181.Size = new System.Drawing.Size(125, 18);
+            this.label181.Text = "异常重启日志";
             // 
             // CboRestart
             // 
@@ -2444,12 +2460,12 @@ namespace TALVEBEX
             this.CboRestart.FormattingEnabled = true;
             this.CboRestart.Items.AddRange(new object[] { "关闭", "开启" });
             // 
-            // label180
+            // label182
             // 
-            this.label180.Location = new System.Drawing.Point(3, 268);
-            this.label180.Name = "label180";
-            this.label180.Size = new System.Drawing.Size(125, 18);
-            this.label180.Text = "引脚复用";
+            this.label182.Location = new System.Drawing.Point(3, 268);
+            this.label182.Name = "label182";
+            this.label182.Size = new System.Drawing.Size(125, 18);
+            this.label182.Text = "引脚复用";
             // 
             // PinReuse
             // 
@@ -2487,12 +2503,12 @@ namespace TALVEBEX
             this.PicExport.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.PicExport.Click += new System.EventHandler(this.Button6_Click);
             // 
-            // label181
+            // label183
             // 
-            this.label181.Location = new System.Drawing.Point(110, 486);
-            this.label181.Name = "label181";
-            this.label181.Size = new System.Drawing.Size(100, 18);
-            this.label181.Text = "导出参数";
+            this.label183.Location = new System.Drawing.Point(110, 486);
+            this.label183.Name = "label183";
+            this.label183.Size = new System.Drawing.Size(100, 18);
+            this.label183.Text = "导出参数";
             // 
             // pictureBox53
             // 
@@ -2504,12 +2520,12 @@ namespace TALVEBEX
             this.pictureBox53.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox53.Click += new System.EventHandler(this.Button7_Click_1);
             // 
-            // label182
+            // label184
             // 
-            this.label182.Location = new System.Drawing.Point(220, 486);
-            this.label182.Name = "label182";
-            this.label182.Size = new System.Drawing.Size(100, 18);
-            this.label182.Text = "导入参数";
+            this.label184.Location = new System.Drawing.Point(220, 486);
+            this.label184.Name = "label184";
+            this.label184.Size = new System.Drawing.Size(100, 18);
+            this.label184.Text = "导入参数";
             // 
             // LogPanel
             // 
@@ -2520,9 +2536,9 @@ namespace TALVEBEX
             this.LogPanel.Controls.Add(this.textBox_comrev);
             this.LogPanel.Controls.Add(this.button4);
             this.LogPanel.Controls.Add(this.PicExport);
-            this.LogPanel.Controls.Add(this.label181);
+            this.LogPanel.Controls.Add(this.label183);
             this.LogPanel.Controls.Add(this.pictureBox53);
-            this.LogPanel.Controls.Add(this.label182);
+            this.LogPanel.Controls.Add(this.label184);
             // 
             // panel1
             // 
@@ -2549,6 +2565,8 @@ namespace TALVEBEX
             this.panel1.Controls.Add(this.Errorbutton);
             this.panel1.Controls.Add(this.MoreHelpButton);
             this.panel1.Controls.Add(this.PicStore);
+            this.panel1.Controls.Add(this.label106);
+            this.panel1.Controls.Add(this.label107);
             this.panel1.Controls.Add(this.LblBasicInfo);
             this.panel1.Controls.Add(this.LblRegist);
             this.panel1.Controls.Add(this.LblModbus);
@@ -2581,8 +2599,9 @@ namespace TALVEBEX
             // 
             // Frm751Udp
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // The code sets the window and panel sizes in pixels (ParameterLoad, the timer, the
+            // expand button), so the layout is not scaled with the font.
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(756, 583);
             this.Controls.Add(this.panel1);
             this.MaximizeBox = false;
@@ -2628,172 +2647,174 @@ namespace TALVEBEX
         private System.Windows.Forms.Button Errorbutton;
         private System.Windows.Forms.PictureBox MoreHelpButton;
         private System.Windows.Forms.PictureBox PicStore;
+        private System.Windows.Forms.Label label106;
+        private System.Windows.Forms.Label label107;
         private System.Windows.Forms.Label LblBasicInfo;
         private System.Windows.Forms.Label LblRegist;
         private System.Windows.Forms.Label LblModbus;
         private System.Windows.Forms.Label LblToolLog;
         private System.Windows.Forms.Label LblEquipment;
         private System.Windows.Forms.Panel BasicPanel;
-        private System.Windows.Forms.Label label106;
+        private System.Windows.Forms.Label label108;
         private System.Windows.Forms.ComboBox checkBox1_DHCP;
         private System.Windows.Forms.Label Label68;
-        private System.Windows.Forms.Label label107;
-        private System.Windows.Forms.TextBox textBox_local_IP;
-        private System.Windows.Forms.Label label108;
-        private System.Windows.Forms.TextBox textBox_mask;
         private System.Windows.Forms.Label label109;
-        private System.Windows.Forms.TextBox textBox_gate;
+        private System.Windows.Forms.TextBox textBox_local_IP;
         private System.Windows.Forms.Label label110;
+        private System.Windows.Forms.TextBox textBox_mask;
+        private System.Windows.Forms.Label label111;
+        private System.Windows.Forms.TextBox textBox_gate;
+        private System.Windows.Forms.Label label112;
         private System.Windows.Forms.TextBox textBox_DNS;
         private System.Windows.Forms.Label Label67;
-        private System.Windows.Forms.Label label111;
+        private System.Windows.Forms.Label label113;
         private System.Windows.Forms.ComboBox comboBox_baud;
         private System.Windows.Forms.Label Label62;
-        private System.Windows.Forms.Label label112;
+        private System.Windows.Forms.Label label114;
         private System.Windows.Forms.ComboBox comboBox_data_len;
         private System.Windows.Forms.Label Label63;
-        private System.Windows.Forms.Label label113;
-        private System.Windows.Forms.ComboBox comboBox_parity;
-        private System.Windows.Forms.Label label114;
-        private System.Windows.Forms.ComboBox comboBox_stop_bit;
         private System.Windows.Forms.Label label115;
+        private System.Windows.Forms.ComboBox comboBox_parity;
+        private System.Windows.Forms.Label label116;
+        private System.Windows.Forms.ComboBox comboBox_stop_bit;
+        private System.Windows.Forms.Label label117;
         private System.Windows.Forms.TextBox uartPacketTime;
         private System.Windows.Forms.Label Label64;
-        private System.Windows.Forms.Label label116;
+        private System.Windows.Forms.Label label118;
         private System.Windows.Forms.ComboBox comboBoxUartPacket;
         private System.Windows.Forms.Label Label65;
-        private System.Windows.Forms.Label label117;
-        private System.Windows.Forms.ComboBox comboBox_baud2;
-        private System.Windows.Forms.Label label118;
-        private System.Windows.Forms.ComboBox comboBox_data_len2;
         private System.Windows.Forms.Label label119;
-        private System.Windows.Forms.ComboBox comboBox_parity2;
+        private System.Windows.Forms.ComboBox comboBox_baud2;
         private System.Windows.Forms.Label label120;
-        private System.Windows.Forms.ComboBox comboBox_stop_bit2;
+        private System.Windows.Forms.ComboBox comboBox_data_len2;
         private System.Windows.Forms.Label label121;
-        private System.Windows.Forms.TextBox uartPacketTime2;
+        private System.Windows.Forms.ComboBox comboBox_parity2;
         private System.Windows.Forms.Label label122;
-        private System.Windows.Forms.ComboBox comboBoxUartPacket2;
+        private System.Windows.Forms.ComboBox comboBox_stop_bit2;
         private System.Windows.Forms.Label label123;
-        private System.Windows.Forms.ComboBox comboBox_baud3;
+        private System.Windows.Forms.TextBox uartPacketTime2;
         private System.Windows.Forms.Label label124;
-        private System.Windows.Forms.ComboBox comboBox_data_len3;
+        private System.Windows.Forms.ComboBox comboBoxUartPacket2;
         private System.Windows.Forms.Label label125;
-        private System.Windows.Forms.ComboBox comboBox_parity3;
+        private System.Windows.Forms.ComboBox comboBox_baud3;
         private System.Windows.Forms.Label label126;
-        private System.Windows.Forms.ComboBox comboBox_stop_bit3;
+        private System.Windows.Forms.ComboBox comboBox_data_len3;
         private System.Windows.Forms.Label label127;
-        private System.Windows.Forms.TextBox uartPacketTime3;
+        private System.Windows.Forms.ComboBox comboBox_parity3;
         private System.Windows.Forms.Label label128;
-        private System.Windows.Forms.ComboBox comboBoxUartPacket3;
+        private System.Windows.Forms.ComboBox comboBox_stop_bit3;
         private System.Windows.Forms.Label label129;
+        private System.Windows.Forms.TextBox uartPacketTime3;
+        private System.Windows.Forms.Label label130;
+        private System.Windows.Forms.ComboBox comboBoxUartPacket3;
+        private System.Windows.Forms.Label label131;
         private System.Windows.Forms.ComboBox comboBox_NetType;
         private System.Windows.Forms.Label Label71;
-        private System.Windows.Forms.Label label130;
+        private System.Windows.Forms.Label label132;
         private System.Windows.Forms.TextBox textBox_local_IP_port;
         private System.Windows.Forms.Label Label72;
-        private System.Windows.Forms.Label label131;
+        private System.Windows.Forms.Label label133;
         private System.Windows.Forms.TextBox textBox_Sever_ip;
         private System.Windows.Forms.Label Label73;
-        private System.Windows.Forms.Label label132;
+        private System.Windows.Forms.Label label134;
         private System.Windows.Forms.TextBox textBox_Sever_ip_port;
         private System.Windows.Forms.Label Label75;
-        private System.Windows.Forms.Label label133;
+        private System.Windows.Forms.Label label135;
         private System.Windows.Forms.TextBox AnalyseIP;
         private System.Windows.Forms.Label Label76;
-        private System.Windows.Forms.Label label134;
-        private System.Windows.Forms.TextBox textBox_local_IP_port2;
-        private System.Windows.Forms.Label label135;
-        private System.Windows.Forms.TextBox textBox_Sever_ip2;
         private System.Windows.Forms.Label label136;
-        private System.Windows.Forms.TextBox textBox_Sever_ip_port2;
+        private System.Windows.Forms.TextBox textBox_local_IP_port2;
         private System.Windows.Forms.Label label137;
-        private System.Windows.Forms.TextBox AnalyseIP2;
+        private System.Windows.Forms.TextBox textBox_Sever_ip2;
         private System.Windows.Forms.Label label138;
+        private System.Windows.Forms.TextBox textBox_Sever_ip_port2;
+        private System.Windows.Forms.Label label139;
+        private System.Windows.Forms.TextBox AnalyseIP2;
+        private System.Windows.Forms.Label label140;
         private System.Windows.Forms.TextBox relinkTime;
         private System.Windows.Forms.Panel RegisterPanel;
-        private System.Windows.Forms.Label label139;
+        private System.Windows.Forms.Label label141;
         private System.Windows.Forms.ComboBox RegisterMode;
         private System.Windows.Forms.Label Label77;
-        private System.Windows.Forms.Label label140;
+        private System.Windows.Forms.Label label142;
         private System.Windows.Forms.ComboBox comboBox_DTUID_mode;
-        private System.Windows.Forms.Label label141;
+        private System.Windows.Forms.Label label143;
         private System.Windows.Forms.ComboBox rDataType;
         private System.Windows.Forms.PictureBox pictureBox59;
-        private System.Windows.Forms.Label label142;
+        private System.Windows.Forms.Label label144;
         private System.Windows.Forms.TextBox textBox_DTUID_data;
         private System.Windows.Forms.Label Label78;
-        private System.Windows.Forms.Label label143;
+        private System.Windows.Forms.Label label145;
         private System.Windows.Forms.ComboBox HeartMode;
         private System.Windows.Forms.Label Label79;
-        private System.Windows.Forms.Label label144;
+        private System.Windows.Forms.Label label146;
         private System.Windows.Forms.ComboBox hDataType;
         private System.Windows.Forms.PictureBox pictureBox58;
-        private System.Windows.Forms.Label label145;
+        private System.Windows.Forms.Label label147;
         private System.Windows.Forms.TextBox textBox_heart_data;
         private System.Windows.Forms.Label Label80;
-        private System.Windows.Forms.Label label146;
+        private System.Windows.Forms.Label label148;
         private System.Windows.Forms.TextBox textBox_heart_time;
         private System.Windows.Forms.Label Label81;
-        private System.Windows.Forms.Label label147;
+        private System.Windows.Forms.Label label149;
         private System.Windows.Forms.TextBox Acktime;
         private System.Windows.Forms.Label Label82;
-        private System.Windows.Forms.Label label148;
+        private System.Windows.Forms.Label label150;
         private System.Windows.Forms.TextBox Porttime;
         private System.Windows.Forms.Label Label86;
-        private System.Windows.Forms.Label label149;
+        private System.Windows.Forms.Label label151;
         private System.Windows.Forms.TextBox textBox_Dsctime;
         private System.Windows.Forms.Label Label87;
-        private System.Windows.Forms.Label label150;
-        private System.Windows.Forms.TextBox DTUCloudID;
-        private System.Windows.Forms.Label label151;
-        private System.Windows.Forms.TextBox DTUPassword;
         private System.Windows.Forms.Label label152;
-        private System.Windows.Forms.TextBox rHttpPath;
+        private System.Windows.Forms.TextBox DTUCloudID;
         private System.Windows.Forms.Label label153;
-        private System.Windows.Forms.TextBox httpHead;
+        private System.Windows.Forms.TextBox DTUPassword;
         private System.Windows.Forms.Label label154;
-        private System.Windows.Forms.ComboBox method;
+        private System.Windows.Forms.TextBox rHttpPath;
         private System.Windows.Forms.Label label155;
-        private System.Windows.Forms.ComboBox isReturnHead;
+        private System.Windows.Forms.TextBox httpHead;
         private System.Windows.Forms.Label label156;
-        private System.Windows.Forms.ComboBox linkMode;
+        private System.Windows.Forms.ComboBox method;
         private System.Windows.Forms.Label label157;
+        private System.Windows.Forms.ComboBox isReturnHead;
+        private System.Windows.Forms.Label label158;
+        private System.Windows.Forms.ComboBox linkMode;
+        private System.Windows.Forms.Label label159;
         private System.Windows.Forms.TextBox ClientID1;
         private System.Windows.Forms.PictureBox pictureBox63;
-        private System.Windows.Forms.Label label158;
+        private System.Windows.Forms.Label label160;
         private System.Windows.Forms.TextBox mqttuserid;
         private System.Windows.Forms.PictureBox pictureBox62;
-        private System.Windows.Forms.Label label159;
+        private System.Windows.Forms.Label label161;
         private System.Windows.Forms.TextBox mqttpassword;
         private System.Windows.Forms.PictureBox pictureBox61;
-        private System.Windows.Forms.Label label160;
+        private System.Windows.Forms.Label label162;
         private System.Windows.Forms.TextBox Subtxt1;
         private System.Windows.Forms.PictureBox pictureBox60;
-        private System.Windows.Forms.Label label161;
+        private System.Windows.Forms.Label label163;
         private System.Windows.Forms.TextBox pubtxt1;
         private System.Windows.Forms.PictureBox pictureBox17;
-        private System.Windows.Forms.Label label162;
+        private System.Windows.Forms.Label label164;
         private System.Windows.Forms.TextBox Mqttheart;
         private System.Windows.Forms.PictureBox pictureBox55;
-        private System.Windows.Forms.Label label163;
+        private System.Windows.Forms.Label label165;
         private System.Windows.Forms.ComboBox cleardialog1;
-        private System.Windows.Forms.Label label164;
+        private System.Windows.Forms.Label label166;
         private System.Windows.Forms.ComboBox Keepdialog1;
         private System.Windows.Forms.Panel Modbuspanel;
-        private System.Windows.Forms.Label label165;
+        private System.Windows.Forms.Label label167;
         private System.Windows.Forms.ComboBox TCPModbusEn;
         private System.Windows.Forms.Label Label69;
-        private System.Windows.Forms.Label label166;
+        private System.Windows.Forms.Label label168;
         private System.Windows.Forms.ComboBox ModbusPollMode;
         private System.Windows.Forms.Label Label83;
-        private System.Windows.Forms.Label label167;
+        private System.Windows.Forms.Label label169;
         private System.Windows.Forms.TextBox PollingTime;
         private System.Windows.Forms.Label Label84;
         private System.Windows.Forms.Label Label89;
-        private System.Windows.Forms.Label label168;
+        private System.Windows.Forms.Label label170;
         private System.Windows.Forms.PictureBox pictureBox41;
-        private System.Windows.Forms.Label label169;
+        private System.Windows.Forms.Label label171;
         private System.Windows.Forms.CheckBox Str1En;
         private System.Windows.Forms.TextBox String1;
         private System.Windows.Forms.CheckBox crcStr1;
@@ -2832,36 +2853,36 @@ namespace TALVEBEX
         private System.Windows.Forms.TextBox String10;
         private System.Windows.Forms.CheckBox crcStr10;
         private System.Windows.Forms.Panel PnlDiagnose;
-        private System.Windows.Forms.Label label170;
+        private System.Windows.Forms.Label label172;
         private System.Windows.Forms.TextBox Version;
-        private System.Windows.Forms.Label label171;
+        private System.Windows.Forms.Label label173;
         private System.Windows.Forms.TextBox textBox_MAC;
         private System.Windows.Forms.Label Label66;
-        private System.Windows.Forms.Label label172;
+        private System.Windows.Forms.Label label174;
         private System.Windows.Forms.TextBox macMulCast;
-        private System.Windows.Forms.Label label173;
+        private System.Windows.Forms.Label label175;
         private System.Windows.Forms.TextBox resttime;
         private System.Windows.Forms.Label Label88;
-        private System.Windows.Forms.Label label174;
-        private System.Windows.Forms.ComboBox CboEncrypt;
-        private System.Windows.Forms.Label label175;
-        private System.Windows.Forms.TextBox TxtWebAccount;
         private System.Windows.Forms.Label label176;
-        private System.Windows.Forms.TextBox TxtWebSercret;
+        private System.Windows.Forms.ComboBox CboEncrypt;
         private System.Windows.Forms.Label label177;
-        private System.Windows.Forms.ComboBox CboNetState;
+        private System.Windows.Forms.TextBox TxtWebAccount;
         private System.Windows.Forms.Label label178;
-        private System.Windows.Forms.ComboBox CboAtReady;
+        private System.Windows.Forms.TextBox TxtWebSercret;
         private System.Windows.Forms.Label label179;
-        private System.Windows.Forms.ComboBox CboRestart;
+        private System.Windows.Forms.ComboBox CboNetState;
         private System.Windows.Forms.Label label180;
+        private System.Windows.Forms.ComboBox CboAtReady;
+        private System.Windows.Forms.Label label181;
+        private System.Windows.Forms.ComboBox CboRestart;
+        private System.Windows.Forms.Label label182;
         private System.Windows.Forms.ComboBox PinReuse;
         private System.Windows.Forms.TextBox textBox_comrev;
         private System.Windows.Forms.Button button4;
         private System.Windows.Forms.PictureBox PicExport;
-        private System.Windows.Forms.Label label181;
+        private System.Windows.Forms.Label label183;
         private System.Windows.Forms.PictureBox pictureBox53;
-        private System.Windows.Forms.Label label182;
+        private System.Windows.Forms.Label label184;
         private System.Windows.Forms.Panel LogPanel;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ImageList imageList1;

@@ -454,8 +454,6 @@ namespace TALVEBEX
                 // Only IPv4 host addresses are kept, because the limited broadcast address used
                 // below exists only in IPv4. A host with no IPv4 address sends nothing.
                 var ipv4Addresses = hostEntry.AddressList.Where(ip => ip.AddressFamily == AddressFamily.InterNetwork).ToArray();//IPv4
-                // A loopback BroadcastIP (the stand-in) is only reached from the loopback address.
-                if (IPAddress.IsLoopback(IPAddress.Parse(Properties.Settings.Default.BroadcastIP))) ipv4Addresses = new IPAddress[] { IPAddress.Loopback };
 
                 if (ipv4Addresses.Length == 0)
                 {
@@ -505,8 +503,6 @@ namespace TALVEBEX
                     // 获取主机 IP 地址  
                     var hostEntry = Dns.GetHostEntry(Dns.GetHostName());
                     var ipv4Addresses = hostEntry.AddressList.Where(ip => ip.AddressFamily == AddressFamily.InterNetwork).ToArray();//IPv4
-                    // A loopback BroadcastIP (the stand-in) is only reached from the loopback address.
-                    if (IPAddress.IsLoopback(IPAddress.Parse(Properties.Settings.Default.BroadcastIP))) ipv4Addresses = new IPAddress[] { IPAddress.Loopback };
                     
                     if (ipv4Addresses.Length == 0)
                     {

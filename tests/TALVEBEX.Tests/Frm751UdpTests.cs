@@ -87,6 +87,7 @@ namespace TALVEBEX.Tests
 
         void DoubleClickRow()
         {
+            SetText("Log2", "");
             ui.Run(() =>
             {
                 ListView list = C<ListView>("EuqipmentList");
@@ -99,7 +100,7 @@ namespace TALVEBEX.Tests
         /// <summary>Waits for a window of type T (on any thread), returns its text from getText and closes it.</summary>
         string CloseForm<T>(Func<T, string> getText, int ms = 15000) where T : Form
         {
-            T form = Ui.Wait(() => ui.OpenForms.OfType<T>().FirstOrDefault(f => !f.IsDisposed), ms);
+            T form = Ui.Wait(() => ui.OpenForms.OfType<T>().FirstOrDefault(f => !f.IsDisposed && f.Visible), ms);
             string text = null;
             form.Invoke(new Action(() =>
             {
@@ -116,7 +117,7 @@ namespace TALVEBEX.Tests
 
         void Login(string password)
         {
-            FrmLogin_CAN500 login = Ui.Wait(() => ui.OpenForms.OfType<FrmLogin_CAN500>().FirstOrDefault(f => !f.IsDisposed), 15000);
+            FrmLogin_CAN500 login = Ui.Wait(() => ui.OpenForms.OfType<FrmLogin_CAN500>().FirstOrDefault(f => !f.IsDisposed && f.Visible), 15000);
             ui.Run(() =>
             {
                 Ui.Get<TextBox>(login, "TxtSecret").Text = password;
@@ -189,6 +190,7 @@ namespace TALVEBEX.Tests
             SetText("String10", "x");
             ui.Run(() => C<ComboBox>("comboBox_baud3").SelectedIndex = 0);
             device.ClearLog();
+            SetText("Log2", "");
             ui.ClickOn(C<PictureBox>("ReadAllInformation"));
             Assert.True(WaitStatus("读取参数 成功"));
             Assert.Equal(new[] { "+++", "AT+ALL?", "ATO" }, device.Commands);
@@ -205,12 +207,14 @@ namespace TALVEBEX.Tests
         public void Write_DeviceGetsTheEditedValues_AndReadAllShowsThem()
         {
             EnsureFound();
+            SetText("Log2", "");
             ui.ClickOn(C<PictureBox>("ReadAllInformation"));
             Assert.True(WaitStatus("读取参数 成功"));
             SetText("textBox_Sever_ip", "203.0.113.7");
             SetText("String3", "AA55");
             ui.Run(() => { C<CheckBox>("Str3En").Checked = true; C<ComboBox>("comboBox_parity2").SelectedIndex = 1; });
             device.ClearLog();
+            SetText("Log2", "");
             ui.ClickOn(C<PictureBox>("SetInformation"));
             Assert.True(WaitStatus("配置参数 成功"));
             string[] commands = device.Commands;
@@ -223,6 +227,7 @@ namespace TALVEBEX.Tests
             SetText("textBox_Sever_ip", "x");
             SetText("String3", "x");
             ui.Run(() => C<ComboBox>("comboBox_parity2").SelectedIndex = 0);
+            SetText("Log2", "");
             ui.ClickOn(C<PictureBox>("ReadAllInformation"));
             Assert.True(WaitStatus("读取参数 成功"));
             Assert.Equal("203.0.113.7", Text("textBox_Sever_ip"));
@@ -238,6 +243,7 @@ namespace TALVEBEX.Tests
             string packetTime = (DateTime.Now.Ticks % 900 + 10).ToString();
             SetText("DTUCloudID", value);
             SetText("uartPacketTime2", packetTime);
+            SetText("Log2", "");
             ui.ClickOn(C<PictureBox>("SetInformation"));
             Assert.True(WaitStatus("配置参数 成功"));
             // A new Settings object reads what was saved, as the next run does.
@@ -349,6 +355,7 @@ namespace TALVEBEX.Tests
                 Assert.True(WaitStatus("进入配置状态 成功"));
 
                 locked.ClearLog();
+                SetText("Log2", "");
                 ui.ClickOn(C<PictureBox>("SetInformation"));
                 Login("abc123");
                 Assert.True(WaitStatus("配置参数 失败"));

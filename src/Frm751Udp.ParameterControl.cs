@@ -284,6 +284,19 @@ namespace TALVEBEX
                 Properties.Settings.Default.uartPacketTime_460UDP_Save=uartPacketTime.Text;
                 Properties.Settings.Default.comboBoxUartPacket_460UDP_Save=comboBoxUartPacket.SelectedIndex;
                 Properties.Settings.Default.comboBox_baud_460UDP_Save = comboBox_baud.SelectedIndex;
+                Properties.Settings.Default.uartPacketTime2_460UDP_Save=uartPacketTime2.Text;
+                Properties.Settings.Default.comboBoxUartPacket2_460UDP_Save=comboBoxUartPacket2.SelectedIndex;
+                Properties.Settings.Default.uartPacketTime3_460UDP_Save=uartPacketTime3.Text;
+                Properties.Settings.Default.comboBoxUartPacket3_460UDP_Save=comboBoxUartPacket3.SelectedIndex;
+                Properties.Settings.Default.relinkTime_460UDP_Save=relinkTime.Text;
+                Properties.Settings.Default.comboBox_baud2_460UDP_Save = comboBox_baud2.SelectedIndex;
+                Properties.Settings.Default.comboBox_data_len2_460UDP_Save = comboBox_data_len2.SelectedIndex;
+                Properties.Settings.Default.comboBox_stop_bit2_460UDP_Save = comboBox_stop_bit2.SelectedIndex;
+                Properties.Settings.Default.comboBox_parity2_460UDP_Save = comboBox_parity2.SelectedIndex;
+                Properties.Settings.Default.comboBox_baud3_460UDP_Save = comboBox_baud3.SelectedIndex;
+                Properties.Settings.Default.comboBox_data_len3_460UDP_Save = comboBox_data_len3.SelectedIndex;
+                Properties.Settings.Default.comboBox_stop_bit3_460UDP_Save = comboBox_stop_bit3.SelectedIndex;
+                Properties.Settings.Default.comboBox_parity3_460UDP_Save = comboBox_parity3.SelectedIndex;
                 Properties.Settings.Default.textBox_local_IP_port_460UDP_Save=textBox_local_IP_port.Text;
                 Properties.Settings.Default.comboBox_NetType_460UDP_Save = comboBox_NetType.SelectedIndex;
                 Properties.Settings.Default.textBox_Sever_ip_460UDP_Save=textBox_Sever_ip.Text;
@@ -459,7 +472,7 @@ namespace TALVEBEX
                         // Send can be called without an endpoint, and the datagram leaves through
                         // the local IP bound above. Each adapter therefore sends its own copy of
                         // the command.
-                        udpClient.Connect("255.255.255.255", port);// 不指定Connect会使用集线器来广播（本地端口失效）
+                        udpClient.Connect(Properties.Settings.Default.BroadcastIP, port);// 不指定Connect会使用集线器来广播（本地端口失效）
                         udpClient.Send(sendBytes, sendBytes.Length);
                     }
                 }
@@ -518,14 +531,14 @@ namespace TALVEBEX
                                 Array.Copy(tail, 0, newByteToSends, byteToSends.Length, 6);
 
                                 udpClient.EnableBroadcast = true;
-                                udpClient.Connect("255.255.255.255", port);// 不指定Connect会使用集线器来广播（本地端口失效）
+                                udpClient.Connect(Properties.Settings.Default.BroadcastIP, port);// 不指定Connect会使用集线器来广播（本地端口失效）
                                 udpClient.Send(newByteToSends, newByteToSends.Length);
                             }
                             else 
                             {
                                 byte[] byteToSends = Encoding.UTF8.GetBytes(message);
                                 udpClient.EnableBroadcast = true;
-                                udpClient.Connect("255.255.255.255", port);// 不指定Connect会使用集线器来广播（本地端口失效）
+                                udpClient.Connect(Properties.Settings.Default.BroadcastIP, port);// 不指定Connect会使用集线器来广播（本地端口失效）
                                 udpClient.Send(sendBytes, sendBytes.Length);
                             }
                         }

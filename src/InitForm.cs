@@ -20,6 +20,7 @@ namespace TALVEBEX
             new KeyValuePair<string, Func<Form>>("TAS-LTE-362", () => new LTE362()),
             new KeyValuePair<string, Func<Form>>("LTE-892F", () => new LTE892F()),
             new KeyValuePair<string, Func<Form>>("LTE-363", () => new LTE363()),
+            new KeyValuePair<string, Func<Form>>("TAS-LAN-751", () => new Frm751Udp()),
         };
 
         public InitForm()

@@ -21,6 +21,14 @@ namespace TALVEBEX
         TAS_LTE_363E,
         E39,
         E27,
+        TAS_LTE_364,
+        TAS,
+        路测仪,
+        LEM2_XXX,
+        LTE364_S2_C_PN,
+        TAS_320C,
+        DRANOVAN_LTE_363,
+        DRANOVAN_LTE_364_S2,
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Web.Script.Serialization;
 using System.Windows.Forms.DataVisualization.Charting;
-using C5;
 using System.CodeDom.Compiler;
 using System.Security.AccessControl;
 using Microsoft.Win32;

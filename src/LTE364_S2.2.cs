@@ -8,9 +8,6 @@ using System.Media;
 using System.Text.RegularExpressions;
 using System.Runtime.Serialization.Json;
 using System.Web.Script.Serialization;
-using CSkin;
-using TASLTE22;
-using C5;
 using System.Runtime.InteropServices;
 
 
@@ -321,7 +318,7 @@ namespace TALVEBEX
                         {
                             // The new instance is overwritten right away; only the reference swap
                             // matters.
-                            DataPointClass_364_S2 dPTemp = new DataPointClass_364_S2();
+                            DataPointClass_S4 dPTemp = new DataPointClass_S4();
                             dPTemp = dataCollect.dP[x];
                             dataCollect.dP[x] = dataCollect.dP[d];
                             dataCollect.dP[d] = dPTemp;

@@ -6,10 +6,8 @@ using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 using System.Diagnostics;
 using System.Threading;
-using C5;
 using System.IO.Ports;
 using System.Drawing;
-using CSkin; 
 using TALVEBEX.Properties;
 
 
@@ -17,77 +15,6 @@ namespace TALVEBEX
 {
     public partial class LTE364_S2 : Form
     {
-        Regex regex;
-        Match match;
-        private Thread myThread;
-        private PublicFunctionClass_364_S2 pFunction;
-        private DataCollectClass_364_S2 dataCollect;
-        private UserControl2_364_S2 pUControl;
-
-        #region 控件
-        private Label OPenPort;
-        private RichTextBox textBox_comrev;
-        private CheckBox DataSource;
-        private CheckBox SendDataFormatIsHex;
-        private CheckBox CRC16Enable;
-        private CheckBox HEXDisplay;
-        private TextBox textBox_comsend;
-        private CheckBox checkBox_newline;
-        private SerialPort serialPort1;
-        private Panel panel_comport;
-        private ComboBox comboBox_comstop;
-        private ComboBox comboBox_comdata;
-        private ComboBox comboBox_comparity;
-        private ComboBox comboBox_combaud;
-        private ComboBox comboBox_comport;
-        public Label button1;
-        private UserControl3_364_S2 dataPoint1;
-        #endregion
-
-        private UserControl1_364_S2 chanControl;
-
-
-        /// <summary>
-        /// closing and listening coordinate shutting the port with reception. OpenSerialPort waits
-        /// while listening is true before calling Close.
-        /// </summary>
-        private bool closing = false;
-        private bool listening = false; //是否正在监听串口
-
-        /// <summary>
-        /// The default version and device type decide which parameter-read path StartGetParam
-        /// takes.
-        /// </summary>
-        private int versionNumber = 433;
-        private eName equip = eName.TAS_LTE_364;
-
-        /// <summary>
-        ///  发送给串口的数据
-        ///  是否需要换行符
-        /// </summary>
-        private bool addNewLine = false;
-        /// <summary>
-        /// 是否已经打开串口
-        /// </summary>
-        private bool isSerialPortOpen = false;
-
-        private string strComRecv = "";
-        private string strError = "";
-
-        /// <summary>
-        /// 通道控件子类引用 
-        /// </summary>
-        private Int32 chanCtrlIndex = 0;
-        /// <summary>
-        /// 通道参数数组
-        /// </summary>
-        private ChannelParameterClass_364_S2[] chanParmArry = new ChannelParameterClass_364_S2[5];
-
-        public Int32 uart1 = 0;
-        /// <summary>
-        /// True only while StartGetParam is running. It is cleared in its finally block.
-        /// </summary>
-        Boolean IsSReadParm = false;
 
         #region 多线程 委托 读/写控件
         private delegate void DelegateLoadLabelImage(Label name, Bitmap imageName);

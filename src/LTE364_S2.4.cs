@@ -3,11 +3,9 @@ using TALVEBEX;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.IO.Ports;
-using ZLG;
 using System.Drawing.Printing;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using CSkin;
 using System.Net.NetworkInformation;
 namespace TALVEBEX
 {

@@ -1,11 +1,8 @@
 #region Head
-using CSkin;
-using Framework;
 using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Timers;
-using Library;
 
 #endregion
 namespace TALVEBEX

@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using CCWin.SkinClass;
 using Microsoft.Win32;
 
 namespace TALVEBEX

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
 using System.Text.RegularExpressions;
-using CSkin;
 using TALVEBEX.Properties;
-using EquipmentList;
 
 namespace TALVEBEX
 {
@@ -20,12 +18,12 @@ namespace TALVEBEX
         Thread thdTrigger;
         Thread myThread;
         Thread eventThread;
-        EquipList equipList;
-        PublicFunctionClass_364_S2 pFunction;
-        DataCollectClass_364_S2 dataCollect;
+        EquipList_CAN500 equipList;
+        PublicFunctionClass_892F pFunction;
+        DataCollectClass dataCollect;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
  
-        private UserControl2_364_S2 pUControl;
+        private UserControl2_892F pUControl;
         #endregion
 
         #region SetBaudRate parameter
@@ -77,8 +75,8 @@ namespace TALVEBEX
         public Label button1;
         private Label labelpublic;
         private Button button3;
-        private UserControl3_364_S2 dataPoint1;
-        private UserControl1_364_S2 chanControl;
+        private UserControl3 dataPoint1;
+        private UserControl1 chanControl;
         /// <summary>
         /// -999 lies below every version threshold compared later in this file.
         /// </summary>
@@ -102,7 +100,7 @@ namespace TALVEBEX
         /// One entry per channel. The constructor fills every slot, so later code never meets null
         /// here.
         /// </summary>
-        ChannelParameterClass_364_S2[] chanParmArry = new ChannelParameterClass_364_S2[4];
+        ChannelParameterClass1[] chanParmArry = new ChannelParameterClass1[4];
         int dPIndex = 0;
         public int uart1 = 0;
         public int uart2 = 0;
@@ -114,7 +112,7 @@ namespace TALVEBEX
             for (int i = 0; i < 4; i++)
             {
                 if (chanParmArry[i] == null)
-                    chanParmArry[i] = new ChannelParameterClass_364_S2();
+                    chanParmArry[i] = new ChannelParameterClass1();
             }
 
             // Unmarked builds use a different icon and hide the Taobao and FAE buttons.
@@ -158,7 +156,7 @@ namespace TALVEBEX
                 {
                     if (chanParmArry[i] == null)
                     {
-                        chanParmArry[i] = new ChannelParameterClass_364_S2();
+                        chanParmArry[i] = new ChannelParameterClass1();
                     }
                     // Each channel's Modbus cache list is initialised before any control reads the
                     // array.
@@ -166,15 +164,15 @@ namespace TALVEBEX
                 }
                 if (pFunction == null)
                 {
-                    pFunction = new PublicFunctionClass_364_S2();
+                    pFunction = new PublicFunctionClass_892F();
                 }
                 if (equipList == null)
                 {
-                    equipList = new EquipList();
+                    equipList = new EquipList_CAN500();
                 }
                 if (dataCollect == null)
                 {
-                    dataCollect = new DataCollectClass_364_S2();
+                    dataCollect = new DataCollectClass();
                 }
                 // The channel control is loaded with channel 1 even though it starts hidden.
                 chanControl.RefreshControl(chanParmArry[0]);

@@ -5,8 +5,6 @@
 #define 区分固定服务器
 #define 服务器连接IP隔行
 
-using CSkin;
-using NM_Upgrade;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -689,7 +687,7 @@ namespace TALVEBEX
             {
                 strError = strError + " 通道" + (chanCtrlIndex + 1).ToString() + " 注册包 设置失败 \r\n";
             }
-            if ((equip == eName.DRANOVAN_LTE_364_S2 && versionNumber >= 417) || ((equip == eName.DRANOVAN_LTE_363E) && (versionNumber >= 114)) || (equip == eName.E39 && versionNumber >= 114))
+            if ((equip == eName.DRANOVAN_LTE_364_S2 && versionNumber >= 417) || ((equip == eName.TAS_LTE_363E) && (versionNumber >= 114)) || (equip == eName.E39 && versionNumber >= 114))
             {
                 At_Cmd = "AT+WEBSOCKET=" + Convert.ToInt32(chanParmArry[chanCtrlIndex].URLFormat).ToString() + "," + (chanCtrlIndex + 1).ToString();
                 SerialPortWrite(At_Cmd, true);

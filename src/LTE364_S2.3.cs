@@ -371,6 +371,7 @@ namespace TALVEBEX
                         if (comboBox_comstop.SelectedIndex == 1) serialPort1.StopBits = StopBits.Two;
 
                     serialPort1.Open();
+                    MonoSerialEvents.Start(serialPort1);
                     // The open flag, the hidden panel and the icon change only after Open
                     // succeeds. If Open throws, the catch below restores the closed state.
                     isSerialPortOpen = true;
@@ -1090,8 +1091,8 @@ namespace TALVEBEX
                 {
                     strError += "\r\n 读取 版本信息 错误\r\n";
                 }
-                // versionNumber starts at 433. Unless it is set lower, or equip is changed, this
-                // branch is skipped and the single AT+ALL? path below is used.
+                // AskVersion never sets equip to TAS_LTE_364, so this branch is skipped and the
+                // single AT+ALL? path below is used.
                 if (equip == eName.TAS_LTE_364 && versionNumber < 433)
                 {
                     SerialPortWrite("AT+DTUALL?", true);
@@ -1145,8 +1146,8 @@ namespace TALVEBEX
                 // The panels are refreshed only after all parsing is done, so they show one
                 // consistent read.
                 this.pUControl.RefreshControl(pFunction);        //更新显示控件参数
-                // chanParmArry has five slots, but only indices 0 to 3 are pushed to the channel
-                // control. Index 4 leaves it untouched.
+                // Only channel pages 0 to 3 are pushed to the channel
+                // control; the data point (4) and public (5) pages leave it untouched.
                 if (chanCtrlIndex < 4)
                     chanControl.RefreshControl(chanParmArry[chanCtrlIndex]);    //更新显示控件参数
                 dataPoint1.RefreshControl(dataCollect);         //更新 数据点选择控件参数

@@ -32,6 +32,7 @@
 //                              simply replaced)
 //   @column <TAG>              AT+TAG=value,n sets column n of the single "+TAG: v1,v2" line
 //   @suffix <TAG>              AT+TAG=k,rest is stored as "+TAGk: rest"
+//   @length <TAG>              AT+TAG=n,text is stored as "+TAG: n,<length of text>,text"
 //   @reply <CMD> <line>        fixed reply line for the command CMD (repeat for more lines)
 //   @error <prefix>            commands starting with prefix answer ERROR
 //   @tas <line>                UDP search record line ({IP}, {MAC}, {MAC-} are replaced); the
@@ -78,6 +79,7 @@ namespace DeviceStandIn
         public Dictionary<string, int[]> Keys = new Dictionary<string, int[]>();
         public HashSet<string> Columns = new HashSet<string>();
         public HashSet<string> Suffix = new HashSet<string>();
+        public HashSet<string> Lengths = new HashSet<string>();
         public Dictionary<string, List<string>> Replies = new Dictionary<string, List<string>>();
         public List<string> Errors = new List<string>();
         public List<string> Tas = new List<string>();
@@ -103,6 +105,7 @@ namespace DeviceStandIn
                         case "@key": m.Keys[first] = rest.Split(',').Select(s => int.Parse(s.Trim())).ToArray(); break;
                         case "@column": m.Columns.Add(first); break;
                         case "@suffix": m.Suffix.Add(first); break;
+                        case "@length": m.Lengths.Add(first); break;
                         case "@reply":
                             if (!m.Replies.ContainsKey(first)) m.Replies[first] = new List<string>();
                             m.Replies[first].Add(rest); break;
@@ -278,6 +281,12 @@ namespace DeviceStandIn
                 args = args.Substring(args.IndexOf(',') + 1).Trim();
                 a = Args(args);
             }
+            if (m.Lengths.Contains(tag) && a.Count > 1)
+            {
+                string text = args.Substring(args.IndexOf(',') + 1).Trim();
+                args = a[0] + "," + text.Length + "," + text;
+                a = Args(args);
+            }
             List<int> inline; int header;
             Find(tag, out inline, out header);
             if (args.Trim('"').Equals("CLEAR", StringComparison.OrdinalIgnoreCase))
@@ -294,6 +303,12 @@ namespace DeviceStandIn
                 for (; i < lines.Count && ChanLine.IsMatch(lines[i]); i++)
                     if (ChanLine.Match(lines[i]).Groups[1].Value == a[0]) { lines[i] = newLine; return; }
                 lines.Insert(i, newLine);
+                return;
+            }
+            if (inline.Count == 0 && m.Start.Any(l => TagOf(l) == tag))
+            {
+                // a tag of the body whose lines were cleared: its new lines go back into the body
+                lines.Add("+" + tag + ": " + args);
                 return;
             }
             if (inline.Count == 0)

@@ -20,10 +20,10 @@ namespace TALVEBEX
         {
             try
             {
-                string At_Cmd = "AT+SECSERVER=" + chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," +
-                                                      chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," +
-                                                      chanParmArry[chanCtrlIndex].ReserveMode1.ToString() + "," +
-                                                      chanParmArry[chanCtrlIndex].ReserveMode1.ToString();
+                string At_Cmd = "AT+SECSERVER=" + chanParmArry[0].ReserveMode1.ToString() + "," +
+                                                      chanParmArry[1].ReserveMode1.ToString() + "," +
+                                                      chanParmArry[2].ReserveMode1.ToString() + "," +
+                                                      chanParmArry[3].ReserveMode1.ToString();
                 SerialPortWrite(At_Cmd, true);//AT+SECSERVER=1,1,1,1
                 if (!AtCmdIsOK("OK", 1000)) //读取返回信息，并判断是否设置成功
                 {

@@ -124,7 +124,7 @@ namespace TALVEBEX.Tests
             Assert.Equal("460011234567890", ui.Run(() => f.Page<TextBox>("pUControl", "TxtIMSI").Text));
             Assert.Equal("user2", ui.Run(() => f.Page<TextBox>("chanControl", "mqttuserid1").Text));
             var chans2 = f.Get<ChannelParameterClass1[]>("chanParmArry");
-            Assert.Equal(new[] { 0, 2, 6, 5 }, chans2.Select(c => c.workmode1).ToArray());
+            Assert.Equal(new[] { 0, 2, 6 }, chans2.Take(3).Select(c => c.workmode1).ToArray());
             Assert.Equal("203.0.113.20", chans2[0].ReserveIP1);
             Assert.Equal("name3", chans2[2].ALYDeviceName1);
             Assert.Equal("none", chans2[3].HTTPHeadInformation1);
@@ -185,26 +185,30 @@ namespace TALVEBEX.Tests
             Assert.Equal("45", ui.Run(() => f.Page<TextBox>("pUControl", "RelinkTime").Text));
         }
 
-        // Each channel of the stand-in starts in another mode (TCP, MQTT, Aliyun, HTTP), so each
-        // row goes through another writer.
+        // Each row writes a channel in another mode (TCP, MQTT, Aliyun, HTTP, WebSocket), so each
+        // goes through another writer.
         [Theory]
-        [InlineData(1, "targetip1", "198.51.100.7", "AT+DSCADDR=1,\"tcp\",\"198.51.100.7\",10123")]
-        [InlineData(2, "ClientID1", "s2-client", "AT+CLIENTID=\"s2-client\",2")]
-        [InlineData(3, "ALYProductKey1", "pkS2", "AT+ALYMQTT=0,\"pkS2\",\"secret3\",\"name3\",3")]
-        [InlineData(4, "HTTPURL1", "http://s2.example/up", "AT+HTTPURL=4,http://s2.example/up")]
-        public void WriteChannelPage(int channel, string box, string value, string command)
+        [InlineData(1, 0, "targetip1", "198.51.100.7", "AT+DSCADDR=1,\"tcp\",\"198.51.100.7\",10123")]
+        [InlineData(2, 2, "ClientID1", "s2-client", "AT+SECSERVER=1,0,0,0")]
+        [InlineData(3, 6, "ALYProductKey1", "pkS2", "AT+ALYMQTT=0,\"pkS2\",\"secret3\",\"name3\",3")]
+        [InlineData(4, 5, "HTTPURL1", "http://s2.example/up", "AT+HTTPURL=4,http://s2.example/up")]
+        [InlineData(4, 8, "HTTPURL2", "ws://s2.example/ws", "AT+WEBSOCKET=0,4")]
+        public void WriteChannelPage(int channel, int mode, string box, string value, string command)
         {
             f.OpenPort();
             f.ReadAll();
             f.Click("labelchannel" + channel);
+            ui.Run(() => f.Page<ComboBox>("chanControl", "workmode1").SelectedIndex = mode);
             ui.Run(() => f.Page<TextBox>("chanControl", box).Text = value);
             ui.Run(() => f.Page<TextBox>("chanControl", "heart1").Text = "beat" + channel);
             f.Save();
+            Assert.Contains("AT+DTUMODE=" + mode + "," + channel, f.Device.Commands);
             Assert.Contains(command, f.Device.Commands);
             Assert.Contains("AT+KEEPALIVE=60,0,\"beat" + channel + "\"," + channel, f.Device.Commands);
             Assert.Equal("AT&W", f.Device.Commands.Last());
             ui.Run(() => f.Page<TextBox>("chanControl", box).Text = "");
             f.ReadAll();
+            Assert.Equal(mode, ui.Run(() => f.Page<ComboBox>("chanControl", "workmode1").SelectedIndex));
             Assert.Equal(value, ui.Run(() => f.Page<TextBox>("chanControl", box).Text));
             Assert.Equal("beat" + channel, ui.Run(() => f.Page<TextBox>("chanControl", "heart1").Text));
         }

@@ -86,10 +86,16 @@ namespace TALVEBEX.Tests
 
         public void Dispose()
         {
-            // "choose another product": closes the port and the window and shows a start window
-            Ui.ClickOn(Get<Control>("button1"));
-            Ui.Wait(() => Ui.OpenForms.OfType<InitForm>().Any(f => Ui.Run(() => f.Visible)) && !Ui.OpenForms.Contains(Window));
-            Device.Dispose();
+            try
+            {
+                // "choose another product": closes the port and the window and shows a start window
+                Ui.ClickOn(Get<Control>("button1"));
+                Ui.Wait(() => Ui.OpenForms.OfType<InitForm>().Any(f => Ui.Run(() => f.Visible)) && !Ui.OpenForms.Contains(Window));
+            }
+            finally
+            {
+                Device.Dispose();
+            }
         }
     }
 

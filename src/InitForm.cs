@@ -21,6 +21,7 @@ namespace TALVEBEX
             new KeyValuePair<string, Func<Form>>("LTE-892F", () => new LTE892F()),
             new KeyValuePair<string, Func<Form>>("LTE-363", () => new LTE363()),
             new KeyValuePair<string, Func<Form>>("TAS-LAN-751", () => new Frm751Udp()),
+            new KeyValuePair<string, Func<Form>>("LTE-364-S2", () => new LTE364_S2()),
         };
 
         public InitForm()

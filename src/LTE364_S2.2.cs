@@ -8,9 +8,6 @@ using System.Media;
 using System.Text.RegularExpressions;
 using System.Runtime.Serialization.Json;
 using System.Web.Script.Serialization;
-using CSkin;
-using TASLTE22;
-using C5;
 using System.Runtime.InteropServices;
 
 
@@ -119,10 +116,10 @@ namespace TALVEBEX
                         }
                     }
 
-                    // Older 363E firmware (below 402) takes separate speed, time and location
+                    // Older 4G firmware (below 402) takes separate speed, time and location
                     // settings. Every other firmware gets a per-group query interval instead. Both
                     // branches use the longer 2500 ms wait.
-                    if (equip == eName.TAS_LTE_363E && versionNumber < 402)
+                    if (equip == eName.TAS_LTE_4G && versionNumber < 402)
                     {
                         cmd = "AT+JSONSPEED=" + dataCollect.jsonSpeedEn + "," + dataCollect.jsonSpeedFormat + ",\"" + dataCollect.jsonSpeedKey + "\"";
                         SerialPortWrite(cmd, true);
@@ -172,9 +169,9 @@ namespace TALVEBEX
                 if (dataCollect.PollMode == 2)
                 {
 
-                    // Older 363E firmware (below 402) is not sent the CLEAR command; any earlier
+                    // Older 4G firmware (below 402) is not sent the CLEAR command; any earlier
                     // data points on the device are left in place before the new ones are written.
-                    if (equip == eName.TAS_LTE_363E && versionNumber < 402)
+                    if (equip == eName.TAS_LTE_4G && versionNumber < 402)
                     {
                     }
                     else
@@ -321,7 +318,7 @@ namespace TALVEBEX
                         {
                             // The new instance is overwritten right away; only the reference swap
                             // matters.
-                            DataPointClass_364_S2 dPTemp = new DataPointClass_364_S2();
+                            DataPointClass_S4 dPTemp = new DataPointClass_S4();
                             dPTemp = dataCollect.dP[x];
                             dataCollect.dP[x] = dataCollect.dP[d];
                             dataCollect.dP[d] = dPTemp;

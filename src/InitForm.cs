@@ -13,6 +13,7 @@ namespace TALVEBEX
         /// <summary>Each product in the build: the name listed and the window it opens.</summary>
         internal static readonly List<KeyValuePair<string, Func<Form>>> Products = new List<KeyValuePair<string, Func<Form>>>
         {
+            new KeyValuePair<string, Func<Form>>("LTE-892C-S4", () => new _894D.Frm894C_S4()),
         };
 
         public InitForm()

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing;
 using System.Text.RegularExpressions;
-using C5;
 namespace TALVEBEX._894D
 {
     public partial class Frm894C_S4 : Form

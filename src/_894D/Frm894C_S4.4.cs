@@ -14,36 +14,6 @@ namespace TALVEBEX._894D
 {
     public partial class Frm894C_S4 : Form
     {
-        private uc894C_S4BasicClass bOP;
-        public Thread myThread = null;
-        private Thread thdTrigger;
-        private Regex regex = null;
-        private Match match;
-
-        private Boolean IsS2 = false;
-        //*****************************************************
-        private RichTextBox textBox_comrev;
-        private TextBox textBox_comsend;
-
-        private uc894C_S4Basic UC894DBasic;
-        private uc894C_S4Collect UC894DCollect;
-        private System.IO.Ports.SerialPort serialPort1;
-        private uc894C_S4ChannelClass[] chnOP;
-        private uc894C_S4CollectClass[] cOP;
-        private int version;
-
-        private bool addNewLine = false;
-        public string strComRecv = "";
-
-        private string errStr = "";
-
-        //***********************************************************************************
-        public int frmIndex = 0;
-
-        public static bool isThreadAlive = false;
-        private static bool needDataSource = false;
-        private static bool needHexSend = false;
-        private static bool waitReturn = false;
 
         //***********************************************************************************
         private void Save_Config_Click(object sender, EventArgs e)

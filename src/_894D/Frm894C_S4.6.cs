@@ -2,7 +2,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Drawing;
 using System.Windows.Forms;
-using CCWin;
 
 
 

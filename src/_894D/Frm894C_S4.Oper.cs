@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using CSkin;
 using System.Data.OleDb;
 using System.IO.Ports;
-using TALVEBEX.FrmConfig;
 
 namespace TALVEBEX._894D
 {

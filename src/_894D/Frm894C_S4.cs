@@ -781,6 +781,7 @@ namespace TALVEBEX._894D
                         serialPort1.StopBits = CboStopBit.SelectedIndex == 1 ? StopBits.Two : StopBits.One;
 
                         serialPort1.Open();
+                        MonoSerialEvents.Start(serialPort1);
                         // Slower baud rates get a longer mustHaveDataTime, because a reply takes
                         // longer on the wire. For example, 1200 gets 3000, 2400 and 4800 get 2500,
                         // and everything else gets 1300.

@@ -14,6 +14,7 @@ namespace TALVEBEX
         internal static readonly List<KeyValuePair<string, Func<Form>>> Products = new List<KeyValuePair<string, Func<Form>>>
         {
             new KeyValuePair<string, Func<Form>>("LTE-892C-S4", () => new _894D.Frm894C_S4()),
+            new KeyValuePair<string, Func<Form>>("LTE-894D_S4", () => new _894D1.Frm894D_S4()),
         };
 
         public InitForm()

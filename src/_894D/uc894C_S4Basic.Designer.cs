@@ -111,7 +111,7 @@ namespace TALVEBEX._894D
             // 
             this.LblProductInfo.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblProductInfo.Name = "LblProductInfo";
-            this.LblProductInfo.Size = new System.Drawing.Size(362, 20);
+            this.LblProductInfo.Size = new System.Drawing.Size(345, 20);
             this.LblProductInfo.TabIndex = 1;
             this.LblProductInfo.Text = "产品信息";
             this.LblProductInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -120,20 +120,20 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtDeviceId.Location = new System.Drawing.Point(3, 6);
             this.lblTxtDeviceId.Name = "lblTxtDeviceId";
-            this.lblTxtDeviceId.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtDeviceId.Size = new System.Drawing.Size(125, 18);
             this.lblTxtDeviceId.TabIndex = 2;
             this.lblTxtDeviceId.Text = "设备ID";
             // 
             // TxtDeviceId
             // 
-            this.TxtDeviceId.Location = new System.Drawing.Point(136, 3);
+            this.TxtDeviceId.Location = new System.Drawing.Point(130, 3);
             this.TxtDeviceId.Name = "TxtDeviceId";
-            this.TxtDeviceId.Size = new System.Drawing.Size(149, 21);
+            this.TxtDeviceId.Size = new System.Drawing.Size(139, 21);
             this.TxtDeviceId.TabIndex = 3;
             // 
             // BtnDeviceId
             // 
-            this.BtnDeviceId.Location = new System.Drawing.Point(289, 2);
+            this.BtnDeviceId.Location = new System.Drawing.Point(273, 2);
             this.BtnDeviceId.Name = "BtnDeviceId";
             this.BtnDeviceId.Size = new System.Drawing.Size(60, 23);
             this.BtnDeviceId.TabIndex = 4;
@@ -145,20 +145,20 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtVersion.Location = new System.Drawing.Point(3, 33);
             this.lblTxtVersion.Name = "lblTxtVersion";
-            this.lblTxtVersion.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtVersion.Size = new System.Drawing.Size(125, 18);
             this.lblTxtVersion.TabIndex = 5;
             this.lblTxtVersion.Text = "固件版本";
             // 
             // TxtVersion
             // 
-            this.TxtVersion.Location = new System.Drawing.Point(136, 30);
+            this.TxtVersion.Location = new System.Drawing.Point(130, 30);
             this.TxtVersion.Name = "TxtVersion";
-            this.TxtVersion.Size = new System.Drawing.Size(149, 21);
+            this.TxtVersion.Size = new System.Drawing.Size(139, 21);
             this.TxtVersion.TabIndex = 6;
             // 
             // BtnVersion
             // 
-            this.BtnVersion.Location = new System.Drawing.Point(289, 29);
+            this.BtnVersion.Location = new System.Drawing.Point(273, 29);
             this.BtnVersion.Name = "BtnVersion";
             this.BtnVersion.Size = new System.Drawing.Size(60, 23);
             this.BtnVersion.TabIndex = 7;
@@ -170,20 +170,20 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtIMEI.Location = new System.Drawing.Point(3, 60);
             this.lblTxtIMEI.Name = "lblTxtIMEI";
-            this.lblTxtIMEI.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtIMEI.Size = new System.Drawing.Size(125, 18);
             this.lblTxtIMEI.TabIndex = 8;
             this.lblTxtIMEI.Text = "IMEI";
             // 
             // TxtIMEI
             // 
-            this.TxtIMEI.Location = new System.Drawing.Point(136, 57);
+            this.TxtIMEI.Location = new System.Drawing.Point(130, 57);
             this.TxtIMEI.Name = "TxtIMEI";
-            this.TxtIMEI.Size = new System.Drawing.Size(149, 21);
+            this.TxtIMEI.Size = new System.Drawing.Size(139, 21);
             this.TxtIMEI.TabIndex = 9;
             // 
             // BtnIMEI
             // 
-            this.BtnIMEI.Location = new System.Drawing.Point(289, 56);
+            this.BtnIMEI.Location = new System.Drawing.Point(273, 56);
             this.BtnIMEI.Name = "BtnIMEI";
             this.BtnIMEI.Size = new System.Drawing.Size(60, 23);
             this.BtnIMEI.TabIndex = 10;
@@ -195,20 +195,20 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtICCID.Location = new System.Drawing.Point(3, 87);
             this.lblTxtICCID.Name = "lblTxtICCID";
-            this.lblTxtICCID.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtICCID.Size = new System.Drawing.Size(125, 18);
             this.lblTxtICCID.TabIndex = 11;
             this.lblTxtICCID.Text = "ICCID";
             // 
             // TxtICCID
             // 
-            this.TxtICCID.Location = new System.Drawing.Point(136, 84);
+            this.TxtICCID.Location = new System.Drawing.Point(130, 84);
             this.TxtICCID.Name = "TxtICCID";
-            this.TxtICCID.Size = new System.Drawing.Size(149, 21);
+            this.TxtICCID.Size = new System.Drawing.Size(139, 21);
             this.TxtICCID.TabIndex = 12;
             // 
             // BtnICCID
             // 
-            this.BtnICCID.Location = new System.Drawing.Point(289, 83);
+            this.BtnICCID.Location = new System.Drawing.Point(273, 83);
             this.BtnICCID.Name = "BtnICCID";
             this.BtnICCID.Size = new System.Drawing.Size(60, 23);
             this.BtnICCID.TabIndex = 13;
@@ -220,20 +220,20 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtIMSI.Location = new System.Drawing.Point(3, 114);
             this.lblTxtIMSI.Name = "lblTxtIMSI";
-            this.lblTxtIMSI.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtIMSI.Size = new System.Drawing.Size(125, 18);
             this.lblTxtIMSI.TabIndex = 14;
             this.lblTxtIMSI.Text = "IMSI";
             // 
             // TxtIMSI
             // 
-            this.TxtIMSI.Location = new System.Drawing.Point(136, 111);
+            this.TxtIMSI.Location = new System.Drawing.Point(130, 111);
             this.TxtIMSI.Name = "TxtIMSI";
-            this.TxtIMSI.Size = new System.Drawing.Size(149, 21);
+            this.TxtIMSI.Size = new System.Drawing.Size(139, 21);
             this.TxtIMSI.TabIndex = 15;
             // 
             // BtnIMSI
             // 
-            this.BtnIMSI.Location = new System.Drawing.Point(289, 110);
+            this.BtnIMSI.Location = new System.Drawing.Point(273, 110);
             this.BtnIMSI.Name = "BtnIMSI";
             this.BtnIMSI.Size = new System.Drawing.Size(60, 23);
             this.BtnIMSI.TabIndex = 16;
@@ -245,20 +245,20 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtCSQ.Location = new System.Drawing.Point(3, 141);
             this.lblTxtCSQ.Name = "lblTxtCSQ";
-            this.lblTxtCSQ.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtCSQ.Size = new System.Drawing.Size(125, 18);
             this.lblTxtCSQ.TabIndex = 17;
             this.lblTxtCSQ.Text = "信号强度CSQ";
             // 
             // TxtCSQ
             // 
-            this.TxtCSQ.Location = new System.Drawing.Point(136, 138);
+            this.TxtCSQ.Location = new System.Drawing.Point(130, 138);
             this.TxtCSQ.Name = "TxtCSQ";
-            this.TxtCSQ.Size = new System.Drawing.Size(149, 21);
+            this.TxtCSQ.Size = new System.Drawing.Size(139, 21);
             this.TxtCSQ.TabIndex = 18;
             // 
             // BtnCSQ
             // 
-            this.BtnCSQ.Location = new System.Drawing.Point(289, 137);
+            this.BtnCSQ.Location = new System.Drawing.Point(273, 137);
             this.BtnCSQ.Name = "BtnCSQ";
             this.BtnCSQ.Size = new System.Drawing.Size(60, 23);
             this.BtnCSQ.TabIndex = 19;
@@ -287,14 +287,14 @@ namespace TALVEBEX._894D
             this.PnlProductInfo.Controls.Add(this.TxtCSQ);
             this.PnlProductInfo.Controls.Add(this.BtnCSQ);
             this.PnlProductInfo.Name = "PnlProductInfo";
-            this.PnlProductInfo.Size = new System.Drawing.Size(362, 168);
+            this.PnlProductInfo.Size = new System.Drawing.Size(345, 168);
             this.PnlProductInfo.TabIndex = 20;
             // 
             // LblNetAlive
             // 
             this.LblNetAlive.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblNetAlive.Name = "LblNetAlive";
-            this.LblNetAlive.Size = new System.Drawing.Size(362, 20);
+            this.LblNetAlive.Size = new System.Drawing.Size(345, 20);
             this.LblNetAlive.TabIndex = 21;
             this.LblNetAlive.Text = "网络保活参数";
             this.LblNetAlive.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -303,75 +303,75 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtRelinkTime.Location = new System.Drawing.Point(3, 6);
             this.lblTxtRelinkTime.Name = "lblTxtRelinkTime";
-            this.lblTxtRelinkTime.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtRelinkTime.Size = new System.Drawing.Size(125, 18);
             this.lblTxtRelinkTime.TabIndex = 22;
             this.lblTxtRelinkTime.Text = "重连间隔(s)";
             // 
             // TxtRelinkTime
             // 
-            this.TxtRelinkTime.Location = new System.Drawing.Point(136, 3);
+            this.TxtRelinkTime.Location = new System.Drawing.Point(130, 3);
             this.TxtRelinkTime.Name = "TxtRelinkTime";
-            this.TxtRelinkTime.Size = new System.Drawing.Size(215, 21);
+            this.TxtRelinkTime.Size = new System.Drawing.Size(205, 21);
             this.TxtRelinkTime.TabIndex = 23;
             // 
             // lblTxtDsctime
             // 
             this.lblTxtDsctime.Location = new System.Drawing.Point(3, 33);
             this.lblTxtDsctime.Name = "lblTxtDsctime";
-            this.lblTxtDsctime.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtDsctime.Size = new System.Drawing.Size(125, 18);
             this.lblTxtDsctime.TabIndex = 24;
             this.lblTxtDsctime.Text = "网络连接超时重启(s)";
             // 
             // TxtDsctime
             // 
-            this.TxtDsctime.Location = new System.Drawing.Point(136, 30);
+            this.TxtDsctime.Location = new System.Drawing.Point(130, 30);
             this.TxtDsctime.Name = "TxtDsctime";
-            this.TxtDsctime.Size = new System.Drawing.Size(215, 21);
+            this.TxtDsctime.Size = new System.Drawing.Size(205, 21);
             this.TxtDsctime.TabIndex = 25;
             // 
             // lblTxtPortTime
             // 
             this.lblTxtPortTime.Location = new System.Drawing.Point(3, 60);
             this.lblTxtPortTime.Name = "lblTxtPortTime";
-            this.lblTxtPortTime.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtPortTime.Size = new System.Drawing.Size(125, 18);
             this.lblTxtPortTime.TabIndex = 26;
             this.lblTxtPortTime.Text = "串口上行超时重启(s)";
             // 
             // TxtPortTime
             // 
-            this.TxtPortTime.Location = new System.Drawing.Point(136, 57);
+            this.TxtPortTime.Location = new System.Drawing.Point(130, 57);
             this.TxtPortTime.Name = "TxtPortTime";
-            this.TxtPortTime.Size = new System.Drawing.Size(215, 21);
+            this.TxtPortTime.Size = new System.Drawing.Size(205, 21);
             this.TxtPortTime.TabIndex = 27;
             // 
             // lblTxtAckTime
             // 
             this.lblTxtAckTime.Location = new System.Drawing.Point(3, 87);
             this.lblTxtAckTime.Name = "lblTxtAckTime";
-            this.lblTxtAckTime.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtAckTime.Size = new System.Drawing.Size(125, 18);
             this.lblTxtAckTime.TabIndex = 28;
             this.lblTxtAckTime.Text = "网络下行超时重启(s)";
             // 
             // TxtAckTime
             // 
-            this.TxtAckTime.Location = new System.Drawing.Point(136, 84);
+            this.TxtAckTime.Location = new System.Drawing.Point(130, 84);
             this.TxtAckTime.Name = "TxtAckTime";
-            this.TxtAckTime.Size = new System.Drawing.Size(215, 21);
+            this.TxtAckTime.Size = new System.Drawing.Size(205, 21);
             this.TxtAckTime.TabIndex = 29;
             // 
             // lblTxtRestTime
             // 
             this.lblTxtRestTime.Location = new System.Drawing.Point(3, 114);
             this.lblTxtRestTime.Name = "lblTxtRestTime";
-            this.lblTxtRestTime.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtRestTime.Size = new System.Drawing.Size(125, 18);
             this.lblTxtRestTime.TabIndex = 30;
             this.lblTxtRestTime.Text = "定时重启(s)";
             // 
             // TxtRestTime
             // 
-            this.TxtRestTime.Location = new System.Drawing.Point(136, 111);
+            this.TxtRestTime.Location = new System.Drawing.Point(130, 111);
             this.TxtRestTime.Name = "TxtRestTime";
-            this.TxtRestTime.Size = new System.Drawing.Size(215, 21);
+            this.TxtRestTime.Size = new System.Drawing.Size(205, 21);
             this.TxtRestTime.TabIndex = 31;
             // 
             // PnlNetAlive
@@ -387,14 +387,14 @@ namespace TALVEBEX._894D
             this.PnlNetAlive.Controls.Add(this.lblTxtRestTime);
             this.PnlNetAlive.Controls.Add(this.TxtRestTime);
             this.PnlNetAlive.Name = "PnlNetAlive";
-            this.PnlNetAlive.Size = new System.Drawing.Size(362, 141);
+            this.PnlNetAlive.Size = new System.Drawing.Size(345, 141);
             this.PnlNetAlive.TabIndex = 32;
             // 
             // LblApn
             // 
             this.LblApn.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblApn.Name = "LblApn";
-            this.LblApn.Size = new System.Drawing.Size(362, 20);
+            this.LblApn.Size = new System.Drawing.Size(345, 20);
             this.LblApn.TabIndex = 33;
             this.LblApn.Text = "APN参数";
             this.LblApn.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -403,52 +403,52 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtApnPoint.Location = new System.Drawing.Point(3, 6);
             this.lblTxtApnPoint.Name = "lblTxtApnPoint";
-            this.lblTxtApnPoint.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtApnPoint.Size = new System.Drawing.Size(125, 18);
             this.lblTxtApnPoint.TabIndex = 34;
             this.lblTxtApnPoint.Text = "APN接入点";
             // 
             // TxtApnPoint
             // 
-            this.TxtApnPoint.Location = new System.Drawing.Point(136, 3);
+            this.TxtApnPoint.Location = new System.Drawing.Point(130, 3);
             this.TxtApnPoint.Name = "TxtApnPoint";
-            this.TxtApnPoint.Size = new System.Drawing.Size(215, 21);
+            this.TxtApnPoint.Size = new System.Drawing.Size(205, 21);
             this.TxtApnPoint.TabIndex = 35;
             // 
             // lblTxtApnAccount
             // 
             this.lblTxtApnAccount.Location = new System.Drawing.Point(3, 33);
             this.lblTxtApnAccount.Name = "lblTxtApnAccount";
-            this.lblTxtApnAccount.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtApnAccount.Size = new System.Drawing.Size(125, 18);
             this.lblTxtApnAccount.TabIndex = 36;
             this.lblTxtApnAccount.Text = "用户名";
             // 
             // TxtApnAccount
             // 
-            this.TxtApnAccount.Location = new System.Drawing.Point(136, 30);
+            this.TxtApnAccount.Location = new System.Drawing.Point(130, 30);
             this.TxtApnAccount.Name = "TxtApnAccount";
-            this.TxtApnAccount.Size = new System.Drawing.Size(215, 21);
+            this.TxtApnAccount.Size = new System.Drawing.Size(205, 21);
             this.TxtApnAccount.TabIndex = 37;
             // 
             // lblTxtApnPwd
             // 
             this.lblTxtApnPwd.Location = new System.Drawing.Point(3, 60);
             this.lblTxtApnPwd.Name = "lblTxtApnPwd";
-            this.lblTxtApnPwd.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtApnPwd.Size = new System.Drawing.Size(125, 18);
             this.lblTxtApnPwd.TabIndex = 38;
             this.lblTxtApnPwd.Text = "密码";
             // 
             // TxtApnPwd
             // 
-            this.TxtApnPwd.Location = new System.Drawing.Point(136, 57);
+            this.TxtApnPwd.Location = new System.Drawing.Point(130, 57);
             this.TxtApnPwd.Name = "TxtApnPwd";
-            this.TxtApnPwd.Size = new System.Drawing.Size(215, 21);
+            this.TxtApnPwd.Size = new System.Drawing.Size(205, 21);
             this.TxtApnPwd.TabIndex = 39;
             // 
             // lblCboApnEncryptMOde
             // 
             this.lblCboApnEncryptMOde.Location = new System.Drawing.Point(3, 87);
             this.lblCboApnEncryptMOde.Name = "lblCboApnEncryptMOde";
-            this.lblCboApnEncryptMOde.Size = new System.Drawing.Size(130, 18);
+            this.lblCboApnEncryptMOde.Size = new System.Drawing.Size(125, 18);
             this.lblCboApnEncryptMOde.TabIndex = 40;
             this.lblCboApnEncryptMOde.Text = "认证方式";
             // 
@@ -460,9 +460,9 @@ namespace TALVEBEX._894D
             "NONE",
             "PAP",
             "CHAP"});
-            this.CboApnEncryptMOde.Location = new System.Drawing.Point(136, 84);
+            this.CboApnEncryptMOde.Location = new System.Drawing.Point(130, 84);
             this.CboApnEncryptMOde.Name = "CboApnEncryptMOde";
-            this.CboApnEncryptMOde.Size = new System.Drawing.Size(215, 21);
+            this.CboApnEncryptMOde.Size = new System.Drawing.Size(205, 21);
             this.CboApnEncryptMOde.TabIndex = 41;
             // 
             // PnlApn
@@ -476,14 +476,14 @@ namespace TALVEBEX._894D
             this.PnlApn.Controls.Add(this.lblCboApnEncryptMOde);
             this.PnlApn.Controls.Add(this.CboApnEncryptMOde);
             this.PnlApn.Name = "PnlApn";
-            this.PnlApn.Size = new System.Drawing.Size(362, 114);
+            this.PnlApn.Size = new System.Drawing.Size(345, 114);
             this.PnlApn.TabIndex = 42;
             // 
             // LblMessage
             // 
             this.LblMessage.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblMessage.Name = "LblMessage";
-            this.LblMessage.Size = new System.Drawing.Size(362, 20);
+            this.LblMessage.Size = new System.Drawing.Size(345, 20);
             this.LblMessage.TabIndex = 43;
             this.LblMessage.Text = "短信透传";
             this.LblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -492,22 +492,22 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtPhoneNumber.Location = new System.Drawing.Point(3, 6);
             this.lblTxtPhoneNumber.Name = "lblTxtPhoneNumber";
-            this.lblTxtPhoneNumber.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtPhoneNumber.Size = new System.Drawing.Size(125, 18);
             this.lblTxtPhoneNumber.TabIndex = 44;
             this.lblTxtPhoneNumber.Text = "手机号码";
             // 
             // TxtPhoneNumber
             // 
-            this.TxtPhoneNumber.Location = new System.Drawing.Point(136, 3);
+            this.TxtPhoneNumber.Location = new System.Drawing.Point(130, 3);
             this.TxtPhoneNumber.Name = "TxtPhoneNumber";
-            this.TxtPhoneNumber.Size = new System.Drawing.Size(215, 21);
+            this.TxtPhoneNumber.Size = new System.Drawing.Size(205, 21);
             this.TxtPhoneNumber.TabIndex = 45;
             // 
             // lblCboMessageMode
             // 
             this.lblCboMessageMode.Location = new System.Drawing.Point(3, 33);
             this.lblCboMessageMode.Name = "lblCboMessageMode";
-            this.lblCboMessageMode.Size = new System.Drawing.Size(130, 18);
+            this.lblCboMessageMode.Size = new System.Drawing.Size(125, 18);
             this.lblCboMessageMode.TabIndex = 46;
             this.lblCboMessageMode.Text = "短信模式";
             // 
@@ -518,9 +518,9 @@ namespace TALVEBEX._894D
             this.CboMessageMode.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboMessageMode.Location = new System.Drawing.Point(136, 30);
+            this.CboMessageMode.Location = new System.Drawing.Point(130, 30);
             this.CboMessageMode.Name = "CboMessageMode";
-            this.CboMessageMode.Size = new System.Drawing.Size(215, 21);
+            this.CboMessageMode.Size = new System.Drawing.Size(205, 21);
             this.CboMessageMode.TabIndex = 47;
             // 
             // PnlMessage
@@ -530,14 +530,14 @@ namespace TALVEBEX._894D
             this.PnlMessage.Controls.Add(this.lblCboMessageMode);
             this.PnlMessage.Controls.Add(this.CboMessageMode);
             this.PnlMessage.Name = "PnlMessage";
-            this.PnlMessage.Size = new System.Drawing.Size(362, 60);
+            this.PnlMessage.Size = new System.Drawing.Size(345, 60);
             this.PnlMessage.TabIndex = 48;
             // 
             // LblOther
             // 
             this.LblOther.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblOther.Name = "LblOther";
-            this.LblOther.Size = new System.Drawing.Size(362, 20);
+            this.LblOther.Size = new System.Drawing.Size(345, 20);
             this.LblOther.TabIndex = 49;
             this.LblOther.Text = "其它参数";
             this.LblOther.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -546,7 +546,7 @@ namespace TALVEBEX._894D
             // 
             this.lblCboCacheSaveMode.Location = new System.Drawing.Point(3, 6);
             this.lblCboCacheSaveMode.Name = "lblCboCacheSaveMode";
-            this.lblCboCacheSaveMode.Size = new System.Drawing.Size(130, 18);
+            this.lblCboCacheSaveMode.Size = new System.Drawing.Size(125, 18);
             this.lblCboCacheSaveMode.TabIndex = 50;
             this.lblCboCacheSaveMode.Text = "通道缓存";
             // 
@@ -557,16 +557,16 @@ namespace TALVEBEX._894D
             this.CboCacheSaveMode.Items.AddRange(new object[] {
             "不缓存",
             "缓存"});
-            this.CboCacheSaveMode.Location = new System.Drawing.Point(136, 3);
+            this.CboCacheSaveMode.Location = new System.Drawing.Point(130, 3);
             this.CboCacheSaveMode.Name = "CboCacheSaveMode";
-            this.CboCacheSaveMode.Size = new System.Drawing.Size(215, 21);
+            this.CboCacheSaveMode.Size = new System.Drawing.Size(205, 21);
             this.CboCacheSaveMode.TabIndex = 51;
             // 
             // lblCboChannelProcotol
             // 
             this.lblCboChannelProcotol.Location = new System.Drawing.Point(3, 33);
             this.lblCboChannelProcotol.Name = "lblCboChannelProcotol";
-            this.lblCboChannelProcotol.Size = new System.Drawing.Size(130, 18);
+            this.lblCboChannelProcotol.Size = new System.Drawing.Size(125, 18);
             this.lblCboChannelProcotol.TabIndex = 52;
             this.lblCboChannelProcotol.Text = "通道区分";
             // 
@@ -577,16 +577,16 @@ namespace TALVEBEX._894D
             this.CboChannelProcotol.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboChannelProcotol.Location = new System.Drawing.Point(136, 30);
+            this.CboChannelProcotol.Location = new System.Drawing.Point(130, 30);
             this.CboChannelProcotol.Name = "CboChannelProcotol";
-            this.CboChannelProcotol.Size = new System.Drawing.Size(215, 21);
+            this.CboChannelProcotol.Size = new System.Drawing.Size(205, 21);
             this.CboChannelProcotol.TabIndex = 53;
             // 
             // lblCboATReadyReport
             // 
             this.lblCboATReadyReport.Location = new System.Drawing.Point(3, 60);
             this.lblCboATReadyReport.Name = "lblCboATReadyReport";
-            this.lblCboATReadyReport.Size = new System.Drawing.Size(130, 18);
+            this.lblCboATReadyReport.Size = new System.Drawing.Size(125, 18);
             this.lblCboATReadyReport.TabIndex = 54;
             this.lblCboATReadyReport.Text = "AT就绪上报";
             // 
@@ -597,16 +597,16 @@ namespace TALVEBEX._894D
             this.CboATReadyReport.Items.AddRange(new object[] {
             "关闭",
             "开启"});
-            this.CboATReadyReport.Location = new System.Drawing.Point(136, 57);
+            this.CboATReadyReport.Location = new System.Drawing.Point(130, 57);
             this.CboATReadyReport.Name = "CboATReadyReport";
-            this.CboATReadyReport.Size = new System.Drawing.Size(215, 21);
+            this.CboATReadyReport.Size = new System.Drawing.Size(205, 21);
             this.CboATReadyReport.TabIndex = 55;
             // 
             // lblCboConnectReport
             // 
             this.lblCboConnectReport.Location = new System.Drawing.Point(3, 87);
             this.lblCboConnectReport.Name = "lblCboConnectReport";
-            this.lblCboConnectReport.Size = new System.Drawing.Size(130, 18);
+            this.lblCboConnectReport.Size = new System.Drawing.Size(125, 18);
             this.lblCboConnectReport.TabIndex = 56;
             this.lblCboConnectReport.Text = "连接状态上报";
             // 
@@ -619,16 +619,16 @@ namespace TALVEBEX._894D
             "上报到串口",
             "上报到服务器",
             "上报到串口和服务器"});
-            this.CboConnectReport.Location = new System.Drawing.Point(136, 84);
+            this.CboConnectReport.Location = new System.Drawing.Point(130, 84);
             this.CboConnectReport.Name = "CboConnectReport";
-            this.CboConnectReport.Size = new System.Drawing.Size(215, 21);
+            this.CboConnectReport.Size = new System.Drawing.Size(205, 21);
             this.CboConnectReport.TabIndex = 57;
             // 
             // lblCboRCmdCloudEn
             // 
             this.lblCboRCmdCloudEn.Location = new System.Drawing.Point(3, 114);
             this.lblCboRCmdCloudEn.Name = "lblCboRCmdCloudEn";
-            this.lblCboRCmdCloudEn.Size = new System.Drawing.Size(130, 18);
+            this.lblCboRCmdCloudEn.Size = new System.Drawing.Size(125, 18);
             this.lblCboRCmdCloudEn.TabIndex = 58;
             this.lblCboRCmdCloudEn.Text = "远程配置平台";
             // 
@@ -640,9 +640,9 @@ namespace TALVEBEX._894D
             "关闭远程配置平台",
             "开启一代远程配置平台",
             "开启二代远程配置平台"});
-            this.CboRCmdCloudEn.Location = new System.Drawing.Point(136, 111);
+            this.CboRCmdCloudEn.Location = new System.Drawing.Point(130, 111);
             this.CboRCmdCloudEn.Name = "CboRCmdCloudEn";
-            this.CboRCmdCloudEn.Size = new System.Drawing.Size(215, 21);
+            this.CboRCmdCloudEn.Size = new System.Drawing.Size(205, 21);
             this.CboRCmdCloudEn.TabIndex = 59;
             // 
             // PnlOther
@@ -658,14 +658,14 @@ namespace TALVEBEX._894D
             this.PnlOther.Controls.Add(this.lblCboRCmdCloudEn);
             this.PnlOther.Controls.Add(this.CboRCmdCloudEn);
             this.PnlOther.Name = "PnlOther";
-            this.PnlOther.Size = new System.Drawing.Size(362, 141);
+            this.PnlOther.Size = new System.Drawing.Size(345, 141);
             this.PnlOther.TabIndex = 60;
             // 
             // LblCart
             // 
             this.LblCart.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblCart.Name = "LblCart";
-            this.LblCart.Size = new System.Drawing.Size(362, 20);
+            this.LblCart.Size = new System.Drawing.Size(345, 20);
             this.LblCart.TabIndex = 61;
             this.LblCart.Text = "加密证书";
             this.LblCart.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -674,22 +674,22 @@ namespace TALVEBEX._894D
             // 
             this.lblHaveSSL.Location = new System.Drawing.Point(3, 6);
             this.lblHaveSSL.Name = "lblHaveSSL";
-            this.lblHaveSSL.Size = new System.Drawing.Size(130, 18);
+            this.lblHaveSSL.Size = new System.Drawing.Size(125, 18);
             this.lblHaveSSL.TabIndex = 62;
             this.lblHaveSSL.Text = "启用SSL证书";
             // 
             // HaveSSL
             // 
-            this.HaveSSL.Location = new System.Drawing.Point(136, 3);
+            this.HaveSSL.Location = new System.Drawing.Point(130, 3);
             this.HaveSSL.Name = "HaveSSL";
-            this.HaveSSL.Size = new System.Drawing.Size(215, 21);
+            this.HaveSSL.Size = new System.Drawing.Size(205, 21);
             this.HaveSSL.TabIndex = 63;
             // 
             // lblCboCertificateChannel
             // 
             this.lblCboCertificateChannel.Location = new System.Drawing.Point(3, 33);
             this.lblCboCertificateChannel.Name = "lblCboCertificateChannel";
-            this.lblCboCertificateChannel.Size = new System.Drawing.Size(130, 18);
+            this.lblCboCertificateChannel.Size = new System.Drawing.Size(125, 18);
             this.lblCboCertificateChannel.TabIndex = 64;
             this.lblCboCertificateChannel.Text = "证书通道";
             // 
@@ -703,69 +703,69 @@ namespace TALVEBEX._894D
             "通道2",
             "通道3",
             "通道4"});
-            this.CboCertificateChannel.Location = new System.Drawing.Point(136, 30);
+            this.CboCertificateChannel.Location = new System.Drawing.Point(130, 30);
             this.CboCertificateChannel.Name = "CboCertificateChannel";
-            this.CboCertificateChannel.Size = new System.Drawing.Size(215, 21);
+            this.CboCertificateChannel.Size = new System.Drawing.Size(205, 21);
             this.CboCertificateChannel.TabIndex = 65;
             // 
             // lblTxtCaCrt
             // 
             this.lblTxtCaCrt.Location = new System.Drawing.Point(3, 60);
             this.lblTxtCaCrt.Name = "lblTxtCaCrt";
-            this.lblTxtCaCrt.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtCaCrt.Size = new System.Drawing.Size(125, 18);
             this.lblTxtCaCrt.TabIndex = 66;
             this.lblTxtCaCrt.Text = "CA证书";
             // 
             // TxtCaCrt
             // 
-            this.TxtCaCrt.Location = new System.Drawing.Point(136, 57);
+            this.TxtCaCrt.Location = new System.Drawing.Point(130, 57);
             this.TxtCaCrt.Name = "TxtCaCrt";
-            this.TxtCaCrt.Size = new System.Drawing.Size(215, 21);
+            this.TxtCaCrt.Size = new System.Drawing.Size(205, 21);
             this.TxtCaCrt.TabIndex = 67;
             // 
             // lblTxtClientCrt
             // 
             this.lblTxtClientCrt.Location = new System.Drawing.Point(3, 87);
             this.lblTxtClientCrt.Name = "lblTxtClientCrt";
-            this.lblTxtClientCrt.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtClientCrt.Size = new System.Drawing.Size(125, 18);
             this.lblTxtClientCrt.TabIndex = 68;
             this.lblTxtClientCrt.Text = "客户端证书";
             // 
             // TxtClientCrt
             // 
-            this.TxtClientCrt.Location = new System.Drawing.Point(136, 84);
+            this.TxtClientCrt.Location = new System.Drawing.Point(130, 84);
             this.TxtClientCrt.Name = "TxtClientCrt";
-            this.TxtClientCrt.Size = new System.Drawing.Size(215, 21);
+            this.TxtClientCrt.Size = new System.Drawing.Size(205, 21);
             this.TxtClientCrt.TabIndex = 69;
             // 
             // lblTxtClientKeyCrt
             // 
             this.lblTxtClientKeyCrt.Location = new System.Drawing.Point(3, 114);
             this.lblTxtClientKeyCrt.Name = "lblTxtClientKeyCrt";
-            this.lblTxtClientKeyCrt.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtClientKeyCrt.Size = new System.Drawing.Size(125, 18);
             this.lblTxtClientKeyCrt.TabIndex = 70;
             this.lblTxtClientKeyCrt.Text = "客户端密钥";
             // 
             // TxtClientKeyCrt
             // 
-            this.TxtClientKeyCrt.Location = new System.Drawing.Point(136, 111);
+            this.TxtClientKeyCrt.Location = new System.Drawing.Point(130, 111);
             this.TxtClientKeyCrt.Name = "TxtClientKeyCrt";
-            this.TxtClientKeyCrt.Size = new System.Drawing.Size(215, 21);
+            this.TxtClientKeyCrt.Size = new System.Drawing.Size(205, 21);
             this.TxtClientKeyCrt.TabIndex = 71;
             // 
             // lblTxtClientPwd
             // 
             this.lblTxtClientPwd.Location = new System.Drawing.Point(3, 141);
             this.lblTxtClientPwd.Name = "lblTxtClientPwd";
-            this.lblTxtClientPwd.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtClientPwd.Size = new System.Drawing.Size(125, 18);
             this.lblTxtClientPwd.TabIndex = 72;
             this.lblTxtClientPwd.Text = "密钥密码";
             // 
             // TxtClientPwd
             // 
-            this.TxtClientPwd.Location = new System.Drawing.Point(136, 138);
+            this.TxtClientPwd.Location = new System.Drawing.Point(130, 138);
             this.TxtClientPwd.Name = "TxtClientPwd";
-            this.TxtClientPwd.Size = new System.Drawing.Size(215, 21);
+            this.TxtClientPwd.Size = new System.Drawing.Size(205, 21);
             this.TxtClientPwd.TabIndex = 73;
             // 
             // PnlCart
@@ -783,7 +783,7 @@ namespace TALVEBEX._894D
             this.PnlCart.Controls.Add(this.lblTxtClientPwd);
             this.PnlCart.Controls.Add(this.TxtClientPwd);
             this.PnlCart.Name = "PnlCart";
-            this.PnlCart.Size = new System.Drawing.Size(362, 168);
+            this.PnlCart.Size = new System.Drawing.Size(345, 168);
             this.PnlCart.TabIndex = 74;
             // 
             // flpMain
@@ -804,7 +804,7 @@ namespace TALVEBEX._894D
             this.flpMain.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flpMain.Location = new System.Drawing.Point(0, 0);
             this.flpMain.Name = "flpMain";
-            this.flpMain.Size = new System.Drawing.Size(368, 400);
+            this.flpMain.Size = new System.Drawing.Size(351, 400);
             this.flpMain.TabIndex = 0;
             this.flpMain.WrapContents = false;
             // 

@@ -220,7 +220,7 @@ namespace TALVEBEX._894D
             // 
             this.LblUart.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblUart.Name = "LblUart";
-            this.LblUart.Size = new System.Drawing.Size(362, 20);
+            this.LblUart.Size = new System.Drawing.Size(345, 20);
             this.LblUart.TabIndex = 1;
             this.LblUart.Text = "串口参数";
             this.LblUart.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -229,7 +229,7 @@ namespace TALVEBEX._894D
             // 
             this.lblCboBaudrate.Location = new System.Drawing.Point(3, 6);
             this.lblCboBaudrate.Name = "lblCboBaudrate";
-            this.lblCboBaudrate.Size = new System.Drawing.Size(130, 18);
+            this.lblCboBaudrate.Size = new System.Drawing.Size(125, 18);
             this.lblCboBaudrate.TabIndex = 2;
             this.lblCboBaudrate.Text = "波特率";
             // 
@@ -247,16 +247,16 @@ namespace TALVEBEX._894D
             "4800",
             "2400",
             "1200"});
-            this.CboBaudrate.Location = new System.Drawing.Point(136, 3);
+            this.CboBaudrate.Location = new System.Drawing.Point(130, 3);
             this.CboBaudrate.Name = "CboBaudrate";
-            this.CboBaudrate.Size = new System.Drawing.Size(215, 21);
+            this.CboBaudrate.Size = new System.Drawing.Size(205, 21);
             this.CboBaudrate.TabIndex = 3;
             // 
             // lblCboDataLen
             // 
             this.lblCboDataLen.Location = new System.Drawing.Point(3, 33);
             this.lblCboDataLen.Name = "lblCboDataLen";
-            this.lblCboDataLen.Size = new System.Drawing.Size(130, 18);
+            this.lblCboDataLen.Size = new System.Drawing.Size(125, 18);
             this.lblCboDataLen.TabIndex = 4;
             this.lblCboDataLen.Text = "数据位";
             // 
@@ -267,16 +267,16 @@ namespace TALVEBEX._894D
             this.CboDataLen.Items.AddRange(new object[] {
             "7",
             "8"});
-            this.CboDataLen.Location = new System.Drawing.Point(136, 30);
+            this.CboDataLen.Location = new System.Drawing.Point(130, 30);
             this.CboDataLen.Name = "CboDataLen";
-            this.CboDataLen.Size = new System.Drawing.Size(215, 21);
+            this.CboDataLen.Size = new System.Drawing.Size(205, 21);
             this.CboDataLen.TabIndex = 5;
             // 
             // lblCboParity
             // 
             this.lblCboParity.Location = new System.Drawing.Point(3, 60);
             this.lblCboParity.Name = "lblCboParity";
-            this.lblCboParity.Size = new System.Drawing.Size(130, 18);
+            this.lblCboParity.Size = new System.Drawing.Size(125, 18);
             this.lblCboParity.TabIndex = 6;
             this.lblCboParity.Text = "校验位";
             // 
@@ -288,16 +288,16 @@ namespace TALVEBEX._894D
             "NONE",
             "ODD",
             "EVEN"});
-            this.CboParity.Location = new System.Drawing.Point(136, 57);
+            this.CboParity.Location = new System.Drawing.Point(130, 57);
             this.CboParity.Name = "CboParity";
-            this.CboParity.Size = new System.Drawing.Size(215, 21);
+            this.CboParity.Size = new System.Drawing.Size(205, 21);
             this.CboParity.TabIndex = 7;
             // 
             // lblCboStopBit
             // 
             this.lblCboStopBit.Location = new System.Drawing.Point(3, 87);
             this.lblCboStopBit.Name = "lblCboStopBit";
-            this.lblCboStopBit.Size = new System.Drawing.Size(130, 18);
+            this.lblCboStopBit.Size = new System.Drawing.Size(125, 18);
             this.lblCboStopBit.TabIndex = 8;
             this.lblCboStopBit.Text = "停止位";
             // 
@@ -308,39 +308,39 @@ namespace TALVEBEX._894D
             this.CboStopBit.Items.AddRange(new object[] {
             "1",
             "2"});
-            this.CboStopBit.Location = new System.Drawing.Point(136, 84);
+            this.CboStopBit.Location = new System.Drawing.Point(130, 84);
             this.CboStopBit.Name = "CboStopBit";
-            this.CboStopBit.Size = new System.Drawing.Size(215, 21);
+            this.CboStopBit.Size = new System.Drawing.Size(205, 21);
             this.CboStopBit.TabIndex = 9;
             // 
             // lblTxtPacketTime
             // 
             this.lblTxtPacketTime.Location = new System.Drawing.Point(3, 114);
             this.lblTxtPacketTime.Name = "lblTxtPacketTime";
-            this.lblTxtPacketTime.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtPacketTime.Size = new System.Drawing.Size(125, 18);
             this.lblTxtPacketTime.TabIndex = 10;
             this.lblTxtPacketTime.Text = "打包时间(ms)";
             // 
             // TxtPacketTime
             // 
-            this.TxtPacketTime.Location = new System.Drawing.Point(136, 111);
+            this.TxtPacketTime.Location = new System.Drawing.Point(130, 111);
             this.TxtPacketTime.Name = "TxtPacketTime";
-            this.TxtPacketTime.Size = new System.Drawing.Size(215, 21);
+            this.TxtPacketTime.Size = new System.Drawing.Size(205, 21);
             this.TxtPacketTime.TabIndex = 11;
             // 
             // lblTxtPacketLen
             // 
             this.lblTxtPacketLen.Location = new System.Drawing.Point(3, 141);
             this.lblTxtPacketLen.Name = "lblTxtPacketLen";
-            this.lblTxtPacketLen.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtPacketLen.Size = new System.Drawing.Size(125, 18);
             this.lblTxtPacketLen.TabIndex = 12;
             this.lblTxtPacketLen.Text = "打包长度";
             // 
             // TxtPacketLen
             // 
-            this.TxtPacketLen.Location = new System.Drawing.Point(136, 138);
+            this.TxtPacketLen.Location = new System.Drawing.Point(130, 138);
             this.TxtPacketLen.Name = "TxtPacketLen";
-            this.TxtPacketLen.Size = new System.Drawing.Size(215, 21);
+            this.TxtPacketLen.Size = new System.Drawing.Size(205, 21);
             this.TxtPacketLen.TabIndex = 13;
             // 
             // PnlUart
@@ -358,14 +358,14 @@ namespace TALVEBEX._894D
             this.PnlUart.Controls.Add(this.lblTxtPacketLen);
             this.PnlUart.Controls.Add(this.TxtPacketLen);
             this.PnlUart.Name = "PnlUart";
-            this.PnlUart.Size = new System.Drawing.Size(362, 168);
+            this.PnlUart.Size = new System.Drawing.Size(345, 168);
             this.PnlUart.TabIndex = 14;
             // 
             // LblCollectMode
             // 
             this.LblCollectMode.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblCollectMode.Name = "LblCollectMode";
-            this.LblCollectMode.Size = new System.Drawing.Size(362, 20);
+            this.LblCollectMode.Size = new System.Drawing.Size(345, 20);
             this.LblCollectMode.TabIndex = 15;
             this.LblCollectMode.Text = "采集设置";
             this.LblCollectMode.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -374,7 +374,7 @@ namespace TALVEBEX._894D
             // 
             this.lblCboCollectMode.Location = new System.Drawing.Point(3, 6);
             this.lblCboCollectMode.Name = "lblCboCollectMode";
-            this.lblCboCollectMode.Size = new System.Drawing.Size(130, 18);
+            this.lblCboCollectMode.Size = new System.Drawing.Size(125, 18);
             this.lblCboCollectMode.TabIndex = 16;
             this.lblCboCollectMode.Text = "采集方式";
             // 
@@ -386,9 +386,9 @@ namespace TALVEBEX._894D
             "关闭",
             "自定义轮询定时上报",
             "数据点采集JSON上报"});
-            this.CboCollectMode.Location = new System.Drawing.Point(136, 3);
+            this.CboCollectMode.Location = new System.Drawing.Point(130, 3);
             this.CboCollectMode.Name = "CboCollectMode";
-            this.CboCollectMode.Size = new System.Drawing.Size(215, 21);
+            this.CboCollectMode.Size = new System.Drawing.Size(205, 21);
             this.CboCollectMode.TabIndex = 17;
             this.CboCollectMode.SelectedIndexChanged += new System.EventHandler(this.CboCollectMode_SelectedIndexChanged);
             // 
@@ -396,15 +396,15 @@ namespace TALVEBEX._894D
             // 
             this.lblcheckBox1.Location = new System.Drawing.Point(3, 33);
             this.lblcheckBox1.Name = "lblcheckBox1";
-            this.lblcheckBox1.Size = new System.Drawing.Size(130, 18);
+            this.lblcheckBox1.Size = new System.Drawing.Size(125, 18);
             this.lblcheckBox1.TabIndex = 18;
             this.lblcheckBox1.Text = "JSON上报使能";
             // 
             // checkBox1
             // 
-            this.checkBox1.Location = new System.Drawing.Point(136, 30);
+            this.checkBox1.Location = new System.Drawing.Point(130, 30);
             this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(215, 21);
+            this.checkBox1.Size = new System.Drawing.Size(205, 21);
             this.checkBox1.TabIndex = 19;
             // 
             // PnlCollect
@@ -414,14 +414,14 @@ namespace TALVEBEX._894D
             this.PnlCollect.Controls.Add(this.lblcheckBox1);
             this.PnlCollect.Controls.Add(this.checkBox1);
             this.PnlCollect.Name = "PnlCollect";
-            this.PnlCollect.Size = new System.Drawing.Size(362, 60);
+            this.PnlCollect.Size = new System.Drawing.Size(345, 60);
             this.PnlCollect.TabIndex = 20;
             // 
             // LblPoll
             // 
             this.LblPoll.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblPoll.Name = "LblPoll";
-            this.LblPoll.Size = new System.Drawing.Size(362, 20);
+            this.LblPoll.Size = new System.Drawing.Size(345, 20);
             this.LblPoll.TabIndex = 21;
             this.LblPoll.Text = "自定义轮询定时上报";
             this.LblPoll.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -430,915 +430,915 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtPollTime.Location = new System.Drawing.Point(3, 6);
             this.lblTxtPollTime.Name = "lblTxtPollTime";
-            this.lblTxtPollTime.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtPollTime.Size = new System.Drawing.Size(125, 18);
             this.lblTxtPollTime.TabIndex = 22;
             this.lblTxtPollTime.Text = "轮询间隔(s)";
             // 
             // TxtPollTime
             // 
-            this.TxtPollTime.Location = new System.Drawing.Point(136, 3);
+            this.TxtPollTime.Location = new System.Drawing.Point(130, 3);
             this.TxtPollTime.Name = "TxtPollTime";
-            this.TxtPollTime.Size = new System.Drawing.Size(215, 21);
+            this.TxtPollTime.Size = new System.Drawing.Size(205, 21);
             this.TxtPollTime.TabIndex = 23;
             // 
             // lblen1
             // 
             this.lblen1.Location = new System.Drawing.Point(3, 33);
             this.lblen1.Name = "lblen1";
-            this.lblen1.Size = new System.Drawing.Size(130, 18);
+            this.lblen1.Size = new System.Drawing.Size(125, 18);
             this.lblen1.TabIndex = 24;
             this.lblen1.Text = "轮询1使能";
             // 
             // en1
             // 
-            this.en1.Location = new System.Drawing.Point(136, 30);
+            this.en1.Location = new System.Drawing.Point(130, 30);
             this.en1.Name = "en1";
-            this.en1.Size = new System.Drawing.Size(215, 21);
+            this.en1.Size = new System.Drawing.Size(205, 21);
             this.en1.TabIndex = 25;
             // 
             // lblstr1
             // 
             this.lblstr1.Location = new System.Drawing.Point(3, 60);
             this.lblstr1.Name = "lblstr1";
-            this.lblstr1.Size = new System.Drawing.Size(130, 18);
+            this.lblstr1.Size = new System.Drawing.Size(125, 18);
             this.lblstr1.TabIndex = 26;
             this.lblstr1.Text = "轮询1数据";
             // 
             // str1
             // 
-            this.str1.Location = new System.Drawing.Point(136, 57);
+            this.str1.Location = new System.Drawing.Point(130, 57);
             this.str1.Name = "str1";
-            this.str1.Size = new System.Drawing.Size(215, 21);
+            this.str1.Size = new System.Drawing.Size(205, 21);
             this.str1.TabIndex = 27;
             // 
             // lblcrc1
             // 
             this.lblcrc1.Location = new System.Drawing.Point(3, 87);
             this.lblcrc1.Name = "lblcrc1";
-            this.lblcrc1.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc1.Size = new System.Drawing.Size(125, 18);
             this.lblcrc1.TabIndex = 28;
             this.lblcrc1.Text = "轮询1加CRC";
             // 
             // crc1
             // 
-            this.crc1.Location = new System.Drawing.Point(136, 84);
+            this.crc1.Location = new System.Drawing.Point(130, 84);
             this.crc1.Name = "crc1";
-            this.crc1.Size = new System.Drawing.Size(215, 21);
+            this.crc1.Size = new System.Drawing.Size(205, 21);
             this.crc1.TabIndex = 29;
             // 
             // lblen2
             // 
             this.lblen2.Location = new System.Drawing.Point(3, 114);
             this.lblen2.Name = "lblen2";
-            this.lblen2.Size = new System.Drawing.Size(130, 18);
+            this.lblen2.Size = new System.Drawing.Size(125, 18);
             this.lblen2.TabIndex = 30;
             this.lblen2.Text = "轮询2使能";
             // 
             // en2
             // 
-            this.en2.Location = new System.Drawing.Point(136, 111);
+            this.en2.Location = new System.Drawing.Point(130, 111);
             this.en2.Name = "en2";
-            this.en2.Size = new System.Drawing.Size(215, 21);
+            this.en2.Size = new System.Drawing.Size(205, 21);
             this.en2.TabIndex = 31;
             // 
             // lblstr2
             // 
             this.lblstr2.Location = new System.Drawing.Point(3, 141);
             this.lblstr2.Name = "lblstr2";
-            this.lblstr2.Size = new System.Drawing.Size(130, 18);
+            this.lblstr2.Size = new System.Drawing.Size(125, 18);
             this.lblstr2.TabIndex = 32;
             this.lblstr2.Text = "轮询2数据";
             // 
             // str2
             // 
-            this.str2.Location = new System.Drawing.Point(136, 138);
+            this.str2.Location = new System.Drawing.Point(130, 138);
             this.str2.Name = "str2";
-            this.str2.Size = new System.Drawing.Size(215, 21);
+            this.str2.Size = new System.Drawing.Size(205, 21);
             this.str2.TabIndex = 33;
             // 
             // lblcrc2
             // 
             this.lblcrc2.Location = new System.Drawing.Point(3, 168);
             this.lblcrc2.Name = "lblcrc2";
-            this.lblcrc2.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc2.Size = new System.Drawing.Size(125, 18);
             this.lblcrc2.TabIndex = 34;
             this.lblcrc2.Text = "轮询2加CRC";
             // 
             // crc2
             // 
-            this.crc2.Location = new System.Drawing.Point(136, 165);
+            this.crc2.Location = new System.Drawing.Point(130, 165);
             this.crc2.Name = "crc2";
-            this.crc2.Size = new System.Drawing.Size(215, 21);
+            this.crc2.Size = new System.Drawing.Size(205, 21);
             this.crc2.TabIndex = 35;
             // 
             // lblen3
             // 
             this.lblen3.Location = new System.Drawing.Point(3, 195);
             this.lblen3.Name = "lblen3";
-            this.lblen3.Size = new System.Drawing.Size(130, 18);
+            this.lblen3.Size = new System.Drawing.Size(125, 18);
             this.lblen3.TabIndex = 36;
             this.lblen3.Text = "轮询3使能";
             // 
             // en3
             // 
-            this.en3.Location = new System.Drawing.Point(136, 192);
+            this.en3.Location = new System.Drawing.Point(130, 192);
             this.en3.Name = "en3";
-            this.en3.Size = new System.Drawing.Size(215, 21);
+            this.en3.Size = new System.Drawing.Size(205, 21);
             this.en3.TabIndex = 37;
             // 
             // lblstr3
             // 
             this.lblstr3.Location = new System.Drawing.Point(3, 222);
             this.lblstr3.Name = "lblstr3";
-            this.lblstr3.Size = new System.Drawing.Size(130, 18);
+            this.lblstr3.Size = new System.Drawing.Size(125, 18);
             this.lblstr3.TabIndex = 38;
             this.lblstr3.Text = "轮询3数据";
             // 
             // str3
             // 
-            this.str3.Location = new System.Drawing.Point(136, 219);
+            this.str3.Location = new System.Drawing.Point(130, 219);
             this.str3.Name = "str3";
-            this.str3.Size = new System.Drawing.Size(215, 21);
+            this.str3.Size = new System.Drawing.Size(205, 21);
             this.str3.TabIndex = 39;
             // 
             // lblcrc3
             // 
             this.lblcrc3.Location = new System.Drawing.Point(3, 249);
             this.lblcrc3.Name = "lblcrc3";
-            this.lblcrc3.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc3.Size = new System.Drawing.Size(125, 18);
             this.lblcrc3.TabIndex = 40;
             this.lblcrc3.Text = "轮询3加CRC";
             // 
             // crc3
             // 
-            this.crc3.Location = new System.Drawing.Point(136, 246);
+            this.crc3.Location = new System.Drawing.Point(130, 246);
             this.crc3.Name = "crc3";
-            this.crc3.Size = new System.Drawing.Size(215, 21);
+            this.crc3.Size = new System.Drawing.Size(205, 21);
             this.crc3.TabIndex = 41;
             // 
             // lblen4
             // 
             this.lblen4.Location = new System.Drawing.Point(3, 276);
             this.lblen4.Name = "lblen4";
-            this.lblen4.Size = new System.Drawing.Size(130, 18);
+            this.lblen4.Size = new System.Drawing.Size(125, 18);
             this.lblen4.TabIndex = 42;
             this.lblen4.Text = "轮询4使能";
             // 
             // en4
             // 
-            this.en4.Location = new System.Drawing.Point(136, 273);
+            this.en4.Location = new System.Drawing.Point(130, 273);
             this.en4.Name = "en4";
-            this.en4.Size = new System.Drawing.Size(215, 21);
+            this.en4.Size = new System.Drawing.Size(205, 21);
             this.en4.TabIndex = 43;
             // 
             // lblstr4
             // 
             this.lblstr4.Location = new System.Drawing.Point(3, 303);
             this.lblstr4.Name = "lblstr4";
-            this.lblstr4.Size = new System.Drawing.Size(130, 18);
+            this.lblstr4.Size = new System.Drawing.Size(125, 18);
             this.lblstr4.TabIndex = 44;
             this.lblstr4.Text = "轮询4数据";
             // 
             // str4
             // 
-            this.str4.Location = new System.Drawing.Point(136, 300);
+            this.str4.Location = new System.Drawing.Point(130, 300);
             this.str4.Name = "str4";
-            this.str4.Size = new System.Drawing.Size(215, 21);
+            this.str4.Size = new System.Drawing.Size(205, 21);
             this.str4.TabIndex = 45;
             // 
             // lblcrc4
             // 
             this.lblcrc4.Location = new System.Drawing.Point(3, 330);
             this.lblcrc4.Name = "lblcrc4";
-            this.lblcrc4.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc4.Size = new System.Drawing.Size(125, 18);
             this.lblcrc4.TabIndex = 46;
             this.lblcrc4.Text = "轮询4加CRC";
             // 
             // crc4
             // 
-            this.crc4.Location = new System.Drawing.Point(136, 327);
+            this.crc4.Location = new System.Drawing.Point(130, 327);
             this.crc4.Name = "crc4";
-            this.crc4.Size = new System.Drawing.Size(215, 21);
+            this.crc4.Size = new System.Drawing.Size(205, 21);
             this.crc4.TabIndex = 47;
             // 
             // lblen5
             // 
             this.lblen5.Location = new System.Drawing.Point(3, 357);
             this.lblen5.Name = "lblen5";
-            this.lblen5.Size = new System.Drawing.Size(130, 18);
+            this.lblen5.Size = new System.Drawing.Size(125, 18);
             this.lblen5.TabIndex = 48;
             this.lblen5.Text = "轮询5使能";
             // 
             // en5
             // 
-            this.en5.Location = new System.Drawing.Point(136, 354);
+            this.en5.Location = new System.Drawing.Point(130, 354);
             this.en5.Name = "en5";
-            this.en5.Size = new System.Drawing.Size(215, 21);
+            this.en5.Size = new System.Drawing.Size(205, 21);
             this.en5.TabIndex = 49;
             // 
             // lblstr5
             // 
             this.lblstr5.Location = new System.Drawing.Point(3, 384);
             this.lblstr5.Name = "lblstr5";
-            this.lblstr5.Size = new System.Drawing.Size(130, 18);
+            this.lblstr5.Size = new System.Drawing.Size(125, 18);
             this.lblstr5.TabIndex = 50;
             this.lblstr5.Text = "轮询5数据";
             // 
             // str5
             // 
-            this.str5.Location = new System.Drawing.Point(136, 381);
+            this.str5.Location = new System.Drawing.Point(130, 381);
             this.str5.Name = "str5";
-            this.str5.Size = new System.Drawing.Size(215, 21);
+            this.str5.Size = new System.Drawing.Size(205, 21);
             this.str5.TabIndex = 51;
             // 
             // lblcrc5
             // 
             this.lblcrc5.Location = new System.Drawing.Point(3, 411);
             this.lblcrc5.Name = "lblcrc5";
-            this.lblcrc5.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc5.Size = new System.Drawing.Size(125, 18);
             this.lblcrc5.TabIndex = 52;
             this.lblcrc5.Text = "轮询5加CRC";
             // 
             // crc5
             // 
-            this.crc5.Location = new System.Drawing.Point(136, 408);
+            this.crc5.Location = new System.Drawing.Point(130, 408);
             this.crc5.Name = "crc5";
-            this.crc5.Size = new System.Drawing.Size(215, 21);
+            this.crc5.Size = new System.Drawing.Size(205, 21);
             this.crc5.TabIndex = 53;
             // 
             // lblen6
             // 
             this.lblen6.Location = new System.Drawing.Point(3, 438);
             this.lblen6.Name = "lblen6";
-            this.lblen6.Size = new System.Drawing.Size(130, 18);
+            this.lblen6.Size = new System.Drawing.Size(125, 18);
             this.lblen6.TabIndex = 54;
             this.lblen6.Text = "轮询6使能";
             // 
             // en6
             // 
-            this.en6.Location = new System.Drawing.Point(136, 435);
+            this.en6.Location = new System.Drawing.Point(130, 435);
             this.en6.Name = "en6";
-            this.en6.Size = new System.Drawing.Size(215, 21);
+            this.en6.Size = new System.Drawing.Size(205, 21);
             this.en6.TabIndex = 55;
             // 
             // lblstr6
             // 
             this.lblstr6.Location = new System.Drawing.Point(3, 465);
             this.lblstr6.Name = "lblstr6";
-            this.lblstr6.Size = new System.Drawing.Size(130, 18);
+            this.lblstr6.Size = new System.Drawing.Size(125, 18);
             this.lblstr6.TabIndex = 56;
             this.lblstr6.Text = "轮询6数据";
             // 
             // str6
             // 
-            this.str6.Location = new System.Drawing.Point(136, 462);
+            this.str6.Location = new System.Drawing.Point(130, 462);
             this.str6.Name = "str6";
-            this.str6.Size = new System.Drawing.Size(215, 21);
+            this.str6.Size = new System.Drawing.Size(205, 21);
             this.str6.TabIndex = 57;
             // 
             // lblcrc6
             // 
             this.lblcrc6.Location = new System.Drawing.Point(3, 492);
             this.lblcrc6.Name = "lblcrc6";
-            this.lblcrc6.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc6.Size = new System.Drawing.Size(125, 18);
             this.lblcrc6.TabIndex = 58;
             this.lblcrc6.Text = "轮询6加CRC";
             // 
             // crc6
             // 
-            this.crc6.Location = new System.Drawing.Point(136, 489);
+            this.crc6.Location = new System.Drawing.Point(130, 489);
             this.crc6.Name = "crc6";
-            this.crc6.Size = new System.Drawing.Size(215, 21);
+            this.crc6.Size = new System.Drawing.Size(205, 21);
             this.crc6.TabIndex = 59;
             // 
             // lblen7
             // 
             this.lblen7.Location = new System.Drawing.Point(3, 519);
             this.lblen7.Name = "lblen7";
-            this.lblen7.Size = new System.Drawing.Size(130, 18);
+            this.lblen7.Size = new System.Drawing.Size(125, 18);
             this.lblen7.TabIndex = 60;
             this.lblen7.Text = "轮询7使能";
             // 
             // en7
             // 
-            this.en7.Location = new System.Drawing.Point(136, 516);
+            this.en7.Location = new System.Drawing.Point(130, 516);
             this.en7.Name = "en7";
-            this.en7.Size = new System.Drawing.Size(215, 21);
+            this.en7.Size = new System.Drawing.Size(205, 21);
             this.en7.TabIndex = 61;
             // 
             // lblstr7
             // 
             this.lblstr7.Location = new System.Drawing.Point(3, 546);
             this.lblstr7.Name = "lblstr7";
-            this.lblstr7.Size = new System.Drawing.Size(130, 18);
+            this.lblstr7.Size = new System.Drawing.Size(125, 18);
             this.lblstr7.TabIndex = 62;
             this.lblstr7.Text = "轮询7数据";
             // 
             // str7
             // 
-            this.str7.Location = new System.Drawing.Point(136, 543);
+            this.str7.Location = new System.Drawing.Point(130, 543);
             this.str7.Name = "str7";
-            this.str7.Size = new System.Drawing.Size(215, 21);
+            this.str7.Size = new System.Drawing.Size(205, 21);
             this.str7.TabIndex = 63;
             // 
             // lblcrc7
             // 
             this.lblcrc7.Location = new System.Drawing.Point(3, 573);
             this.lblcrc7.Name = "lblcrc7";
-            this.lblcrc7.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc7.Size = new System.Drawing.Size(125, 18);
             this.lblcrc7.TabIndex = 64;
             this.lblcrc7.Text = "轮询7加CRC";
             // 
             // crc7
             // 
-            this.crc7.Location = new System.Drawing.Point(136, 570);
+            this.crc7.Location = new System.Drawing.Point(130, 570);
             this.crc7.Name = "crc7";
-            this.crc7.Size = new System.Drawing.Size(215, 21);
+            this.crc7.Size = new System.Drawing.Size(205, 21);
             this.crc7.TabIndex = 65;
             // 
             // lblen8
             // 
             this.lblen8.Location = new System.Drawing.Point(3, 600);
             this.lblen8.Name = "lblen8";
-            this.lblen8.Size = new System.Drawing.Size(130, 18);
+            this.lblen8.Size = new System.Drawing.Size(125, 18);
             this.lblen8.TabIndex = 66;
             this.lblen8.Text = "轮询8使能";
             // 
             // en8
             // 
-            this.en8.Location = new System.Drawing.Point(136, 597);
+            this.en8.Location = new System.Drawing.Point(130, 597);
             this.en8.Name = "en8";
-            this.en8.Size = new System.Drawing.Size(215, 21);
+            this.en8.Size = new System.Drawing.Size(205, 21);
             this.en8.TabIndex = 67;
             // 
             // lblstr8
             // 
             this.lblstr8.Location = new System.Drawing.Point(3, 627);
             this.lblstr8.Name = "lblstr8";
-            this.lblstr8.Size = new System.Drawing.Size(130, 18);
+            this.lblstr8.Size = new System.Drawing.Size(125, 18);
             this.lblstr8.TabIndex = 68;
             this.lblstr8.Text = "轮询8数据";
             // 
             // str8
             // 
-            this.str8.Location = new System.Drawing.Point(136, 624);
+            this.str8.Location = new System.Drawing.Point(130, 624);
             this.str8.Name = "str8";
-            this.str8.Size = new System.Drawing.Size(215, 21);
+            this.str8.Size = new System.Drawing.Size(205, 21);
             this.str8.TabIndex = 69;
             // 
             // lblcrc8
             // 
             this.lblcrc8.Location = new System.Drawing.Point(3, 654);
             this.lblcrc8.Name = "lblcrc8";
-            this.lblcrc8.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc8.Size = new System.Drawing.Size(125, 18);
             this.lblcrc8.TabIndex = 70;
             this.lblcrc8.Text = "轮询8加CRC";
             // 
             // crc8
             // 
-            this.crc8.Location = new System.Drawing.Point(136, 651);
+            this.crc8.Location = new System.Drawing.Point(130, 651);
             this.crc8.Name = "crc8";
-            this.crc8.Size = new System.Drawing.Size(215, 21);
+            this.crc8.Size = new System.Drawing.Size(205, 21);
             this.crc8.TabIndex = 71;
             // 
             // lblen9
             // 
             this.lblen9.Location = new System.Drawing.Point(3, 681);
             this.lblen9.Name = "lblen9";
-            this.lblen9.Size = new System.Drawing.Size(130, 18);
+            this.lblen9.Size = new System.Drawing.Size(125, 18);
             this.lblen9.TabIndex = 72;
             this.lblen9.Text = "轮询9使能";
             // 
             // en9
             // 
-            this.en9.Location = new System.Drawing.Point(136, 678);
+            this.en9.Location = new System.Drawing.Point(130, 678);
             this.en9.Name = "en9";
-            this.en9.Size = new System.Drawing.Size(215, 21);
+            this.en9.Size = new System.Drawing.Size(205, 21);
             this.en9.TabIndex = 73;
             // 
             // lblstr9
             // 
             this.lblstr9.Location = new System.Drawing.Point(3, 708);
             this.lblstr9.Name = "lblstr9";
-            this.lblstr9.Size = new System.Drawing.Size(130, 18);
+            this.lblstr9.Size = new System.Drawing.Size(125, 18);
             this.lblstr9.TabIndex = 74;
             this.lblstr9.Text = "轮询9数据";
             // 
             // str9
             // 
-            this.str9.Location = new System.Drawing.Point(136, 705);
+            this.str9.Location = new System.Drawing.Point(130, 705);
             this.str9.Name = "str9";
-            this.str9.Size = new System.Drawing.Size(215, 21);
+            this.str9.Size = new System.Drawing.Size(205, 21);
             this.str9.TabIndex = 75;
             // 
             // lblcrc9
             // 
             this.lblcrc9.Location = new System.Drawing.Point(3, 735);
             this.lblcrc9.Name = "lblcrc9";
-            this.lblcrc9.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc9.Size = new System.Drawing.Size(125, 18);
             this.lblcrc9.TabIndex = 76;
             this.lblcrc9.Text = "轮询9加CRC";
             // 
             // crc9
             // 
-            this.crc9.Location = new System.Drawing.Point(136, 732);
+            this.crc9.Location = new System.Drawing.Point(130, 732);
             this.crc9.Name = "crc9";
-            this.crc9.Size = new System.Drawing.Size(215, 21);
+            this.crc9.Size = new System.Drawing.Size(205, 21);
             this.crc9.TabIndex = 77;
             // 
             // lblen10
             // 
             this.lblen10.Location = new System.Drawing.Point(3, 762);
             this.lblen10.Name = "lblen10";
-            this.lblen10.Size = new System.Drawing.Size(130, 18);
+            this.lblen10.Size = new System.Drawing.Size(125, 18);
             this.lblen10.TabIndex = 78;
             this.lblen10.Text = "轮询10使能";
             // 
             // en10
             // 
-            this.en10.Location = new System.Drawing.Point(136, 759);
+            this.en10.Location = new System.Drawing.Point(130, 759);
             this.en10.Name = "en10";
-            this.en10.Size = new System.Drawing.Size(215, 21);
+            this.en10.Size = new System.Drawing.Size(205, 21);
             this.en10.TabIndex = 79;
             // 
             // lblstr10
             // 
             this.lblstr10.Location = new System.Drawing.Point(3, 789);
             this.lblstr10.Name = "lblstr10";
-            this.lblstr10.Size = new System.Drawing.Size(130, 18);
+            this.lblstr10.Size = new System.Drawing.Size(125, 18);
             this.lblstr10.TabIndex = 80;
             this.lblstr10.Text = "轮询10数据";
             // 
             // str10
             // 
-            this.str10.Location = new System.Drawing.Point(136, 786);
+            this.str10.Location = new System.Drawing.Point(130, 786);
             this.str10.Name = "str10";
-            this.str10.Size = new System.Drawing.Size(215, 21);
+            this.str10.Size = new System.Drawing.Size(205, 21);
             this.str10.TabIndex = 81;
             // 
             // lblcrc10
             // 
             this.lblcrc10.Location = new System.Drawing.Point(3, 816);
             this.lblcrc10.Name = "lblcrc10";
-            this.lblcrc10.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc10.Size = new System.Drawing.Size(125, 18);
             this.lblcrc10.TabIndex = 82;
             this.lblcrc10.Text = "轮询10加CRC";
             // 
             // crc10
             // 
-            this.crc10.Location = new System.Drawing.Point(136, 813);
+            this.crc10.Location = new System.Drawing.Point(130, 813);
             this.crc10.Name = "crc10";
-            this.crc10.Size = new System.Drawing.Size(215, 21);
+            this.crc10.Size = new System.Drawing.Size(205, 21);
             this.crc10.TabIndex = 83;
             // 
             // lblen11
             // 
             this.lblen11.Location = new System.Drawing.Point(3, 843);
             this.lblen11.Name = "lblen11";
-            this.lblen11.Size = new System.Drawing.Size(130, 18);
+            this.lblen11.Size = new System.Drawing.Size(125, 18);
             this.lblen11.TabIndex = 84;
             this.lblen11.Text = "轮询11使能";
             // 
             // en11
             // 
-            this.en11.Location = new System.Drawing.Point(136, 840);
+            this.en11.Location = new System.Drawing.Point(130, 840);
             this.en11.Name = "en11";
-            this.en11.Size = new System.Drawing.Size(215, 21);
+            this.en11.Size = new System.Drawing.Size(205, 21);
             this.en11.TabIndex = 85;
             // 
             // lblstr11
             // 
             this.lblstr11.Location = new System.Drawing.Point(3, 870);
             this.lblstr11.Name = "lblstr11";
-            this.lblstr11.Size = new System.Drawing.Size(130, 18);
+            this.lblstr11.Size = new System.Drawing.Size(125, 18);
             this.lblstr11.TabIndex = 86;
             this.lblstr11.Text = "轮询11数据";
             // 
             // str11
             // 
-            this.str11.Location = new System.Drawing.Point(136, 867);
+            this.str11.Location = new System.Drawing.Point(130, 867);
             this.str11.Name = "str11";
-            this.str11.Size = new System.Drawing.Size(215, 21);
+            this.str11.Size = new System.Drawing.Size(205, 21);
             this.str11.TabIndex = 87;
             // 
             // lblcrc11
             // 
             this.lblcrc11.Location = new System.Drawing.Point(3, 897);
             this.lblcrc11.Name = "lblcrc11";
-            this.lblcrc11.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc11.Size = new System.Drawing.Size(125, 18);
             this.lblcrc11.TabIndex = 88;
             this.lblcrc11.Text = "轮询11加CRC";
             // 
             // crc11
             // 
-            this.crc11.Location = new System.Drawing.Point(136, 894);
+            this.crc11.Location = new System.Drawing.Point(130, 894);
             this.crc11.Name = "crc11";
-            this.crc11.Size = new System.Drawing.Size(215, 21);
+            this.crc11.Size = new System.Drawing.Size(205, 21);
             this.crc11.TabIndex = 89;
             // 
             // lblen12
             // 
             this.lblen12.Location = new System.Drawing.Point(3, 924);
             this.lblen12.Name = "lblen12";
-            this.lblen12.Size = new System.Drawing.Size(130, 18);
+            this.lblen12.Size = new System.Drawing.Size(125, 18);
             this.lblen12.TabIndex = 90;
             this.lblen12.Text = "轮询12使能";
             // 
             // en12
             // 
-            this.en12.Location = new System.Drawing.Point(136, 921);
+            this.en12.Location = new System.Drawing.Point(130, 921);
             this.en12.Name = "en12";
-            this.en12.Size = new System.Drawing.Size(215, 21);
+            this.en12.Size = new System.Drawing.Size(205, 21);
             this.en12.TabIndex = 91;
             // 
             // lblstr12
             // 
             this.lblstr12.Location = new System.Drawing.Point(3, 951);
             this.lblstr12.Name = "lblstr12";
-            this.lblstr12.Size = new System.Drawing.Size(130, 18);
+            this.lblstr12.Size = new System.Drawing.Size(125, 18);
             this.lblstr12.TabIndex = 92;
             this.lblstr12.Text = "轮询12数据";
             // 
             // str12
             // 
-            this.str12.Location = new System.Drawing.Point(136, 948);
+            this.str12.Location = new System.Drawing.Point(130, 948);
             this.str12.Name = "str12";
-            this.str12.Size = new System.Drawing.Size(215, 21);
+            this.str12.Size = new System.Drawing.Size(205, 21);
             this.str12.TabIndex = 93;
             // 
             // lblcrc12
             // 
             this.lblcrc12.Location = new System.Drawing.Point(3, 978);
             this.lblcrc12.Name = "lblcrc12";
-            this.lblcrc12.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc12.Size = new System.Drawing.Size(125, 18);
             this.lblcrc12.TabIndex = 94;
             this.lblcrc12.Text = "轮询12加CRC";
             // 
             // crc12
             // 
-            this.crc12.Location = new System.Drawing.Point(136, 975);
+            this.crc12.Location = new System.Drawing.Point(130, 975);
             this.crc12.Name = "crc12";
-            this.crc12.Size = new System.Drawing.Size(215, 21);
+            this.crc12.Size = new System.Drawing.Size(205, 21);
             this.crc12.TabIndex = 95;
             // 
             // lblen13
             // 
             this.lblen13.Location = new System.Drawing.Point(3, 1005);
             this.lblen13.Name = "lblen13";
-            this.lblen13.Size = new System.Drawing.Size(130, 18);
+            this.lblen13.Size = new System.Drawing.Size(125, 18);
             this.lblen13.TabIndex = 96;
             this.lblen13.Text = "轮询13使能";
             // 
             // en13
             // 
-            this.en13.Location = new System.Drawing.Point(136, 1002);
+            this.en13.Location = new System.Drawing.Point(130, 1002);
             this.en13.Name = "en13";
-            this.en13.Size = new System.Drawing.Size(215, 21);
+            this.en13.Size = new System.Drawing.Size(205, 21);
             this.en13.TabIndex = 97;
             // 
             // lblstr13
             // 
             this.lblstr13.Location = new System.Drawing.Point(3, 1032);
             this.lblstr13.Name = "lblstr13";
-            this.lblstr13.Size = new System.Drawing.Size(130, 18);
+            this.lblstr13.Size = new System.Drawing.Size(125, 18);
             this.lblstr13.TabIndex = 98;
             this.lblstr13.Text = "轮询13数据";
             // 
             // str13
             // 
-            this.str13.Location = new System.Drawing.Point(136, 1029);
+            this.str13.Location = new System.Drawing.Point(130, 1029);
             this.str13.Name = "str13";
-            this.str13.Size = new System.Drawing.Size(215, 21);
+            this.str13.Size = new System.Drawing.Size(205, 21);
             this.str13.TabIndex = 99;
             // 
             // lblcrc13
             // 
             this.lblcrc13.Location = new System.Drawing.Point(3, 1059);
             this.lblcrc13.Name = "lblcrc13";
-            this.lblcrc13.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc13.Size = new System.Drawing.Size(125, 18);
             this.lblcrc13.TabIndex = 100;
             this.lblcrc13.Text = "轮询13加CRC";
             // 
             // crc13
             // 
-            this.crc13.Location = new System.Drawing.Point(136, 1056);
+            this.crc13.Location = new System.Drawing.Point(130, 1056);
             this.crc13.Name = "crc13";
-            this.crc13.Size = new System.Drawing.Size(215, 21);
+            this.crc13.Size = new System.Drawing.Size(205, 21);
             this.crc13.TabIndex = 101;
             // 
             // lblen14
             // 
             this.lblen14.Location = new System.Drawing.Point(3, 1086);
             this.lblen14.Name = "lblen14";
-            this.lblen14.Size = new System.Drawing.Size(130, 18);
+            this.lblen14.Size = new System.Drawing.Size(125, 18);
             this.lblen14.TabIndex = 102;
             this.lblen14.Text = "轮询14使能";
             // 
             // en14
             // 
-            this.en14.Location = new System.Drawing.Point(136, 1083);
+            this.en14.Location = new System.Drawing.Point(130, 1083);
             this.en14.Name = "en14";
-            this.en14.Size = new System.Drawing.Size(215, 21);
+            this.en14.Size = new System.Drawing.Size(205, 21);
             this.en14.TabIndex = 103;
             // 
             // lblstr14
             // 
             this.lblstr14.Location = new System.Drawing.Point(3, 1113);
             this.lblstr14.Name = "lblstr14";
-            this.lblstr14.Size = new System.Drawing.Size(130, 18);
+            this.lblstr14.Size = new System.Drawing.Size(125, 18);
             this.lblstr14.TabIndex = 104;
             this.lblstr14.Text = "轮询14数据";
             // 
             // str14
             // 
-            this.str14.Location = new System.Drawing.Point(136, 1110);
+            this.str14.Location = new System.Drawing.Point(130, 1110);
             this.str14.Name = "str14";
-            this.str14.Size = new System.Drawing.Size(215, 21);
+            this.str14.Size = new System.Drawing.Size(205, 21);
             this.str14.TabIndex = 105;
             // 
             // lblcrc14
             // 
             this.lblcrc14.Location = new System.Drawing.Point(3, 1140);
             this.lblcrc14.Name = "lblcrc14";
-            this.lblcrc14.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc14.Size = new System.Drawing.Size(125, 18);
             this.lblcrc14.TabIndex = 106;
             this.lblcrc14.Text = "轮询14加CRC";
             // 
             // crc14
             // 
-            this.crc14.Location = new System.Drawing.Point(136, 1137);
+            this.crc14.Location = new System.Drawing.Point(130, 1137);
             this.crc14.Name = "crc14";
-            this.crc14.Size = new System.Drawing.Size(215, 21);
+            this.crc14.Size = new System.Drawing.Size(205, 21);
             this.crc14.TabIndex = 107;
             // 
             // lblen15
             // 
             this.lblen15.Location = new System.Drawing.Point(3, 1167);
             this.lblen15.Name = "lblen15";
-            this.lblen15.Size = new System.Drawing.Size(130, 18);
+            this.lblen15.Size = new System.Drawing.Size(125, 18);
             this.lblen15.TabIndex = 108;
             this.lblen15.Text = "轮询15使能";
             // 
             // en15
             // 
-            this.en15.Location = new System.Drawing.Point(136, 1164);
+            this.en15.Location = new System.Drawing.Point(130, 1164);
             this.en15.Name = "en15";
-            this.en15.Size = new System.Drawing.Size(215, 21);
+            this.en15.Size = new System.Drawing.Size(205, 21);
             this.en15.TabIndex = 109;
             // 
             // lblstr15
             // 
             this.lblstr15.Location = new System.Drawing.Point(3, 1194);
             this.lblstr15.Name = "lblstr15";
-            this.lblstr15.Size = new System.Drawing.Size(130, 18);
+            this.lblstr15.Size = new System.Drawing.Size(125, 18);
             this.lblstr15.TabIndex = 110;
             this.lblstr15.Text = "轮询15数据";
             // 
             // str15
             // 
-            this.str15.Location = new System.Drawing.Point(136, 1191);
+            this.str15.Location = new System.Drawing.Point(130, 1191);
             this.str15.Name = "str15";
-            this.str15.Size = new System.Drawing.Size(215, 21);
+            this.str15.Size = new System.Drawing.Size(205, 21);
             this.str15.TabIndex = 111;
             // 
             // lblcrc15
             // 
             this.lblcrc15.Location = new System.Drawing.Point(3, 1221);
             this.lblcrc15.Name = "lblcrc15";
-            this.lblcrc15.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc15.Size = new System.Drawing.Size(125, 18);
             this.lblcrc15.TabIndex = 112;
             this.lblcrc15.Text = "轮询15加CRC";
             // 
             // crc15
             // 
-            this.crc15.Location = new System.Drawing.Point(136, 1218);
+            this.crc15.Location = new System.Drawing.Point(130, 1218);
             this.crc15.Name = "crc15";
-            this.crc15.Size = new System.Drawing.Size(215, 21);
+            this.crc15.Size = new System.Drawing.Size(205, 21);
             this.crc15.TabIndex = 113;
             // 
             // lblen16
             // 
             this.lblen16.Location = new System.Drawing.Point(3, 1248);
             this.lblen16.Name = "lblen16";
-            this.lblen16.Size = new System.Drawing.Size(130, 18);
+            this.lblen16.Size = new System.Drawing.Size(125, 18);
             this.lblen16.TabIndex = 114;
             this.lblen16.Text = "轮询16使能";
             // 
             // en16
             // 
-            this.en16.Location = new System.Drawing.Point(136, 1245);
+            this.en16.Location = new System.Drawing.Point(130, 1245);
             this.en16.Name = "en16";
-            this.en16.Size = new System.Drawing.Size(215, 21);
+            this.en16.Size = new System.Drawing.Size(205, 21);
             this.en16.TabIndex = 115;
             // 
             // lblstr16
             // 
             this.lblstr16.Location = new System.Drawing.Point(3, 1275);
             this.lblstr16.Name = "lblstr16";
-            this.lblstr16.Size = new System.Drawing.Size(130, 18);
+            this.lblstr16.Size = new System.Drawing.Size(125, 18);
             this.lblstr16.TabIndex = 116;
             this.lblstr16.Text = "轮询16数据";
             // 
             // str16
             // 
-            this.str16.Location = new System.Drawing.Point(136, 1272);
+            this.str16.Location = new System.Drawing.Point(130, 1272);
             this.str16.Name = "str16";
-            this.str16.Size = new System.Drawing.Size(215, 21);
+            this.str16.Size = new System.Drawing.Size(205, 21);
             this.str16.TabIndex = 117;
             // 
             // lblcrc16
             // 
             this.lblcrc16.Location = new System.Drawing.Point(3, 1302);
             this.lblcrc16.Name = "lblcrc16";
-            this.lblcrc16.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc16.Size = new System.Drawing.Size(125, 18);
             this.lblcrc16.TabIndex = 118;
             this.lblcrc16.Text = "轮询16加CRC";
             // 
             // crc16
             // 
-            this.crc16.Location = new System.Drawing.Point(136, 1299);
+            this.crc16.Location = new System.Drawing.Point(130, 1299);
             this.crc16.Name = "crc16";
-            this.crc16.Size = new System.Drawing.Size(215, 21);
+            this.crc16.Size = new System.Drawing.Size(205, 21);
             this.crc16.TabIndex = 119;
             // 
             // lblen17
             // 
             this.lblen17.Location = new System.Drawing.Point(3, 1329);
             this.lblen17.Name = "lblen17";
-            this.lblen17.Size = new System.Drawing.Size(130, 18);
+            this.lblen17.Size = new System.Drawing.Size(125, 18);
             this.lblen17.TabIndex = 120;
             this.lblen17.Text = "轮询17使能";
             // 
             // en17
             // 
-            this.en17.Location = new System.Drawing.Point(136, 1326);
+            this.en17.Location = new System.Drawing.Point(130, 1326);
             this.en17.Name = "en17";
-            this.en17.Size = new System.Drawing.Size(215, 21);
+            this.en17.Size = new System.Drawing.Size(205, 21);
             this.en17.TabIndex = 121;
             // 
             // lblstr17
             // 
             this.lblstr17.Location = new System.Drawing.Point(3, 1356);
             this.lblstr17.Name = "lblstr17";
-            this.lblstr17.Size = new System.Drawing.Size(130, 18);
+            this.lblstr17.Size = new System.Drawing.Size(125, 18);
             this.lblstr17.TabIndex = 122;
             this.lblstr17.Text = "轮询17数据";
             // 
             // str17
             // 
-            this.str17.Location = new System.Drawing.Point(136, 1353);
+            this.str17.Location = new System.Drawing.Point(130, 1353);
             this.str17.Name = "str17";
-            this.str17.Size = new System.Drawing.Size(215, 21);
+            this.str17.Size = new System.Drawing.Size(205, 21);
             this.str17.TabIndex = 123;
             // 
             // lblcrc17
             // 
             this.lblcrc17.Location = new System.Drawing.Point(3, 1383);
             this.lblcrc17.Name = "lblcrc17";
-            this.lblcrc17.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc17.Size = new System.Drawing.Size(125, 18);
             this.lblcrc17.TabIndex = 124;
             this.lblcrc17.Text = "轮询17加CRC";
             // 
             // crc17
             // 
-            this.crc17.Location = new System.Drawing.Point(136, 1380);
+            this.crc17.Location = new System.Drawing.Point(130, 1380);
             this.crc17.Name = "crc17";
-            this.crc17.Size = new System.Drawing.Size(215, 21);
+            this.crc17.Size = new System.Drawing.Size(205, 21);
             this.crc17.TabIndex = 125;
             // 
             // lblen18
             // 
             this.lblen18.Location = new System.Drawing.Point(3, 1410);
             this.lblen18.Name = "lblen18";
-            this.lblen18.Size = new System.Drawing.Size(130, 18);
+            this.lblen18.Size = new System.Drawing.Size(125, 18);
             this.lblen18.TabIndex = 126;
             this.lblen18.Text = "轮询18使能";
             // 
             // en18
             // 
-            this.en18.Location = new System.Drawing.Point(136, 1407);
+            this.en18.Location = new System.Drawing.Point(130, 1407);
             this.en18.Name = "en18";
-            this.en18.Size = new System.Drawing.Size(215, 21);
+            this.en18.Size = new System.Drawing.Size(205, 21);
             this.en18.TabIndex = 127;
             // 
             // lblstr18
             // 
             this.lblstr18.Location = new System.Drawing.Point(3, 1437);
             this.lblstr18.Name = "lblstr18";
-            this.lblstr18.Size = new System.Drawing.Size(130, 18);
+            this.lblstr18.Size = new System.Drawing.Size(125, 18);
             this.lblstr18.TabIndex = 128;
             this.lblstr18.Text = "轮询18数据";
             // 
             // str18
             // 
-            this.str18.Location = new System.Drawing.Point(136, 1434);
+            this.str18.Location = new System.Drawing.Point(130, 1434);
             this.str18.Name = "str18";
-            this.str18.Size = new System.Drawing.Size(215, 21);
+            this.str18.Size = new System.Drawing.Size(205, 21);
             this.str18.TabIndex = 129;
             // 
             // lblcrc18
             // 
             this.lblcrc18.Location = new System.Drawing.Point(3, 1464);
             this.lblcrc18.Name = "lblcrc18";
-            this.lblcrc18.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc18.Size = new System.Drawing.Size(125, 18);
             this.lblcrc18.TabIndex = 130;
             this.lblcrc18.Text = "轮询18加CRC";
             // 
             // crc18
             // 
-            this.crc18.Location = new System.Drawing.Point(136, 1461);
+            this.crc18.Location = new System.Drawing.Point(130, 1461);
             this.crc18.Name = "crc18";
-            this.crc18.Size = new System.Drawing.Size(215, 21);
+            this.crc18.Size = new System.Drawing.Size(205, 21);
             this.crc18.TabIndex = 131;
             // 
             // lblen19
             // 
             this.lblen19.Location = new System.Drawing.Point(3, 1491);
             this.lblen19.Name = "lblen19";
-            this.lblen19.Size = new System.Drawing.Size(130, 18);
+            this.lblen19.Size = new System.Drawing.Size(125, 18);
             this.lblen19.TabIndex = 132;
             this.lblen19.Text = "轮询19使能";
             // 
             // en19
             // 
-            this.en19.Location = new System.Drawing.Point(136, 1488);
+            this.en19.Location = new System.Drawing.Point(130, 1488);
             this.en19.Name = "en19";
-            this.en19.Size = new System.Drawing.Size(215, 21);
+            this.en19.Size = new System.Drawing.Size(205, 21);
             this.en19.TabIndex = 133;
             // 
             // lblstr19
             // 
             this.lblstr19.Location = new System.Drawing.Point(3, 1518);
             this.lblstr19.Name = "lblstr19";
-            this.lblstr19.Size = new System.Drawing.Size(130, 18);
+            this.lblstr19.Size = new System.Drawing.Size(125, 18);
             this.lblstr19.TabIndex = 134;
             this.lblstr19.Text = "轮询19数据";
             // 
             // str19
             // 
-            this.str19.Location = new System.Drawing.Point(136, 1515);
+            this.str19.Location = new System.Drawing.Point(130, 1515);
             this.str19.Name = "str19";
-            this.str19.Size = new System.Drawing.Size(215, 21);
+            this.str19.Size = new System.Drawing.Size(205, 21);
             this.str19.TabIndex = 135;
             // 
             // lblcrc19
             // 
             this.lblcrc19.Location = new System.Drawing.Point(3, 1545);
             this.lblcrc19.Name = "lblcrc19";
-            this.lblcrc19.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc19.Size = new System.Drawing.Size(125, 18);
             this.lblcrc19.TabIndex = 136;
             this.lblcrc19.Text = "轮询19加CRC";
             // 
             // crc19
             // 
-            this.crc19.Location = new System.Drawing.Point(136, 1542);
+            this.crc19.Location = new System.Drawing.Point(130, 1542);
             this.crc19.Name = "crc19";
-            this.crc19.Size = new System.Drawing.Size(215, 21);
+            this.crc19.Size = new System.Drawing.Size(205, 21);
             this.crc19.TabIndex = 137;
             // 
             // lblen20
             // 
             this.lblen20.Location = new System.Drawing.Point(3, 1572);
             this.lblen20.Name = "lblen20";
-            this.lblen20.Size = new System.Drawing.Size(130, 18);
+            this.lblen20.Size = new System.Drawing.Size(125, 18);
             this.lblen20.TabIndex = 138;
             this.lblen20.Text = "轮询20使能";
             // 
             // en20
             // 
-            this.en20.Location = new System.Drawing.Point(136, 1569);
+            this.en20.Location = new System.Drawing.Point(130, 1569);
             this.en20.Name = "en20";
-            this.en20.Size = new System.Drawing.Size(215, 21);
+            this.en20.Size = new System.Drawing.Size(205, 21);
             this.en20.TabIndex = 139;
             // 
             // lblstr20
             // 
             this.lblstr20.Location = new System.Drawing.Point(3, 1599);
             this.lblstr20.Name = "lblstr20";
-            this.lblstr20.Size = new System.Drawing.Size(130, 18);
+            this.lblstr20.Size = new System.Drawing.Size(125, 18);
             this.lblstr20.TabIndex = 140;
             this.lblstr20.Text = "轮询20数据";
             // 
             // str20
             // 
-            this.str20.Location = new System.Drawing.Point(136, 1596);
+            this.str20.Location = new System.Drawing.Point(130, 1596);
             this.str20.Name = "str20";
-            this.str20.Size = new System.Drawing.Size(215, 21);
+            this.str20.Size = new System.Drawing.Size(205, 21);
             this.str20.TabIndex = 141;
             // 
             // lblcrc20
             // 
             this.lblcrc20.Location = new System.Drawing.Point(3, 1626);
             this.lblcrc20.Name = "lblcrc20";
-            this.lblcrc20.Size = new System.Drawing.Size(130, 18);
+            this.lblcrc20.Size = new System.Drawing.Size(125, 18);
             this.lblcrc20.TabIndex = 142;
             this.lblcrc20.Text = "轮询20加CRC";
             // 
             // crc20
             // 
-            this.crc20.Location = new System.Drawing.Point(136, 1623);
+            this.crc20.Location = new System.Drawing.Point(130, 1623);
             this.crc20.Name = "crc20";
-            this.crc20.Size = new System.Drawing.Size(215, 21);
+            this.crc20.Size = new System.Drawing.Size(205, 21);
             this.crc20.TabIndex = 143;
             // 
             // PnlPoll
@@ -1466,14 +1466,14 @@ namespace TALVEBEX._894D
             this.PnlPoll.Controls.Add(this.lblcrc20);
             this.PnlPoll.Controls.Add(this.crc20);
             this.PnlPoll.Name = "PnlPoll";
-            this.PnlPoll.Size = new System.Drawing.Size(362, 1653);
+            this.PnlPoll.Size = new System.Drawing.Size(345, 1653);
             this.PnlPoll.TabIndex = 144;
             // 
             // LblCollectPoint
             // 
             this.LblCollectPoint.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblCollectPoint.Name = "LblCollectPoint";
-            this.LblCollectPoint.Size = new System.Drawing.Size(362, 20);
+            this.LblCollectPoint.Size = new System.Drawing.Size(345, 20);
             this.LblCollectPoint.TabIndex = 145;
             this.LblCollectPoint.Text = "数据点采集JSON上报";
             this.LblCollectPoint.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1482,7 +1482,7 @@ namespace TALVEBEX._894D
             // 
             this.lblCboJsonPacketMode.Location = new System.Drawing.Point(3, 6);
             this.lblCboJsonPacketMode.Name = "lblCboJsonPacketMode";
-            this.lblCboJsonPacketMode.Size = new System.Drawing.Size(130, 18);
+            this.lblCboJsonPacketMode.Size = new System.Drawing.Size(125, 18);
             this.lblCboJsonPacketMode.TabIndex = 146;
             this.lblCboJsonPacketMode.Text = "JSON格式";
             // 
@@ -1494,55 +1494,55 @@ namespace TALVEBEX._894D
             "格式0",
             "格式1",
             "格式2"});
-            this.CboJsonPacketMode.Location = new System.Drawing.Point(136, 3);
+            this.CboJsonPacketMode.Location = new System.Drawing.Point(130, 3);
             this.CboJsonPacketMode.Name = "CboJsonPacketMode";
-            this.CboJsonPacketMode.Size = new System.Drawing.Size(215, 21);
+            this.CboJsonPacketMode.Size = new System.Drawing.Size(205, 21);
             this.CboJsonPacketMode.TabIndex = 147;
             // 
             // lblTxtPubTime
             // 
             this.lblTxtPubTime.Location = new System.Drawing.Point(3, 33);
             this.lblTxtPubTime.Name = "lblTxtPubTime";
-            this.lblTxtPubTime.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtPubTime.Size = new System.Drawing.Size(125, 18);
             this.lblTxtPubTime.TabIndex = 148;
             this.lblTxtPubTime.Text = "组包总时间(s)";
             // 
             // TxtPubTime
             // 
-            this.TxtPubTime.Location = new System.Drawing.Point(136, 30);
+            this.TxtPubTime.Location = new System.Drawing.Point(130, 30);
             this.TxtPubTime.Name = "TxtPubTime";
-            this.TxtPubTime.Size = new System.Drawing.Size(215, 21);
+            this.TxtPubTime.Size = new System.Drawing.Size(205, 21);
             this.TxtPubTime.TabIndex = 149;
             // 
             // lblTxtAskInterval
             // 
             this.lblTxtAskInterval.Location = new System.Drawing.Point(3, 60);
             this.lblTxtAskInterval.Name = "lblTxtAskInterval";
-            this.lblTxtAskInterval.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtAskInterval.Size = new System.Drawing.Size(125, 18);
             this.lblTxtAskInterval.TabIndex = 150;
             this.lblTxtAskInterval.Text = "报文间隔(ms)";
             // 
             // TxtAskInterval
             // 
-            this.TxtAskInterval.Location = new System.Drawing.Point(136, 57);
+            this.TxtAskInterval.Location = new System.Drawing.Point(130, 57);
             this.TxtAskInterval.Name = "TxtAskInterval";
-            this.TxtAskInterval.Size = new System.Drawing.Size(215, 21);
+            this.TxtAskInterval.Size = new System.Drawing.Size(205, 21);
             this.TxtAskInterval.TabIndex = 151;
             // 
             // lbldatapointNum
             // 
             this.lbldatapointNum.Location = new System.Drawing.Point(3, 87);
             this.lbldatapointNum.Name = "lbldatapointNum";
-            this.lbldatapointNum.Size = new System.Drawing.Size(130, 18);
+            this.lbldatapointNum.Size = new System.Drawing.Size(125, 18);
             this.lbldatapointNum.TabIndex = 152;
             this.lbldatapointNum.Text = "使能数据点数量";
             // 
             // datapointNum
             // 
             this.datapointNum.ReadOnly = true;
-            this.datapointNum.Location = new System.Drawing.Point(136, 84);
+            this.datapointNum.Location = new System.Drawing.Point(130, 84);
             this.datapointNum.Name = "datapointNum";
-            this.datapointNum.Size = new System.Drawing.Size(215, 21);
+            this.datapointNum.Size = new System.Drawing.Size(205, 21);
             this.datapointNum.TabIndex = 153;
             // 
             // PnlCollectPoint
@@ -1556,14 +1556,14 @@ namespace TALVEBEX._894D
             this.PnlCollectPoint.Controls.Add(this.lbldatapointNum);
             this.PnlCollectPoint.Controls.Add(this.datapointNum);
             this.PnlCollectPoint.Name = "PnlCollectPoint";
-            this.PnlCollectPoint.Size = new System.Drawing.Size(362, 114);
+            this.PnlCollectPoint.Size = new System.Drawing.Size(345, 114);
             this.PnlCollectPoint.TabIndex = 154;
             // 
             // LblDataPoint
             // 
             this.LblDataPoint.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.LblDataPoint.Name = "LblDataPoint";
-            this.LblDataPoint.Size = new System.Drawing.Size(362, 20);
+            this.LblDataPoint.Size = new System.Drawing.Size(345, 20);
             this.LblDataPoint.TabIndex = 155;
             this.LblDataPoint.Text = "数据点";
             this.LblDataPoint.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1572,7 +1572,7 @@ namespace TALVEBEX._894D
             // 
             this.lblTxtDPIndex.Location = new System.Drawing.Point(3, 6);
             this.lblTxtDPIndex.Name = "lblTxtDPIndex";
-            this.lblTxtDPIndex.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtDPIndex.Size = new System.Drawing.Size(125, 18);
             this.lblTxtDPIndex.TabIndex = 156;
             this.lblTxtDPIndex.Text = "数据点序号";
             // 
@@ -1580,9 +1580,9 @@ namespace TALVEBEX._894D
             // 
             this.TxtDPIndex.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.TxtDPIndex.Maximum = new decimal(new int[] { 128, 0, 0, 0 });
-            this.TxtDPIndex.Location = new System.Drawing.Point(136, 3);
+            this.TxtDPIndex.Location = new System.Drawing.Point(130, 3);
             this.TxtDPIndex.Name = "TxtDPIndex";
-            this.TxtDPIndex.Size = new System.Drawing.Size(215, 21);
+            this.TxtDPIndex.Size = new System.Drawing.Size(205, 21);
             this.TxtDPIndex.TabIndex = 157;
             this.TxtDPIndex.ValueChanged += new System.EventHandler(this.TxtDPIndex_ValueChanged);
             // 
@@ -1590,7 +1590,7 @@ namespace TALVEBEX._894D
             // 
             this.lblCboEn.Location = new System.Drawing.Point(3, 33);
             this.lblCboEn.Name = "lblCboEn";
-            this.lblCboEn.Size = new System.Drawing.Size(130, 18);
+            this.lblCboEn.Size = new System.Drawing.Size(125, 18);
             this.lblCboEn.TabIndex = 158;
             this.lblCboEn.Text = "使能数据点";
             // 
@@ -1601,31 +1601,31 @@ namespace TALVEBEX._894D
             this.CboEn.Items.AddRange(new object[] {
             "禁用",
             "使能"});
-            this.CboEn.Location = new System.Drawing.Point(136, 30);
+            this.CboEn.Location = new System.Drawing.Point(130, 30);
             this.CboEn.Name = "CboEn";
-            this.CboEn.Size = new System.Drawing.Size(215, 21);
+            this.CboEn.Size = new System.Drawing.Size(205, 21);
             this.CboEn.TabIndex = 159;
             // 
             // lblTxtKeyStr
             // 
             this.lblTxtKeyStr.Location = new System.Drawing.Point(3, 60);
             this.lblTxtKeyStr.Name = "lblTxtKeyStr";
-            this.lblTxtKeyStr.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtKeyStr.Size = new System.Drawing.Size(125, 18);
             this.lblTxtKeyStr.TabIndex = 160;
             this.lblTxtKeyStr.Text = "关键字";
             // 
             // TxtKeyStr
             // 
-            this.TxtKeyStr.Location = new System.Drawing.Point(136, 57);
+            this.TxtKeyStr.Location = new System.Drawing.Point(130, 57);
             this.TxtKeyStr.Name = "TxtKeyStr";
-            this.TxtKeyStr.Size = new System.Drawing.Size(215, 21);
+            this.TxtKeyStr.Size = new System.Drawing.Size(205, 21);
             this.TxtKeyStr.TabIndex = 161;
             // 
             // lblCboDFrom
             // 
             this.lblCboDFrom.Location = new System.Drawing.Point(3, 87);
             this.lblCboDFrom.Name = "lblCboDFrom";
-            this.lblCboDFrom.Size = new System.Drawing.Size(130, 18);
+            this.lblCboDFrom.Size = new System.Drawing.Size(125, 18);
             this.lblCboDFrom.TabIndex = 162;
             this.lblCboDFrom.Text = "数据来源";
             // 
@@ -1636,46 +1636,46 @@ namespace TALVEBEX._894D
             this.CboDFrom.Items.AddRange(new object[] {
             "MB RTU",
             "手动输入键值组"});
-            this.CboDFrom.Location = new System.Drawing.Point(136, 84);
+            this.CboDFrom.Location = new System.Drawing.Point(130, 84);
             this.CboDFrom.Name = "CboDFrom";
-            this.CboDFrom.Size = new System.Drawing.Size(215, 21);
+            this.CboDFrom.Size = new System.Drawing.Size(205, 21);
             this.CboDFrom.TabIndex = 163;
             // 
             // lbluIputStr
             // 
             this.lbluIputStr.Location = new System.Drawing.Point(3, 114);
             this.lbluIputStr.Name = "lbluIputStr";
-            this.lbluIputStr.Size = new System.Drawing.Size(130, 18);
+            this.lbluIputStr.Size = new System.Drawing.Size(125, 18);
             this.lbluIputStr.TabIndex = 164;
             this.lbluIputStr.Text = "手动输入";
             // 
             // uIputStr
             // 
-            this.uIputStr.Location = new System.Drawing.Point(136, 111);
+            this.uIputStr.Location = new System.Drawing.Point(130, 111);
             this.uIputStr.Name = "uIputStr";
-            this.uIputStr.Size = new System.Drawing.Size(215, 21);
+            this.uIputStr.Size = new System.Drawing.Size(205, 21);
             this.uIputStr.TabIndex = 165;
             // 
             // lblTxtSAddr
             // 
             this.lblTxtSAddr.Location = new System.Drawing.Point(3, 141);
             this.lblTxtSAddr.Name = "lblTxtSAddr";
-            this.lblTxtSAddr.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtSAddr.Size = new System.Drawing.Size(125, 18);
             this.lblTxtSAddr.TabIndex = 166;
             this.lblTxtSAddr.Text = "从站地址";
             // 
             // TxtSAddr
             // 
-            this.TxtSAddr.Location = new System.Drawing.Point(136, 138);
+            this.TxtSAddr.Location = new System.Drawing.Point(130, 138);
             this.TxtSAddr.Name = "TxtSAddr";
-            this.TxtSAddr.Size = new System.Drawing.Size(215, 21);
+            this.TxtSAddr.Size = new System.Drawing.Size(205, 21);
             this.TxtSAddr.TabIndex = 167;
             // 
             // lblCboFNum
             // 
             this.lblCboFNum.Location = new System.Drawing.Point(3, 168);
             this.lblCboFNum.Name = "lblCboFNum";
-            this.lblCboFNum.Size = new System.Drawing.Size(130, 18);
+            this.lblCboFNum.Size = new System.Drawing.Size(125, 18);
             this.lblCboFNum.TabIndex = 168;
             this.lblCboFNum.Text = "功能码";
             // 
@@ -1688,31 +1688,31 @@ namespace TALVEBEX._894D
             "02",
             "03",
             "04"});
-            this.CboFNum.Location = new System.Drawing.Point(136, 165);
+            this.CboFNum.Location = new System.Drawing.Point(130, 165);
             this.CboFNum.Name = "CboFNum";
-            this.CboFNum.Size = new System.Drawing.Size(215, 21);
+            this.CboFNum.Size = new System.Drawing.Size(205, 21);
             this.CboFNum.TabIndex = 169;
             // 
             // lblTxtRAddr
             // 
             this.lblTxtRAddr.Location = new System.Drawing.Point(3, 195);
             this.lblTxtRAddr.Name = "lblTxtRAddr";
-            this.lblTxtRAddr.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtRAddr.Size = new System.Drawing.Size(125, 18);
             this.lblTxtRAddr.TabIndex = 170;
             this.lblTxtRAddr.Text = "寄存器地址";
             // 
             // TxtRAddr
             // 
-            this.TxtRAddr.Location = new System.Drawing.Point(136, 192);
+            this.TxtRAddr.Location = new System.Drawing.Point(130, 192);
             this.TxtRAddr.Name = "TxtRAddr";
-            this.TxtRAddr.Size = new System.Drawing.Size(215, 21);
+            this.TxtRAddr.Size = new System.Drawing.Size(205, 21);
             this.TxtRAddr.TabIndex = 171;
             // 
             // lblCboDFormat
             // 
             this.lblCboDFormat.Location = new System.Drawing.Point(3, 222);
             this.lblCboDFormat.Name = "lblCboDFormat";
-            this.lblCboDFormat.Size = new System.Drawing.Size(130, 18);
+            this.lblCboDFormat.Size = new System.Drawing.Size(125, 18);
             this.lblCboDFormat.TabIndex = 172;
             this.lblCboDFormat.Text = "数据类型";
             // 
@@ -1727,16 +1727,16 @@ namespace TALVEBEX._894D
             "32位无符号",
             "32位有符号",
             "32位浮点"});
-            this.CboDFormat.Location = new System.Drawing.Point(136, 219);
+            this.CboDFormat.Location = new System.Drawing.Point(130, 219);
             this.CboDFormat.Name = "CboDFormat";
-            this.CboDFormat.Size = new System.Drawing.Size(215, 21);
+            this.CboDFormat.Size = new System.Drawing.Size(205, 21);
             this.CboDFormat.TabIndex = 173;
             // 
             // lblCboDOrder
             // 
             this.lblCboDOrder.Location = new System.Drawing.Point(3, 249);
             this.lblCboDOrder.Name = "lblCboDOrder";
-            this.lblCboDOrder.Size = new System.Drawing.Size(130, 18);
+            this.lblCboDOrder.Size = new System.Drawing.Size(125, 18);
             this.lblCboDOrder.TabIndex = 174;
             this.lblCboDOrder.Text = "字节顺序";
             // 
@@ -1749,16 +1749,16 @@ namespace TALVEBEX._894D
             "CDAB",
             "BADC",
             "DCBA"});
-            this.CboDOrder.Location = new System.Drawing.Point(136, 246);
+            this.CboDOrder.Location = new System.Drawing.Point(130, 246);
             this.CboDOrder.Name = "CboDOrder";
-            this.CboDOrder.Size = new System.Drawing.Size(215, 21);
+            this.CboDOrder.Size = new System.Drawing.Size(205, 21);
             this.CboDOrder.TabIndex = 175;
             // 
             // lblCboMult
             // 
             this.lblCboMult.Location = new System.Drawing.Point(3, 276);
             this.lblCboMult.Name = "lblCboMult";
-            this.lblCboMult.Size = new System.Drawing.Size(130, 18);
+            this.lblCboMult.Size = new System.Drawing.Size(125, 18);
             this.lblCboMult.TabIndex = 176;
             this.lblCboMult.Text = "数据倍率";
             // 
@@ -1786,16 +1786,16 @@ namespace TALVEBEX._894D
             "10^7",
             "10^8",
             "10^9"});
-            this.CboMult.Location = new System.Drawing.Point(136, 273);
+            this.CboMult.Location = new System.Drawing.Point(130, 273);
             this.CboMult.Name = "CboMult";
-            this.CboMult.Size = new System.Drawing.Size(215, 21);
+            this.CboMult.Size = new System.Drawing.Size(205, 21);
             this.CboMult.TabIndex = 177;
             // 
             // lblCboIsQuoto
             // 
             this.lblCboIsQuoto.Location = new System.Drawing.Point(3, 303);
             this.lblCboIsQuoto.Name = "lblCboIsQuoto";
-            this.lblCboIsQuoto.Size = new System.Drawing.Size(130, 18);
+            this.lblCboIsQuoto.Size = new System.Drawing.Size(125, 18);
             this.lblCboIsQuoto.TabIndex = 178;
             this.lblCboIsQuoto.Text = "加引号";
             // 
@@ -1806,39 +1806,39 @@ namespace TALVEBEX._894D
             this.CboIsQuoto.Items.AddRange(new object[] {
             "否",
             "是"});
-            this.CboIsQuoto.Location = new System.Drawing.Point(136, 300);
+            this.CboIsQuoto.Location = new System.Drawing.Point(130, 300);
             this.CboIsQuoto.Name = "CboIsQuoto";
-            this.CboIsQuoto.Size = new System.Drawing.Size(215, 21);
+            this.CboIsQuoto.Size = new System.Drawing.Size(205, 21);
             this.CboIsQuoto.TabIndex = 179;
             // 
             // lblTxtUinit
             // 
             this.lblTxtUinit.Location = new System.Drawing.Point(3, 330);
             this.lblTxtUinit.Name = "lblTxtUinit";
-            this.lblTxtUinit.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtUinit.Size = new System.Drawing.Size(125, 18);
             this.lblTxtUinit.TabIndex = 180;
             this.lblTxtUinit.Text = "数据单位";
             // 
             // TxtUinit
             // 
-            this.TxtUinit.Location = new System.Drawing.Point(136, 327);
+            this.TxtUinit.Location = new System.Drawing.Point(130, 327);
             this.TxtUinit.Name = "TxtUinit";
-            this.TxtUinit.Size = new System.Drawing.Size(215, 21);
+            this.TxtUinit.Size = new System.Drawing.Size(205, 21);
             this.TxtUinit.TabIndex = 181;
             // 
             // lblTxtNextDelay
             // 
             this.lblTxtNextDelay.Location = new System.Drawing.Point(3, 357);
             this.lblTxtNextDelay.Name = "lblTxtNextDelay";
-            this.lblTxtNextDelay.Size = new System.Drawing.Size(130, 18);
+            this.lblTxtNextDelay.Size = new System.Drawing.Size(125, 18);
             this.lblTxtNextDelay.TabIndex = 182;
             this.lblTxtNextDelay.Text = "查询超时(ms)";
             // 
             // TxtNextDelay
             // 
-            this.TxtNextDelay.Location = new System.Drawing.Point(136, 354);
+            this.TxtNextDelay.Location = new System.Drawing.Point(130, 354);
             this.TxtNextDelay.Name = "TxtNextDelay";
-            this.TxtNextDelay.Size = new System.Drawing.Size(215, 21);
+            this.TxtNextDelay.Size = new System.Drawing.Size(205, 21);
             this.TxtNextDelay.TabIndex = 183;
             // 
             // FLPDataPoint
@@ -1872,7 +1872,7 @@ namespace TALVEBEX._894D
             this.FLPDataPoint.Controls.Add(this.lblTxtNextDelay);
             this.FLPDataPoint.Controls.Add(this.TxtNextDelay);
             this.FLPDataPoint.Name = "FLPDataPoint";
-            this.FLPDataPoint.Size = new System.Drawing.Size(362, 384);
+            this.FLPDataPoint.Size = new System.Drawing.Size(345, 384);
             this.FLPDataPoint.TabIndex = 184;
             // 
             // flpMain
@@ -1891,7 +1891,7 @@ namespace TALVEBEX._894D
             this.flpMain.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flpMain.Location = new System.Drawing.Point(0, 0);
             this.flpMain.Name = "flpMain";
-            this.flpMain.Size = new System.Drawing.Size(368, 400);
+            this.flpMain.Size = new System.Drawing.Size(351, 400);
             this.flpMain.TabIndex = 0;
             this.flpMain.WrapContents = false;
             // 

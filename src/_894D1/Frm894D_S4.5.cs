@@ -1,4 +1,3 @@
-using CCWin;
 using System;
 using System.IO;
 using System.IO.Ports;

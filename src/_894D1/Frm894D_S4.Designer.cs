@@ -47,8 +47,8 @@ namespace TALVEBEX._894D1
             this.PnlLog = new System.Windows.Forms.Panel();
             this.button3 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this.UC894DCollect = new uc894D_S4Collect();
-            this.UC894DChannel = new uc894D_S4Channel();
+            this.UC894DCollect = new _894D.uc894C_S4Collect();
+            this.UC894DChannel = new _894D.uc894C_S4Channel();
             this.UC894DBasic = new uc894D_S4Basic();
             this.PnlSerialPort.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BtnOPenPort)).BeginInit();

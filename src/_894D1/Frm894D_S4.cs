@@ -1,6 +1,5 @@
 namespace TALVEBEX._894D1
 {
-    using CSkin;
     using TALVEBEX;
     using TALVEBEX.Properties;
     using System;
@@ -18,8 +17,8 @@ namespace TALVEBEX._894D1
     public partial class Frm894D_S4 : Form
     {
         private uc894D_S4BasicClass bOP;
-        private uc894D_S4ChannelClass[] chnOP;
-        private uc894D_S4CollectClass[] cOP;
+        private _894D.uc894C_S4ChannelClass[] chnOP;
+        private _894D.uc894C_S4CollectClass[] cOP;
         private int chanNum;
         private int chanCtrlIndex;
         private int cNum;
@@ -56,8 +55,8 @@ namespace TALVEBEX._894D1
         private Label LblSocket1;
         private Label LblCollect;
         private uc894D_S4Basic UC894DBasic;
-        private uc894D_S4Channel UC894DChannel;
-        private uc894D_S4Collect UC894DCollect;
+        private _894D.uc894C_S4Channel UC894DChannel;
+        private _894D.uc894C_S4Collect UC894DCollect;
         private Panel PnlSerialPort;
         private Button BtnRefreshPort;
         private ComboBox CboStopBit;
@@ -90,10 +89,10 @@ namespace TALVEBEX._894D1
 
         public Frm894D_S4()
         {
-            this.chnOP = new uc894D_S4ChannelClass[2];
+            this.chnOP = new _894D.uc894C_S4ChannelClass[2];
             this.chanNum = 2;
             this.chanCtrlIndex = 2;
-            this.cOP = new uc894D_S4CollectClass[2];
+            this.cOP = new _894D.uc894C_S4CollectClass[2];
             this.cNum = 2;
             this.cCtrlIndex = 2;
             this.version = 0x3e7;
@@ -236,6 +235,7 @@ namespace TALVEBEX._894D1
                             // gives one stop bit.
                             this.serialPort1.StopBits = (this.CboStopBit.SelectedIndex == 1) ? StopBits.Two : StopBits.One;
                             this.serialPort1.Open();
+                            MonoSerialEvents.Start(this.serialPort1);
                             // mustHaveDataTime depends on the opened baud rate. 2400 (0x960) and
                             // 4800 (0x12c0) give 2500 (0x9c4), 1200 gives 3000 (0xbb8), and every
                             // other rate gives 1300 (0x514).
@@ -926,14 +926,14 @@ namespace TALVEBEX._894D1
                 {
                     if (this.chnOP[i] == null)
                     {
-                        this.chnOP[i] = new uc894D_S4ChannelClass();
+                        this.chnOP[i] = new _894D.uc894C_S4ChannelClass();
                     }
                 }
                 for (int j = 0; j < 2; j++)
                 {
                     if (this.cOP[j] == null)
                     {
-                        this.cOP[j] = new uc894D_S4CollectClass();
+                        this.cOP[j] = new _894D.uc894C_S4CollectClass();
                     }
                 }
                 this.frmIndex = 0;

@@ -52,7 +52,8 @@
 //   1:115200,3,0,0
 //   Revision:TAS-CAN-500_V1.0_D20230625
 // AT+TAG= for a tag that is not in the body (or a bare marker) is kept aside: AT+TAG? answers
-// it, AT+ALL? does not. AT+TAG="CLEAR" removes the tag's lines. Values never hold OK or ERROR.
+// it, AT+ALL? does not. AT+TAG="CLEAR" removes the tag's lines (its next writes go back into the
+// body where they were). Values never hold OK or ERROR.
 //
 // The UDP secret: the window sends the first 6 bytes of AES-128-ECB (PKCS7) of the UTF-8
 // password, key = ASCII "TALVEBEX-STANDIN", with the bytes from the first 0x00 on (within the
@@ -144,6 +145,8 @@ namespace DeviceStandIn
         readonly string logPath;
         List<string> lines;
         readonly Dictionary<string, List<string>> aside = new Dictionary<string, List<string>>();
+        // where AT+TAG="CLEAR" took a tag's lines out of the body: its next writes go back there
+        readonly Dictionary<string, int> clearedAt = new Dictionary<string, int>();
         static readonly Regex TagLine = new Regex(@"^\+([^:\s]+):(\s*)(.*)$");
         static readonly Regex ChanLine = new Regex(@"^(\d+):");
 
@@ -282,6 +285,7 @@ namespace DeviceStandIn
             Find(tag, out inline, out header);
             if (args.Trim('"').Equals("CLEAR", StringComparison.OrdinalIgnoreCase))
             {
+                if (inline.Count > 0) clearedAt[tag] = inline[0];
                 for (int i = inline.Count - 1; i >= 0; i--) lines.RemoveAt(inline[i]);
                 aside.Remove(tag);
                 return;
@@ -294,6 +298,12 @@ namespace DeviceStandIn
                 for (; i < lines.Count && ChanLine.IsMatch(lines[i]); i++)
                     if (ChanLine.Match(lines[i]).Groups[1].Value == a[0]) { lines[i] = newLine; return; }
                 lines.Insert(i, newLine);
+                return;
+            }
+            int clearedPos;
+            if (inline.Count == 0 && clearedAt.TryGetValue(tag, out clearedPos))
+            {
+                lines.Insert(Math.Min(clearedPos, lines.Count), "+" + tag + ": " + args);
                 return;
             }
             if (inline.Count == 0)

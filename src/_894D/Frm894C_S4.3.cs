@@ -394,7 +394,7 @@ namespace TALVEBEX._894D
             {
                 errStr += "\r\n配置 通道" + chnl.ToString() + " Mqtt 清除会话标志 错误";
             }
-            if (!SetParmeter("AT+MQTTKEEP=" + chnOP[0].TxtMqttHeart + "," + chnl.ToString() + "\r\n"))
+            if (!SetParmeter("AT+MQTTKEEP=" + chnOP[c].TxtMqttHeart + "," + chnl.ToString() + "\r\n"))
             {
                 errStr += "\r\n配置 通道" + chnl.ToString() + " Mqtt 协议心跳 错误";
             }

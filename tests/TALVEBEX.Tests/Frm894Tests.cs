@@ -216,10 +216,12 @@ namespace TALVEBEX.Tests
                 Assert.Contains("AT+DSCADDR=1,\"TCP\",\"203.0.113.71\",10123", dev.Commands);
                 Click(w, "BtnSub2");
                 SetText(w, "UC894DChannel", "TxtMqttClient", "cli72");
+                SetText(w, "UC894DChannel", "TxtMqttHeart", "75");
                 ClearLogs(w);
                 RunJob(w, "Save_Config");
                 Assert.Contains("配置成功", LogText(w));
                 Assert.Contains("AT+CLIENTID=\"cli72\",2", dev.Commands);
+                Assert.Contains("AT+MQTTKEEP=75,2", dev.Commands);
                 Assert.Contains("AT+MQTTSUB=1,\"sub12\",0,1,2", dev.Commands);
                 ReadAll(w);
                 Assert.Equal("cli72", Text(w, "UC894DChannel", "TxtMqttClient"));

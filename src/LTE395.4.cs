@@ -92,7 +92,7 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    strError += "【Socket4 Mqtt服务器  设置失败】\r\n";
+                    strError += "【Socket4 Mqtt ClientID 设置失败】\r\n";
                 }
                 cmd = "AT+USERPWD=\"" + GetTextBoxText(mqttuserid4) + "\",\"" + GetTextBoxText(mqttpassword4) + "\",4";
                 SerialPortWrite(cmd, true);
@@ -175,7 +175,7 @@ namespace TALVEBEX
                 }
                 else
                 {
-                    strError += "【通道4 接收超时使能 设置失败】\r\n";
+                    strError += "【通道4 协议心跳 设置失败】\r\n";
                 }
                 cmd = "AT+TCPHEX=" + Convert.ToInt32(GetCheckBoxChecked(DataConvert4)).ToString() + ",4";
                 SerialPortWrite(cmd, true);
@@ -297,6 +297,7 @@ namespace TALVEBEX
                     // Selection is locked before Open; if Open throws, the catch unlocks it again.
                     SerialSelecteEnabledChange(false);
                     serialPort1.Open();
+                    MonoSerialEvents.Start(serialPort1);
                     comport_opend = true;
                     NeedReOpenPort = false;
                     // The flag is cleared together with the panel so that the next toggle shows
@@ -358,9 +359,7 @@ namespace TALVEBEX
                 // even after an exception.
                 if (isThreadAlive) return;
                 isThreadAlive = true;
-                IAsyncResult RetValue;
-                RetValue = comboBox_comport.BeginInvoke(new SpecialDelegate(RefreshSerialPort));
-                comboBox_comport.EndInvoke(RetValue);
+                comboBox_comport.Invoke(new SpecialDelegate(RefreshSerialPort));
             }
             catch (Exception Ec)
             {
@@ -534,6 +533,7 @@ namespace TALVEBEX
                 // with the port free.
                 InitForm ChooseForm = new InitForm();
                 ChooseForm.Show();
+                isChooseTool = true;
                 this.Close();
             }
             catch (Exception Ec)

@@ -104,8 +104,11 @@ namespace TALVEBEX._894D
                     return false;
                 }
 
+                string T0 = T;
                 for (int iii = 0; iii < cNum; iii++)
                 {
+                    //从本串口的参数起查找，数据点取本串口的
+                    T = T0.Substring(Math.Max(0, T0.IndexOf("串口" + (iii + 1).ToString() + "串口参数=")));
 
                     #region   
                     r = new System.Text.RegularExpressions.Regex(@"串口" + (iii + 1).ToString() + @"串口参数=(\d),(\d),(\d),(\d)");  //    define regular expression
@@ -437,6 +440,8 @@ namespace TALVEBEX._894D
 
                 for (int ii = 0; ii < chanNum; ii++)
                 {
+                    //从本通道的参数起查找，注册包、心跳包、数据转换、WEBSOCKET参数取本通道的
+                    T = T0.Substring(Math.Max(0, T0.IndexOf("通道" + (ii + 1).ToString() + "工作模式=")));
 
                     #region   通道参数导入
                     r = new System.Text.RegularExpressions.Regex(@"通道" + (ii + 1).ToString() + @"工作模式=(\d),(\d)");  //    define regular expression

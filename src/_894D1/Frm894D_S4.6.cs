@@ -144,8 +144,11 @@ namespace TALVEBEX._894D1
 
                 // Serial port sections are numbered from 1 ("串口1..."), while cOP is indexed from
                 // 0.
+                string T0 = T;
                 for (int iii = 0; iii < cNum; iii++)
                 {
+                    //从本串口的参数起查找，数据点取本串口的
+                    T = T0.Substring(Math.Max(0, T0.IndexOf("串口" + (iii + 1).ToString() + "串口参数=")));
 
                     #region   
                     // The port number is inserted into the pattern without anything after it, so
@@ -320,8 +323,8 @@ namespace TALVEBEX._894D1
 
                     int cCollectCn = 0;
 
-                    // This pattern has no port prefix, so every port reads the same first
-                    // "数据点使能数量" in the file.
+                    // This pattern has no port prefix; T starts at this port's section, so the
+                    // first "数据点使能数量" found is this port's.
                     r = new System.Text.RegularExpressions.Regex(@"数据点使能数量=(\d+)");  //    define regular expression
                     m = r.Match(T);
                     // Groups.Count depends only on the pattern. It is always 2 here, even when the
@@ -345,8 +348,8 @@ namespace TALVEBEX._894D1
                     // IndexOutOfRangeException, which is caught by the catch.
                     for (int j = 0; j < cCollectCn; j++)
                     {
-                        // The data point keys also have no port prefix, so every port loads the
-                        // same first occurrence of each key. The trailing \r\n stops "数据点1..."
+                        // The data point keys also have no port prefix; each is taken from this
+                        // port's section onwards. The trailing \r\n stops "数据点1..."
                         // from matching the start of "数据点10...", because the digits after the key
                         // would have to be followed by CRLF.
                         r = new System.Text.RegularExpressions.Regex(@"数据点" + (j + 1).ToString() + @"使能数据点=(\d+)\r\n");  //    define regular expression
@@ -541,6 +544,8 @@ namespace TALVEBEX._894D1
                 // prefix does.
                 for (int ii = 0; ii < chanNum; ii++)
                 {
+                    //从本通道的参数起查找，注册包、心跳包、数据转换、WEBSOCKET参数取本通道的
+                    T = T0.Substring(Math.Max(0, T0.IndexOf("通道" + (ii + 1).ToString() + "工作模式=")));
 
                     #region   通道参数导入
                     r = new System.Text.RegularExpressions.Regex(@"通道" + (ii + 1).ToString() + @"工作模式=(\d),(\d)");  //    define regular expression
@@ -776,8 +781,7 @@ namespace TALVEBEX._894D1
 
 
                     // The register packet, heartbeat, data conversion and WebSocket patterns have
-                    // no channel prefix. Every channel therefore gets the first such section in
-                    // the file, yet failure messages still name the current channel.
+                    // no channel prefix; each is taken from this channel's section onwards.
                     r = new System.Text.RegularExpressions.Regex(@"注册包=(\d),(\d),(\d),([^\r\n]*)");  //    define regular expression
                     m = r.Match(T);
                     if (m.Success)

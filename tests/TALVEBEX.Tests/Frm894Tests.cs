@@ -328,6 +328,13 @@ namespace TALVEBEX.Tests
             try
             {
                 ReadAll(w);
+                Click(w, "BtnNet");
+                Click(w, "BtnSub2");
+                SetText(w, "UC894DChannel", "TxtHeartData", "hb2");
+                Click(w, "BtnCollect");
+                Click(w, "BtnSub2");
+                SetText(w, "UC894DCollect", "TxtKeyStr", "key2");
+                Click(w, "BtnBasic");
                 SetText(w, "UC894DBasic", "TxtApnPoint", "apnexport");
                 // the export shows its dialog inside the click, so the click is posted, not awaited
                 ui.Run(() => w.BeginInvoke(new Action(() => Ui.Click(Ui.Get<Control>(w, "button3")))));
@@ -342,6 +349,13 @@ namespace TALVEBEX.Tests
                 Ui.Wait(() => Text(w, "UC894DBasic", "TxtApnPoint") == "apnexport");
                 Click(w, "BtnNet");
                 Assert.Equal("10123", Text(w, "UC894DChannel", "TxtTcpPort"));
+                Assert.NotEqual("hb2", Text(w, "UC894DChannel", "TxtHeartData"));
+                Click(w, "BtnSub2");
+                Assert.Equal("hb2", Text(w, "UC894DChannel", "TxtHeartData"));
+                Click(w, "BtnCollect");
+                Assert.NotEqual("key2", Text(w, "UC894DCollect", "TxtKeyStr"));
+                Click(w, "BtnSub2");
+                Assert.Equal("key2", Text(w, "UC894DCollect", "TxtKeyStr"));
 
                 // a file of another tool is refused
                 File.WriteAllText(file, File.ReadAllText(file, System.Text.Encoding.Default).Replace("工具名称=" + ToolName, "工具名称=OTHER"), System.Text.Encoding.Default);

@@ -41,9 +41,17 @@ namespace TALVEBEX.Tests
             TForm w = ui.Open<TForm>(Product);
             if (openPort)
             {
-                SelectPort(w);
-                Click(w, "BtnOPenPort");
-                Ui.Wait(() => ui.Run(() => Ui.Get<SerialPort>(w, "serialPort1").IsOpen));
+                try
+                {
+                    SelectPort(w);
+                    Click(w, "BtnOPenPort");
+                    Ui.Wait(() => ui.Run(() => Ui.Get<SerialPort>(w, "serialPort1").IsOpen));
+                }
+                catch
+                {
+                    Back(w);
+                    throw;
+                }
             }
             return w;
         }
@@ -51,11 +59,19 @@ namespace TALVEBEX.Tests
         /// <summary>Refreshes the port list until it shows the stand-in's port, and selects it.</summary>
         protected void SelectPort(TForm w)
         {
-            Ui.Wait(() =>
+            try
             {
-                Click(w, "BtnRefreshPort");
-                return ui.Run(() => Ui.Get<ComboBox>(w, "CboPortName").Items.Contains(dev.PortName));
-            });
+                Ui.Wait(() =>
+                {
+                    Click(w, "BtnRefreshPort");
+                    return ui.Run(() => Ui.Get<ComboBox>(w, "CboPortName").Items.Contains(dev.PortName));
+                });
+            }
+            catch (TimeoutException)
+            {
+                string listed = ui.Run(() => string.Join(" ", Ui.Get<ComboBox>(w, "CboPortName").Items.Cast<object>()));
+                throw new TimeoutException(dev.PortName + " (exists: " + File.Exists(dev.PortName) + ") not in the port list: " + listed + " / " + LogText(w));
+            }
             ui.Run(() => Ui.Get<ComboBox>(w, "CboPortName").SelectedItem = dev.PortName);
         }
 

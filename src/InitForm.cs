@@ -18,6 +18,9 @@ namespace TALVEBEX
             new KeyValuePair<string, Func<Form>>("TAS-CAN-500", () => { Frm468Udp_CAN500 f = new Frm468Udp_CAN500(); f.CloseFrom += i => UdpProductClosed(f); return f; }),
             new KeyValuePair<string, Func<Form>>("TAS_GPS_395", () => new LTE395()),
             new KeyValuePair<string, Func<Form>>("TAS-LTE-362", () => new LTE362()),
+            new KeyValuePair<string, Func<Form>>("LTE-892F", () => new LTE892F()),
+            new KeyValuePair<string, Func<Form>>("LTE-363", () => new LTE363()),
+            new KeyValuePair<string, Func<Form>>("TAS-LAN-751", () => new Frm751Udp()),
             new KeyValuePair<string, Func<Form>>("LTE-892C-S4", () => new _894D.Frm894C_S4()),
             new KeyValuePair<string, Func<Form>>("LTE-894D_S4", () => new _894D1.Frm894D_S4()),
         };

@@ -22,6 +22,8 @@ namespace TALVEBEX
             new KeyValuePair<string, Func<Form>>("LTE-363", () => new LTE363()),
             new KeyValuePair<string, Func<Form>>("TAS-LAN-751", () => new Frm751Udp()),
             new KeyValuePair<string, Func<Form>>("LTE-364-S2", () => new LTE364_S2()),
+            new KeyValuePair<string, Func<Form>>("LTE-892C-S4", () => new _894D.Frm894C_S4()),
+            new KeyValuePair<string, Func<Form>>("LTE-894D_S4", () => new _894D1.Frm894D_S4()),
         };
 
         public InitForm()

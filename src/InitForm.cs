@@ -14,6 +14,10 @@ namespace TALVEBEX
         internal static readonly List<KeyValuePair<string, Func<Form>>> Products = new List<KeyValuePair<string, Func<Form>>>
         {
             new KeyValuePair<string, Func<Form>>("LTE-892C-S4", () => new _894D.Frm894C_S4()),
+            new KeyValuePair<string, Func<Form>>("LTE-892D5", () => new _894D.Frm894D_S2(1)),
+            new KeyValuePair<string, Func<Form>>("LTE-892C_S2", () => new _894D.Frm894D_S2(0)),
+            new KeyValuePair<string, Func<Form>>("LTE-894D", () => new _894D.Frm894D_S3(1)),
+            new KeyValuePair<string, Func<Form>>("LTE-892C-S3", () => new _894D.Frm894D_S3(0)),
         };
 
         public InitForm()

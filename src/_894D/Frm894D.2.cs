@@ -7,9 +7,7 @@ using System.Text.RegularExpressions;
 
 using System.Net.NetworkInformation;
 
-using CSkin;
 using System.Windows.Forms.DataVisualization.Charting;
-using C5;
 
 namespace TALVEBEX._894D
 {

@@ -6,9 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using CSkin;
 using System.Runtime.InteropServices;
-using static TALVEBEX._894D.MyJSON;
 using System.IO;
 using System.Threading;
 

@@ -2,11 +2,7 @@ using System;
 using System.Web;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using JNPF;
-using TALVEBEX.Class;
-using TALVEBEX.XEdit;
 using Microsoft.Win32;
-using static TALVEBEX.XEdit.CheckListChoice;
 
 namespace TALVEBEX._894D
 {

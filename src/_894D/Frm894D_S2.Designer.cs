@@ -20,9 +20,9 @@ namespace TALVEBEX._894D
             this.LblSocket2 = new System.Windows.Forms.Label();
             this.LblSocket1 = new System.Windows.Forms.Label();
             this.LblCollect = new System.Windows.Forms.Label();
-            this.UC894DBasic = new TALVEBEX._894D.uc894DBasic_S2();
-            this.UC894DChannel = new TALVEBEX._894D.uc894DChannel_S2();
-            this.UC894DCollect = new TALVEBEX._894D.uc894DCollect_S2();
+            this.UC894DBasic = new TALVEBEX._894D.uc894C_S4Basic();
+            this.UC894DChannel = new TALVEBEX._894D.uc894C_S4Channel();
+            this.UC894DCollect = new TALVEBEX._894D.uc894C_S4Collect();
             this.PnlSerialPort = new System.Windows.Forms.Panel();
             this.BtnRefreshPort = new System.Windows.Forms.Button();
             this.CboStopBit = new System.Windows.Forms.ComboBox();
@@ -713,9 +713,9 @@ namespace TALVEBEX._894D
         private System.Windows.Forms.Label LblSocket2;
         private System.Windows.Forms.Label LblSocket1;
         private System.Windows.Forms.Label LblCollect;
-        private uc894DBasic_S2 UC894DBasic;
-        private uc894DChannel_S2 UC894DChannel;
-        private uc894DCollect_S2 UC894DCollect;
+        private uc894C_S4Basic UC894DBasic;
+        private uc894C_S4Channel UC894DChannel;
+        private uc894C_S4Collect UC894DCollect;
         private System.Windows.Forms.Panel PnlSerialPort;
         private System.Windows.Forms.Button BtnRefreshPort;
         private System.Windows.Forms.ComboBox CboStopBit;

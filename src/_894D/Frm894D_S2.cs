@@ -19,13 +19,13 @@ namespace TALVEBEX._894D
         /// index - 1, and collect pages 5 to 6 index cOP as index - 5. UIInit's fill loops also
         /// hard-code 4 and 2, so a size change here must be made there too.
         /// </summary>
-        private uc894DChannelClass_S2[] chnOP = new uc894DChannelClass_S2[4];
+        private uc894C_S4ChannelClass[] chnOP = new uc894C_S4ChannelClass[4];
         private int chanNum = 4;
         private int chanCtrlIndex = 4;
-        private uc894DCollectClass_S2[] cOP = new uc894DCollectClass_S2[2];
+        private uc894C_S4CollectClass[] cOP = new uc894C_S4CollectClass[2];
         private int cNum = 2;
         private int cCtrlIndex = 2;
-        private uc894DBasicClass_S2 bOP;
+        private uc894C_S4BasicClass bOP;
         private eName euqip;
         private int version = 999;
 
@@ -57,53 +57,6 @@ namespace TALVEBEX._894D
 
         #region 控件
         private System.ComponentModel.IContainer components = null;
-        private RichTextBox textBox_comrev;
-        private CheckBox DataSource;
-        private Button BtnClearLog;
-        private CheckBox SendDataFormatIsHex;
-        private CheckBox CRC16Enable;
-        private CheckBox HEXDisplay;
-        private TextBox textBox_comsend;
-        private Button BtnSend;
-        private CheckBox checkBox_newline;
-        private Label LblBasicInfo;
-        private Label LblUart1;
-        private Label LblUart2;
-        private Label LblSocket2;
-        private Label LblSocket1;
-        private Label LblCollect;
-        private uc894DBasic_S2 UC894DBasic;
-        private uc894DChannel_S2 UC894DChannel;
-        private uc894DCollect_S2 UC894DCollect;
-        private Panel PnlSerialPort;
-        private Button BtnRefreshPort;
-        private ComboBox CboStopBit;
-        private ComboBox CboDataLen;
-        private ComboBox CboParity;
-        private ComboBox CboBaudrate;
-        private ComboBox CboPortName;
-        private SerialPort serialPort1;
-        private Label BtnSub3;
-        private Label BtnNet;
-        private Label BtnCollect;
-        private Label BtnSub2;
-        private Label BtnSub1;
-        private Label BtnBasic;
-        private Label BtnSub4;
-        private PictureBox BtnOPenPort;
-        private PictureBox BtnSelectPnlSerialPort;
-        private PictureBox Enter_Config;
-        private PictureBox Read_All;
-        private PictureBox Exit_Config;
-        private PictureBox Save_Config;
-        private PictureBox Reset_Fac;
-        private PictureBox Restart;
-        private PictureBox button1;
-        private PictureBox Taobao;
-        private PictureBox FAE;
-        private Panel PnlLog;
-        private Button button3;
-        private Button button2;
         #endregion
 
         /// <summary>
@@ -150,20 +103,20 @@ namespace TALVEBEX._894D
                 // before any page passes it to RefreshControl.
                 if (bOP == null)
                 {
-                    bOP = new uc894DBasicClass_S2();
+                    bOP = new uc894C_S4BasicClass();
                 }
                 for (int i = 0; i < 4; i++)
                 {
                     if (chnOP[i] == null)
                     {
-                        chnOP[i] = new uc894DChannelClass_S2();
+                        chnOP[i] = new uc894C_S4ChannelClass();
                     }
                 }
                 for (int i = 0; i < 2; i++)
                 {
                     if (cOP[i] == null)
                     {
-                        cOP[i] = new uc894DCollectClass_S2();
+                        cOP[i] = new uc894C_S4CollectClass();
                     }
                 }
                 // The code below shows page 0, basic info, so frmIndex starts there to match.

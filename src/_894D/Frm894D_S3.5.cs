@@ -6,9 +6,7 @@ using System.Text.RegularExpressions;
 using System.Collections.Concurrent;
 
 using System.Data.OleDb;
-using LibraryCore;
 using System.Security.Cryptography;
-using TALVEBEX.Tools;
 
 namespace TALVEBEX._894D
 {

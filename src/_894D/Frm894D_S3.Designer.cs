@@ -56,8 +56,8 @@ namespace TALVEBEX._894D
             this.button3 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
             this.UC894DCollect = new TALVEBEX._894D.uc894DCollect_S3();
-            this.UC894DChannel = new TALVEBEX._894D.uc894DChannel_S3();
-            this.UC894DBasic = new TALVEBEX._894D.uc894DBasic_S3();
+            this.UC894DChannel = new TALVEBEX._894D.uc894C_S4Channel();
+            this.UC894DBasic = new TALVEBEX._894D.uc894C_S4Basic();
             this.PnlSerialPort.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BtnOPenPort)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnSelectPnlSerialPort)).BeginInit();

@@ -19,7 +19,6 @@ using System.Collections.Concurrent;
 using System.Security.Policy;
 using System.Windows.Forms.VisualStyles;
 using System.Web.Script.Serialization;
-using C5;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 namespace TALVEBEX._894D
@@ -68,7 +67,7 @@ namespace TALVEBEX._894D
                 // RefreshControl(bOP) call further down always gets a non-null value.
                 if (this.bOP is null)
                 {
-                    this.bOP = new uc894DBasicClass_S3();
+                    this.bOP = new uc894C_S4BasicClass();
                 }
                 // Only empty channel slots get defaults; channel settings restored from a previous
                 // session are kept. All four slots must be non-null before any channel page is
@@ -77,7 +76,7 @@ namespace TALVEBEX._894D
                 {
                     if (this.chnOP[i] is null)
                     {
-                        this.chnOP[i] = new uc894DChannelClass_S3();
+                        this.chnOP[i] = new uc894C_S4ChannelClass();
                     }
                 }
                 // Both collector entries are always created fresh here, whatever LoadParamter put
@@ -317,12 +316,12 @@ namespace TALVEBEX._894D
 
         public event BoolValueChangedHandler BoolValueChanged;
         // 变量
-        private uc894DBasicClass_S3 bOP;
+        private uc894C_S4BasicClass bOP;
         /// <summary>
         /// Fixed at four network channels; page indices 1-4 map to chnOP[0..3]. chanNum holds the
         /// same count.
         /// </summary>
-        private uc894DChannelClass_S3[] chnOP = new uc894DChannelClass_S3[4];
+        private uc894C_S4ChannelClass[] chnOP = new uc894C_S4ChannelClass[4];
         private int chanNum = 4;
         private int chanCtrlIndex = 4;
         /// <summary>
@@ -367,8 +366,8 @@ namespace TALVEBEX._894D
         private Label LblSocket2;
         private Label LblSocket1;
         private Label LblCollect;
-        private uc894DBasic_S3 UC894DBasic;
-        private uc894DChannel_S3 UC894DChannel;
+        private uc894C_S4Basic UC894DBasic;
+        private uc894C_S4Channel UC894DChannel;
         private uc894DCollect_S3 UC894DCollect;
         private Panel PnlSerialPort;
         private Button BtnRefreshPort;

@@ -1,4 +1,3 @@
-using SerialTool;
 using System;
 using System.IO.Ports;
 using System.Text.RegularExpressions;

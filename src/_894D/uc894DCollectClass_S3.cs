@@ -2,7 +2,7 @@ namespace TALVEBEX._894D
 {
     public class uc894DCollectClass_S3
     {
-        public DataPointClass[] dpA = new DataPointClass[128];
+        public DataPointClass_S4[] dpA = new DataPointClass_S4[128];
         public bool[] en = new bool[20];
         public string[] str = new string[20];
         public bool[] crc = new bool[20];
@@ -73,7 +73,7 @@ namespace TALVEBEX._894D
                 {
                     if(this.dpA[ i1] == null)
                     {
-                        this.dpA[ i1] = new DataPointClass();
+                        this.dpA[ i1] = new DataPointClass_S4();
                     }
                 }
                 
@@ -149,7 +149,7 @@ namespace TALVEBEX._894D
         {
             // The instance created here is replaced before it is ever read; it serves only as swap
             // storage.
-            DataPointClass dp1 = new DataPointClass();
+            DataPointClass_S4 dp1 = new DataPointClass_S4();
 
             for (int i1 = 0; i1 < 128; i1 += 1)
             {

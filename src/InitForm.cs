@@ -19,6 +19,7 @@ namespace TALVEBEX
             new KeyValuePair<string, Func<Form>>("LTE-892C_S2", () => new _894D.Frm894D_S2(0)),
             new KeyValuePair<string, Func<Form>>("LTE-894D", () => new _894D.Frm894D_S3(1)),
             new KeyValuePair<string, Func<Form>>("LTE-892C-S3", () => new _894D.Frm894D_S3(0)),
+            new KeyValuePair<string, Func<Form>>("LTE-894D 参数导入", () => new _894D.Frm894D()),
         };
 
         public InitForm()

@@ -33,10 +33,19 @@ namespace TALVEBEX.Tests
     /// Frm894D_S2 (LTE-892D5, LTE-892C_S2) and Frm894D_S3 (LTE-894D, LTE-892C-S3), each product
     /// chosen in the start window and run against the stand-in of the same model name.
     /// </summary>
-    public class Frm894D_S2S3Tests : IClassFixture<Frm894D_S2S3Devices>
+    public class Frm894D_S2S3Tests : IClassFixture<Frm894D_S2S3Devices>, IDisposable
     {
         readonly Ui ui = Ui.Shared;
         readonly Frm894D_S2S3Devices devices;
+        Form opened;
+
+        // A failed test leaves no message box or window behind for the next one.
+        public void Dispose()
+        {
+            foreach (Form f in ui.OpenForms)
+                if (f.GetType().Name.Contains("MessageBox")) ui.CloseMessageBox(1);
+            if (opened != null && !ui.Run(() => opened.IsDisposed)) ui.Close(opened);
+        }
 
         public Frm894D_S2S3Tests(Frm894D_S2S3Devices devices)
         {
@@ -55,7 +64,7 @@ namespace TALVEBEX.Tests
         {
             Form w = product.Contains("S2") || product == "LTE-892D5" ? (Form)ui.Open<Frm894D_S2>(product) : ui.Open<Frm894D_S3>(product);
             Ui.Wait(() => ui.Run(() => Ui.Get<UserControl>(w, "UC894DBasic").Location.Y == 82));
-            return w;
+            return opened = w;
         }
 
         static bool Busy(Form w) => (bool)w.GetType().GetField("isThreadAlive", BindingFlags.Static | BindingFlags.Public).GetValue(null);
@@ -207,7 +216,9 @@ namespace TALVEBEX.Tests
             OpenPort(w, product);
             Job(w, "Read_All");
             Show(w, product, 3);
-            ui.ClickOn(Ui.Get<Button>(w, "button3"));
+            // The export shows its save dialog inside the click, so the click is queued.
+            Button export = Ui.Get<Button>(w, "button3");
+            w.BeginInvoke(new Action(() => Ui.Click(export)));
             ui.AnswerFileDialog(file);
             Assert.Contains("导出成功", ui.CloseMessageBox());
             ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text = "changed");

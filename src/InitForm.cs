@@ -24,6 +24,11 @@ namespace TALVEBEX
             new KeyValuePair<string, Func<Form>>("LTE-364-S2", () => new LTE364_S2()),
             new KeyValuePair<string, Func<Form>>("LTE-892C-S4", () => new _894D.Frm894C_S4()),
             new KeyValuePair<string, Func<Form>>("LTE-894D_S4", () => new _894D1.Frm894D_S4()),
+            new KeyValuePair<string, Func<Form>>("LTE-892D5", () => new _894D.Frm894D_S2(1)),
+            new KeyValuePair<string, Func<Form>>("LTE-892C_S2", () => new _894D.Frm894D_S2(0)),
+            new KeyValuePair<string, Func<Form>>("LTE-894D", () => new _894D.Frm894D_S3(1)),
+            new KeyValuePair<string, Func<Form>>("LTE-892C-S3", () => new _894D.Frm894D_S3(0)),
+            new KeyValuePair<string, Func<Form>>("LTE-894D 参数导入", () => new _894D.Frm894D()),
         };
 
         public InitForm()

@@ -211,7 +211,7 @@ namespace TALVEBEX.Tests
         [Theory, MemberData(nameof(Products))]
         public void ExportsAndImportsTheParameters(string product)
         {
-            string file = Path.Combine(Path.GetTempPath(), "p894b-" + product + ".txt");
+            string file = Path.Combine(Path.GetTempPath(), "p894b-" + product + "-" + Guid.NewGuid().ToString("N") + ".txt");
             Form w = Open(product);
             OpenPort(w, product);
             Job(w, "Read_All");

@@ -22,7 +22,6 @@ namespace TALVEBEX
             // listProducts
             // 
             this.listProducts.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listProducts.ItemHeight = 12;
             this.listProducts.Name = "listProducts";
             this.listProducts.TabIndex = 0;
             this.listProducts.DoubleClick += new System.EventHandler(this.BtnOpen_Click);

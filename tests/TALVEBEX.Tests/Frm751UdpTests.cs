@@ -282,6 +282,7 @@ namespace TALVEBEX.Tests
                 Assert.Contains("+MQTTSUB: 1,\"topic/export\",0", File.ReadAllText(path + ".txt"));
 
                 SetText("Subtxt1", "changed");
+                Idle();
                 ui.ClickOn(C<PictureBox>("pictureBox53"));
                 ui.AnswerFileDialog(path + ".txt");
                 Assert.Equal("参数导入成功！", ClosePrompt());

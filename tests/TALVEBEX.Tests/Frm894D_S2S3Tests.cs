@@ -77,6 +77,9 @@ namespace TALVEBEX.Tests
             ui.ClickOn(Ui.Get<Control>(w, button));
             Thread.Sleep(100);
             Ui.Wait(() => !Busy(w), 30000);
+            // a job may start a follow-up query (read-all asks RCMDCLOUDEN after it ends)
+            Thread.Sleep(300);
+            Ui.Wait(() => !Busy(w), 30000);
         }
 
         StandIn OpenPort(Form w, string model)

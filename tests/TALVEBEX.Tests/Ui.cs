@@ -96,7 +96,7 @@ namespace TALVEBEX.Tests
         public string CloseMessageBox(int ms = 15000)
         {
             Form box = Wait(() => OpenForms.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")), ms);
-            return Run(() =>
+            string shown = Run(() =>
             {
                 string text = string.Join("\n", Descendants(box).Where(c => c is Label || c.GetType().Name.Contains("Label")).Select(c => c.Text)) + "\n" + box.Text;
                 text = Get<string>(box, "msgbox_text") ?? text;
@@ -104,6 +104,9 @@ namespace TALVEBEX.Tests
                 box.Close();
                 return text;
             });
+            // The job that showed the box clears its busy flag only after the box returns.
+            Thread.Sleep(300);
+            return shown;
         }
 
         /// <summary>

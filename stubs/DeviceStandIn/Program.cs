@@ -30,12 +30,16 @@
 //   @key <TAG> <p>[,<p>...]    argument positions (1-based, negative = from the end) that pick
 //                              the +TAG line an AT+TAG= write replaces (default 1, the first
 //                              argument, when the file has several +TAG lines; a single line is
-//                              simply replaced)
+//                              simply replaced: a tag numbered by its first argument, such as
+//                              JSONCFG's point, needs "@key TAG 1" to keep one line per number)
 //   @column <TAG>              AT+TAG=value,n sets column n of the single "+TAG: v1,v2" line
 //   @store <TAG> <template>    AT+TAG=k,a1,a2,... is stored as k,<template> with {n} = an
 //                              without quotes (the form the device reports it in)
 //   @suffix <TAG>              AT+TAG=k,rest is stored as "+TAGk: rest"
 //   @length <TAG>              AT+TAG=n,text is stored as "+TAG: n,<length of text>,text"
+//   @fields <TAG> <p1> <p2>... AT+TAG=a1,a2,... sets the body line starting with p1 to p1a1,
+//                              the one starting with p2 to p2a2, and so on (AT+IPCONFIG=
+//                              dhcp,ip,gw,mask,dns updates "+STATIC/DHCP:", "IP:", "GW:"...)
 //   @reply <CMD> <line>        fixed reply line for the command CMD (repeat for more lines)
 //   @error <prefix>            commands starting with prefix answer ERROR
 //   @tas <line>                UDP search record line ({IP}, {MAC}, {MAC-} are replaced); the
@@ -46,6 +50,8 @@
 //                              are parameters. A "+TAG:" line with nothing after it followed by
 //                              "<n>:args" lines is a channel block: AT+TAG=n,args sets line
 //                              "<n>:args". Other lines (Revision:, markers) are sent verbatim.
+//                              A written value keeps its line's form: "+TAG:v" (no space, as
+//                              some windows read it) stays without a space.
 // Example UDP data file:
 //   @tas +EquipmentIP:{IP}
 //   @tas +EquipmentVersion:+CGMR:TAS-CAN-500_V1.0_D20230625
@@ -84,6 +90,7 @@ namespace DeviceStandIn
         public HashSet<string> Columns = new HashSet<string>();
         public HashSet<string> Suffix = new HashSet<string>();
         public HashSet<string> Lengths = new HashSet<string>();
+        public Dictionary<string, string[]> Fields = new Dictionary<string, string[]>();
         public Dictionary<string, List<string>> Replies = new Dictionary<string, List<string>>();
         public List<string> Errors = new List<string>();
         public List<string> Tas = new List<string>();
@@ -111,6 +118,7 @@ namespace DeviceStandIn
                         case "@store": m.Stores[first] = rest; break;
                         case "@suffix": m.Suffix.Add(first); break;
                         case "@length": m.Lengths.Add(first); break;
+                        case "@fields": m.Fields[first] = rest.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries); break;
                         case "@reply":
                             if (!m.Replies.ContainsKey(first)) m.Replies[first] = new List<string>();
                             m.Replies[first].Add(rest); break;
@@ -280,6 +288,16 @@ namespace DeviceStandIn
         void Store(string tag, string args)
         {
             List<string> a = Args(args);
+            string[] fields;
+            if (m.Fields.TryGetValue(tag, out fields))
+            {
+                for (int f = 0; f < fields.Length && f < a.Count; f++)
+                {
+                    int at = lines.FindIndex(l => l.StartsWith(fields[f]));
+                    if (at >= 0) lines[at] = fields[f] + a[f];
+                }
+                return;
+            }
             string template;
             if (m.Stores.TryGetValue(tag, out template) && a.Count > 1)
             {

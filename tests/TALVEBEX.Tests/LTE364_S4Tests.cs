@@ -247,6 +247,12 @@ namespace TALVEBEX.Tests
             {
                 ReadAll(w);
                 Click(w, "labeldatapoint");
+                SetIndex(w, "dataPoint1", "PollMode", 1);
+                SetText(w, "dataPoint1", "textBoxPollStr3", "010300AA0001");
+                Save(w);
+                Assert.Contains("AT+POLL=1,10,1", device.Log);
+                Assert.Contains("AT+POLLSTR=3,0,1,\"010300AA0001\"", device.Log);
+
                 SetIndex(w, "dataPoint1", "PollMode", 2);
                 SetText(w, "dataPoint1", "TxtJsonPubTime", "30");
                 SetText(w, "dataPoint1", "TxtUinit", "K");
@@ -260,13 +266,20 @@ namespace TALVEBEX.Tests
                 Assert.Contains("AT+POLL=2,30,1", device.Log);
                 Assert.Contains("AT+JSONPUBTIME=30", device.Log);
 
+                // a fresh window reads back every point and poll string, not just the last one written
+                Back(w);
+                w = OpenWithPort();
                 ReadAll(w);
+                Click(w, "labeldatapoint");
                 Assert.Equal(2, Index(w, "dataPoint1", "PollMode"));
                 Assert.Equal("30", Text(w, "dataPoint1", "TxtJsonPubTime"));
+                Assert.Equal("010300AA0001", Text(w, "dataPoint1", "textBoxPollStr3"));
                 Assert.Equal("K", Text(w, "dataPoint1", "TxtUinit"));
                 SetText(w, "dataPoint1", "TxtDPIndex", "2");
                 Assert.Equal("hum2", Text(w, "dataPoint1", "TxtKeyStr"));
                 Assert.Equal(1, Index(w, "dataPoint1", "CboEn"));
+                SetText(w, "dataPoint1", "TxtDPIndex", "1");
+                Assert.Equal("temp", Text(w, "dataPoint1", "TxtKeyStr"));
             }
             finally
             {

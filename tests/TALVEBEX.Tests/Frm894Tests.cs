@@ -181,6 +181,7 @@ namespace TALVEBEX.Tests
                 Assert.True(ui.Run(() => Page<Control>(w, "UC894DCollect", "PnlPoll").Visible));
                 Click(w, "BtnSub2");
                 Assert.True(ui.Run(() => Page<Control>(w, "UC894DCollect", "FLPDataPoint").Visible));
+                ui.Run(() => Page<NumericUpDown>(w, "UC894DCollect", "TxtDPIndex").Value = 1);
                 Assert.Equal("200", Text(w, "UC894DCollect", "TxtRAddr"));
                 Click(w, "BtnBasic");
                 Assert.True(ui.Run(() => Ui.Get<Control>(w, "UC894DBasic").Visible));
@@ -200,16 +201,20 @@ namespace TALVEBEX.Tests
                 ReadAll(w);
                 SetText(w, "UC894DBasic", "TxtDeviceId", "DEV77");
                 SetText(w, "UC894DBasic", "TxtApnPoint", "apn77");
+                ui.Run(() => Page<ComboBox>(w, "UC894DBasic", "CboRCmdCloudEn").SelectedIndex = 2);
                 ClearLogs(w);
                 RunJob(w, "Save_Config");
                 Assert.Contains("配置成功", LogText(w));
                 Assert.Contains("AT+DEVICEID=\"DEV77\"", dev.Commands);
                 Assert.Contains("AT+CSTT=\"apn77\",\"\",\"\",0", dev.Commands);
+                Assert.Contains("AT+RCMDCLOUDEN=2", dev.Commands);
                 Assert.Equal("AT&W", dev.Commands.Last());
-                SetText(w, "UC894DBasic", "TxtDeviceId", "");
+                Back(w);
+                w = OpenWindow();
                 ReadAll(w);
                 Assert.Equal("DEV77", Text(w, "UC894DBasic", "TxtDeviceId"));
                 Assert.Equal("apn77", Text(w, "UC894DBasic", "TxtApnPoint"));
+                Assert.Equal(2, ui.Run(() => Page<ComboBox>(w, "UC894DBasic", "CboRCmdCloudEn").SelectedIndex));
             }
             finally
             {
@@ -265,14 +270,27 @@ namespace TALVEBEX.Tests
                 Assert.Contains("AT+UARTCFG=9600,1,0,0", dev.Commands);
                 Assert.Contains("AT+POLLSTR=2,0,1,\"0103000A0001\"", dev.Commands);
                 Click(w, "BtnSub2");
+                ui.Run(() => Page<NumericUpDown>(w, "UC894DCollect", "TxtDPIndex").Value = 1);
                 SetText(w, "UC894DCollect", "TxtKeyStr", "amp");
+                ui.Run(() => Page<NumericUpDown>(w, "UC894DCollect", "TxtDPIndex").Value = 2);
+                ui.Run(() => Page<ComboBox>(w, "UC894DCollect", "CboEn").SelectedIndex = 1);
+                SetText(w, "UC894DCollect", "TxtKeyStr", "amp2");
                 ClearLogs(w);
                 RunJob(w, "Save_Config");
                 Assert.Contains("配置成功", LogText(w));
                 Assert.Contains("AT+UART2CFG=1,9600,1,0,0", dev.Commands);
                 Assert.Contains("AT+JSON2CFG=1,1,\"amp\",0,0", dev.Commands);
+                Assert.Contains("AT+JSON2CFG=2,1,\"amp2\",0,0", dev.Commands);
+                // a fresh window reads back both points of port 2, not just the last one written
+                Back(w);
+                w = OpenWindow();
                 ReadAll(w);
+                Click(w, "BtnCollect");
+                Click(w, "BtnSub2");
+                ui.Run(() => Page<NumericUpDown>(w, "UC894DCollect", "TxtDPIndex").Value = 1);
                 Assert.Equal("amp", Text(w, "UC894DCollect", "TxtKeyStr"));
+                ui.Run(() => Page<NumericUpDown>(w, "UC894DCollect", "TxtDPIndex").Value = 2);
+                Assert.Equal("amp2", Text(w, "UC894DCollect", "TxtKeyStr"));
                 Click(w, "BtnSub1");
                 Assert.Equal("0103000A0001", Text(w, "UC894DCollect", "str2"));
             }

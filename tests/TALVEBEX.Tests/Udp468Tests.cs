@@ -196,15 +196,27 @@ namespace TALVEBEX.Tests
             {
                 Page<TextBox>("pUControl1", "TxtRestTime").Text = "600";
                 Page<TextBox>("pUControl1", "TxtDeviceid").Text = "DEV-T1";
+                Page<ComboBox>("pUControl1", "CboDhcp").SelectedIndex = 1;
+                Page<TextBox>("pUControl1", "TxtLocalIp").Text = "192.0.2.17";
+                Page<TextBox>("pUControl1", "TxtGateway").Text = "192.0.2.1";
+                Page<TextBox>("pUControl1", "TxtSubNetMask").Text = "255.255.0.0";
+                Page<TextBox>("pUControl1", "TxtDns").Text = "192.0.2.53";
             });
             fx.Device.ClearLog();
             UdpWindows.Job(ui, w, "LblSetParm", "公共参数设置成功");
             Assert.Contains("AT+RESTTIME=600", fx.Device.Log);
             Assert.Contains("AT+DEVICEID=\"DEV-T1\"", fx.Device.Log);
-            ui.Run(() => Page<TextBox>("pUControl1", "TxtDeviceid").Text = "");
+            Assert.Contains("AT+IPCONFIG=1,192.0.2.17,192.0.2.1,255.255.0.0,192.0.2.53", fx.Device.Log);
+            // a fresh window reads back what was written
+            UdpWindows.ChooseProduct(ui, w);
             Read();
             Assert.Equal("DEV-T1", Text("pUControl1", "TxtDeviceid"));
             Assert.Equal("600", Text("pUControl1", "TxtRestTime"));
+            Assert.Equal(1, ui.Run(() => Page<ComboBox>("pUControl1", "CboDhcp").SelectedIndex));
+            Assert.Equal("192.0.2.17", Text("pUControl1", "TxtLocalIp"));
+            Assert.Equal("192.0.2.1", Text("pUControl1", "TxtGateway"));
+            Assert.Equal("255.255.0.0", Text("pUControl1", "TxtSubNetMask"));
+            Assert.Equal("192.0.2.53", Text("pUControl1", "TxtDns"));
         }
 
         [Fact]

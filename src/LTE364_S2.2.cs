@@ -116,10 +116,10 @@ namespace TALVEBEX
                         }
                     }
 
-                    // Older 4G firmware (below 402) takes separate speed, time and location
+                    // Older 363E firmware (below 402) takes separate speed, time and location
                     // settings. Every other firmware gets a per-group query interval instead. Both
                     // branches use the longer 2500 ms wait.
-                    if (equip == eName.TAS_LTE_4G && versionNumber < 402)
+                    if (equip == eName.TAS_LTE_363E && versionNumber < 402)
                     {
                         cmd = "AT+JSONSPEED=" + dataCollect.jsonSpeedEn + "," + dataCollect.jsonSpeedFormat + ",\"" + dataCollect.jsonSpeedKey + "\"";
                         SerialPortWrite(cmd, true);
@@ -169,9 +169,9 @@ namespace TALVEBEX
                 if (dataCollect.PollMode == 2)
                 {
 
-                    // Older 4G firmware (below 402) is not sent the CLEAR command; any earlier
+                    // Older 363E firmware (below 402) is not sent the CLEAR command; any earlier
                     // data points on the device are left in place before the new ones are written.
-                    if (equip == eName.TAS_LTE_4G && versionNumber < 402)
+                    if (equip == eName.TAS_LTE_363E && versionNumber < 402)
                     {
                     }
                     else

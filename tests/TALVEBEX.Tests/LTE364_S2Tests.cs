@@ -235,15 +235,21 @@ namespace TALVEBEX.Tests
             });
             f.Save();
             string[] sent = f.Device.Commands;
-            Assert.Contains("AT+JSONCFG=\"CLEAR\"", sent);
+            // the stand-in's V1.3.8 counts as 363E firmware below 402: separate speed, time and
+            // location settings, no per-group interval and no CLEAR
+            Assert.DoesNotContain("AT+JSONCFG=\"CLEAR\"", sent);
             Assert.Contains("AT+JSONCFG=1,1,\"press\",0,0", sent);
             Assert.Contains(sent, c => c.StartsWith("AT+REGCFG=1,1,3,300,"));
             Assert.Contains("AT+POLL=2,25,1", sent);
-            Assert.Contains("AT+JSONASKINTERVAL=25", sent);
+            Assert.Contains(sent, c => c.StartsWith("AT+JSONSPEED="));
+            Assert.Contains(sent, c => c.StartsWith("AT+JSONTIME="));
+            Assert.Contains(sent, c => c.StartsWith("AT+JSONLOCATION="));
+            Assert.DoesNotContain(sent, c => c.StartsWith("AT+JSONASKINTERVAL="));
             f.ReadAll();
             var data = f.Get<DataCollectClass>("dataCollect");
             Assert.Equal(2, data.PollMode);
-            Assert.Equal("25", data.jsonInterval);
+            // the interval went out only in AT+POLL (+JSONASKINTERVAL, which the read takes last, is not written)
+            Assert.Equal("25", data.PollingTime);
             Assert.Equal("press", data.dP[0].TxtKeyStr);
             Assert.Equal("300", data.dP[0].TxtRAddr);
             Assert.Equal("press", ui.Run(() => f.Page<TextBox>("dataPoint1", "TxtKeyStr").Text));

@@ -41,10 +41,6 @@ namespace TALVEBEX
                 this.PollingTime.Text = Properties.Settings.Default.PollingTimeMode;
                 this.RelinkTime.Text = Properties.Settings.Default.RelinkTime;
                 this.PhoneNumber.Text = Properties.Settings.Default.PhoneNumberMode;
-                this.workmode1.SelectedIndex = Properties.Settings.Default.MQTTMODE1Information;
-                this.workmode2.SelectedIndex = Properties.Settings.Default.MQTTMODE2Information;
-                this.workmode3.SelectedIndex = Properties.Settings.Default.MQTTMODE3Information;
-                this.workmode4.SelectedIndex = Properties.Settings.Default.MQTTMODE4Information;
                 this.checkBox_newline.Checked = Properties.Settings.Default.ComEnter;
                 this.MessageTransprant.Checked = Properties.Settings.Default.MessageTransprant395;
                 this.DeviceID.Text = Properties.Settings.Default.DeviceIDMode;
@@ -126,6 +122,10 @@ namespace TALVEBEX
                 this.Dtucloud2.SelectedIndex = Properties.Settings.Default.DtucloudMode2;
                 this.Dtucloud3.SelectedIndex = Properties.Settings.Default.DtucloudMode3;
                 this.Dtucloud4.SelectedIndex = Properties.Settings.Default.DtucloudMode4;
+                this.workmode1.SelectedIndex = Properties.Settings.Default.MQTTMODE1Information;
+                this.workmode2.SelectedIndex = Properties.Settings.Default.MQTTMODE2Information;
+                this.workmode3.SelectedIndex = Properties.Settings.Default.MQTTMODE3Information;
+                this.workmode4.SelectedIndex = Properties.Settings.Default.MQTTMODE4Information;
                 this.DtuCloudaccount1.Text = Properties.Settings.Default.DtuCloudaccountmode1;
                 this.DtuCloudaccount2.Text = Properties.Settings.Default.DtuCloudaccountmode2;
                 this.DtuCloudaccount3.Text = Properties.Settings.Default.DtuCloudaccountmode3;

@@ -344,6 +344,7 @@ namespace TALVEBEX.Tests
             Back(w);
             w = Open();
             int baud = Index(w, "comboBox_combaud");
+            int mode = Index(w, "workmode4");
             try
             {
                 ui.Run(() =>
@@ -351,16 +352,27 @@ namespace TALVEBEX.Tests
                     Ui.Get<TextBox>(w, "targetip3").Text = ip;
                     Ui.Get<ComboBox>(w, "comboBox_combaud").SelectedIndex = 4;
                     Ui.Get<CheckBox>(w, "GPS2").Checked = true;
+                    Ui.Get<ComboBox>(w, "workmode4").SelectedIndex = 2;
                 });
                 Back(w);
-                w = Open();
+                w = OpenWithPort();
                 Assert.Equal(ip, Text(w, "targetip3"));
                 Assert.Equal(4, Index(w, "comboBox_combaud"));
                 Assert.True(Checked(w, "GPS2"));
+                Assert.Equal(2, Index(w, "workmode4"));
+                device.ClearLog();
+                Click(w, "Save_Config");
+                Ui.Wait(() => Received(w).Contains("保存参数 成功") || Received(w).Contains("失败"), 30000);
+                Idle(w);
+                Assert.Contains("AT+DTUMODE=2,4", device.Commands);
             }
             finally
             {
-                ui.Run(() => Ui.Get<ComboBox>(w, "comboBox_combaud").SelectedIndex = baud < 0 ? 0 : baud);
+                ui.Run(() =>
+                {
+                    Ui.Get<ComboBox>(w, "comboBox_combaud").SelectedIndex = baud < 0 ? 0 : baud;
+                    Ui.Get<ComboBox>(w, "workmode4").SelectedIndex = mode < 0 ? 1 : mode;
+                });
                 Back(w);
             }
         }

@@ -52,11 +52,15 @@ namespace TALVEBEX.Tests
             this.devices = devices;
         }
 
+        // Every entry: the entry changes the model the window accepts, what read-all fills and the page tabs.
         public static IEnumerable<object[]> Products => new[]
         {
             new object[] { "LTE-892D5" }, new object[] { "LTE-892C_S2" },
             new object[] { "LTE-894D" }, new object[] { "LTE-892C-S3" },
         };
+
+        // One entry per window, for the jobs the entry does not change.
+        public static IEnumerable<object[]> Windows => new[] { new object[] { "LTE-892C_S2" }, new object[] { "LTE-894D" } };
 
         static bool Is894D(string product) => product == "LTE-892D5" || product == "LTE-894D";
 
@@ -106,7 +110,7 @@ namespace TALVEBEX.Tests
             Assert.Equal(page, ui.Run(() => Ui.Get<int>(w, "frmIndex")));
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void PortOpensAndClosesAndThePanelToggles(string product)
         {
             Form w = Open(product);
@@ -121,7 +125,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void EntersAndLeavesConfigMode(string product)
         {
             Form w = Open(product);
@@ -150,7 +154,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void WritesEachKindOfPageAndReadsItBack(string product)
         {
             Form w = Open(product);
@@ -183,7 +187,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void RestartsTheDevice(string product)
         {
             Form w = Open(product);
@@ -194,7 +198,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void BasicPageQueriesTheDevice(string product)
         {
             Form w = Open(product);
@@ -211,7 +215,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void ExportsAndImportsTheParameters(string product)
         {
             string file = Path.Combine(Path.GetTempPath(), "p894b-" + product + "-" + Guid.NewGuid().ToString("N") + ".txt");
@@ -236,7 +240,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void TerminalSendsTextAndHexWithCrc(string product)
         {
             Form w = Open(product);
@@ -280,7 +284,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void BackToTheStartWindow(string product)
         {
             Form w = Open(product);
@@ -290,7 +294,7 @@ namespace TALVEBEX.Tests
             Assert.Contains(ui.OpenForms, f => f is InitForm && f != ui.Start && f.Visible);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void RefusesAJobWithThePortClosed(string product)
         {
             Form w = Open(product);
@@ -310,7 +314,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void ImportRefusesAFileOfAnotherTool(string product)
         {
             string file = Path.Combine(Path.GetTempPath(), "p894b-other.txt");

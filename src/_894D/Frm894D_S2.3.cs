@@ -585,7 +585,7 @@ namespace TALVEBEX._894D
                 errStr = errStr + "\r\n配置 通道" + i.ToString() + " Mqtt 清除会话标志 错误";
             }
             if (!SetParmeter(
-                "AT+MQTTKEEP=" + chnOP[0].TxtMqttHeart + "," + i.ToString() + "\r\n")
+                "AT+MQTTKEEP=" + chnOP[c].TxtMqttHeart + "," + i.ToString() + "\r\n")
                 )
             {
                 errStr = errStr + "\r\n配置 通道" + i.ToString() + " Mqtt 协议心跳 错误";

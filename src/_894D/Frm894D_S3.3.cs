@@ -435,7 +435,7 @@ namespace TALVEBEX._894D
                 errStr += "\r\n配置 通道" + cc.ToString() + " Mqtt 屏蔽非订阅主题 错误";
             if (!SetParmeter("AT+CLEANSESSION=" + chnOP[c].CboCleanssion.ToString() + "," + cc.ToString() + "\r\n"))
                 errStr += "\r\n配置 通道" + cc.ToString() + " Mqtt 清除会话标志 错误";
-            if (!SetParmeter("AT+MQTTKEEP=" + chnOP[0].TxtMqttHeart + "," + cc.ToString() + "\r\n"))
+            if (!SetParmeter("AT+MQTTKEEP=" + chnOP[c].TxtMqttHeart + "," + cc.ToString() + "\r\n"))
                 errStr += "\r\n配置 通道" + cc.ToString() + " Mqtt 协议心跳 错误";
 
             // There are five subscription slots, numbered 1 to 5 on the device. A CboSub value of

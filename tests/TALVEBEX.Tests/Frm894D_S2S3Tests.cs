@@ -165,12 +165,20 @@ namespace TALVEBEX.Tests
             Show(w, product, 4);
             ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text = "203.0.113.99");
             Job(w, "Save_Config");
+            // Channel 4 as MQTT with a heartbeat of its own (channel 1 keeps 120).
+            ui.Run(() =>
+            {
+                Page<ComboBox>(w, "UC894DChannel", "CboWorkMode").SelectedIndex = 2;
+                Page<TextBox>(w, "UC894DChannel", "TxtMqttHeart").Text = "99";
+            });
+            Job(w, "Save_Config");
             Show(w, product, 6);
             ui.Run(() => Page<ComboBox>(w, "UC894DCollect", "CboBaudrate").SelectedIndex = 0);
             Job(w, "Save_Config");
             string[] sent = dev.Commands;
             Assert.Contains("AT+DEVICEID=\"77770001\"", sent);
             Assert.Contains("AT+DSCADDR=4,\"TCP\",\"203.0.113.99\",10126", sent);
+            Assert.Contains("AT+MQTTKEEP=99,4", sent);
             Assert.Contains("AT+UART2CFG=1,115200,1,0,0", sent);
             Assert.Contains("AT&W", sent);
             Assert.DoesNotContain("失败", Log(w));
@@ -182,6 +190,7 @@ namespace TALVEBEX.Tests
             Assert.Equal("77770001", ui.Run(() => Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text));
             Show(w, product, 4);
             Assert.Equal("203.0.113.99", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text));
+            Assert.Equal("99", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtMqttHeart").Text));
             Job(w, "Reset_Fac");
             Assert.Contains("恢复出厂设置 成功", Log(w));
             ui.Close(w);

@@ -838,18 +838,20 @@ namespace TALVEBEX._894D
             {
                 this.Invoke(new Action(() =>
                 {
+                    int keep = UC894DBasic.CboRCmdCloudEn.SelectedIndex;
                     UC894DBasic.CboRCmdCloudEn.Items.Clear();//首先清除原有
                     UC894DBasic.CboRCmdCloudEn.Items.AddRange(new object[] { "关闭远程配置平台", "开启一代远程配置平台", "开启二代远程配置平台" });
-                    UC894DBasic.CboRCmdCloudEn.SelectedIndex = 0;
+                    UC894DBasic.CboRCmdCloudEn.SelectedIndex = keep > 0 && keep < 3 ? keep : 0;
                 }));
             }
             else
             {
                 this.Invoke(new Action(() =>
                 {
+                    int keep = UC894DBasic.CboRCmdCloudEn.SelectedIndex;
                     UC894DBasic.CboRCmdCloudEn.Items.Clear();//首先清除原有
                     UC894DBasic.CboRCmdCloudEn.Items.AddRange(new object[] { "关闭远程配置平台", "开启远程配置平台" });
-                    UC894DBasic.CboRCmdCloudEn.SelectedIndex = 0;
+                    UC894DBasic.CboRCmdCloudEn.SelectedIndex = keep == 1 ? 1 : 0;
                 }));
             }
             for (int i = 0; i < 4; i++)

@@ -160,7 +160,11 @@ namespace TALVEBEX.Tests
             Form w = Open(product);
             StandIn dev = OpenPort(w, product);
             Job(w, "Read_All");
-            ui.Run(() => Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text = "77770001");
+            ui.Run(() =>
+            {
+                Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text = "77770001";
+                Page<ComboBox>(w, "UC894DBasic", "CboRCmdCloudEn").SelectedIndex = 2;
+            });
             Job(w, "Save_Config");
             Show(w, product, 4);
             ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text = "203.0.113.99");
@@ -177,6 +181,7 @@ namespace TALVEBEX.Tests
             Job(w, "Save_Config");
             string[] sent = dev.Commands;
             Assert.Contains("AT+DEVICEID=\"77770001\"", sent);
+            Assert.Contains("AT+RCMDCLOUDEN=2", sent);
             Assert.Contains("AT+DSCADDR=4,\"TCP\",\"203.0.113.99\",10126", sent);
             Assert.Contains("AT+MQTTKEEP=99,4", sent);
             Assert.Contains("AT+UART2CFG=1,115200,1,0,0", sent);
@@ -188,6 +193,7 @@ namespace TALVEBEX.Tests
             OpenPort(w, product);
             Job(w, "Read_All");
             Assert.Equal("77770001", ui.Run(() => Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text));
+            Assert.Equal(2, ui.Run(() => Page<ComboBox>(w, "UC894DBasic", "CboRCmdCloudEn").SelectedIndex));
             Show(w, product, 4);
             Assert.Equal("203.0.113.99", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text));
             Assert.Equal("99", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtMqttHeart").Text));

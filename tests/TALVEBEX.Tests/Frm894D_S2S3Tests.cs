@@ -154,9 +154,28 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
+        // Shows data point n of the serial port page and sets it enabled with this key and register (on the UI thread).
+        static void SetPoint(Form w, int n, string key, string register)
+        {
+            UserControl page = Ui.Get<UserControl>(w, "UC894DCollect");
+            Ui.Get<NumericUpDown>(page, "TxtDPIndex").Value = n;
+            Ui.Get<ComboBox>(page, "CboEn").SelectedIndex = 1;
+            Ui.Get<TextBox>(page, "TxtKeyStr").Text = key;
+            Ui.Get<TextBox>(page, "TxtRAddr").Text = register;
+        }
+
+        // Data point n of the serial port page as shown: enable, key, register.
+        string Point(Form w, int n) => ui.Run(() =>
+        {
+            UserControl page = Ui.Get<UserControl>(w, "UC894DCollect");
+            Ui.Get<NumericUpDown>(page, "TxtDPIndex").Value = n;
+            return Ui.Get<ComboBox>(page, "CboEn").SelectedIndex + "," + Ui.Get<TextBox>(page, "TxtKeyStr").Text + "," + Ui.Get<TextBox>(page, "TxtRAddr").Text;
+        });
+
         [Theory, MemberData(nameof(Windows))]
         public void WritesEachKindOfPageAndReadsItBack(string product)
         {
+            bool s2 = product == "LTE-892C_S2";
             Form w = Open(product);
             StandIn dev = OpenPort(w, product);
             Job(w, "Read_All");
@@ -176,14 +195,36 @@ namespace TALVEBEX.Tests
                 Page<TextBox>(w, "UC894DChannel", "TxtMqttHeart").Text = "99";
             });
             Job(w, "Save_Config");
+            Show(w, product, 5);
+            ui.Run(() =>
+            {
+                Page<ComboBox>(w, "UC894DCollect", "CboCollectMode").SelectedIndex = 2;
+                SetPoint(w, 1, "p1", "301");
+                SetPoint(w, 2, "p2", "302");
+            });
+            Job(w, "Save_Config");
             Show(w, product, 6);
-            ui.Run(() => Page<ComboBox>(w, "UC894DCollect", "CboBaudrate").SelectedIndex = 0);
+            ui.Run(() =>
+            {
+                Page<ComboBox>(w, "UC894DCollect", "CboBaudrate").SelectedIndex = 0;
+                // Port 2 collects data points on Frm894D_S2 only.
+                if (s2)
+                {
+                    SetPoint(w, 1, "q1", "401");
+                    SetPoint(w, 2, "q2", "402");
+                }
+            });
             Job(w, "Save_Config");
             string[] sent = dev.Commands;
             Assert.Contains("AT+DEVICEID=\"77770001\"", sent);
             Assert.Contains("AT+RCMDCLOUDEN=2", sent);
             Assert.Contains("AT+DSCADDR=4,\"TCP\",\"203.0.113.99\",10126", sent);
             Assert.Contains("AT+MQTTKEEP=99,4", sent);
+            Assert.Contains("AT+JSONCFG=\"CLEAR\"", sent);
+            Assert.Contains("AT+JSONCFG=1,1,\"p1\",0,0", sent);
+            Assert.Contains("AT+JSONCFG=2,1,\"p2\",0,0", sent);
+            if (s2) Assert.Contains("AT+JSON2CFG=1,1,\"q1\",0,0", sent);
+            if (s2) Assert.Contains("AT+JSON2CFG=2,1,\"q2\",0,0", sent);
             Assert.Contains("AT+UART2CFG=1,115200,1,0,0", sent);
             Assert.Contains("AT&W", sent);
             Assert.DoesNotContain("失败", Log(w));
@@ -197,6 +238,13 @@ namespace TALVEBEX.Tests
             Show(w, product, 4);
             Assert.Equal("203.0.113.99", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text));
             Assert.Equal("99", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtMqttHeart").Text));
+            Show(w, product, 5);
+            Assert.Equal(new[] { "1,p1,301", "1,p2,302" }, new[] { Point(w, 1), Point(w, 2) });
+            if (s2)
+            {
+                Show(w, product, 6);
+                Assert.Equal(new[] { "1,q1,401", "1,q2,402" }, new[] { Point(w, 1), Point(w, 2) });
+            }
             Job(w, "Reset_Fac");
             Assert.Contains("恢复出厂设置 成功", Log(w));
             ui.Close(w);

@@ -52,11 +52,15 @@ namespace TALVEBEX.Tests
             this.devices = devices;
         }
 
+        // Every entry: the entry changes the model the window accepts, what read-all fills and the page tabs.
         public static IEnumerable<object[]> Products => new[]
         {
             new object[] { "LTE-892D5" }, new object[] { "LTE-892C_S2" },
             new object[] { "LTE-894D" }, new object[] { "LTE-892C-S3" },
         };
+
+        // One entry per window, for the jobs the entry does not change.
+        public static IEnumerable<object[]> Windows => new[] { new object[] { "LTE-892C_S2" }, new object[] { "LTE-894D" } };
 
         static bool Is894D(string product) => product == "LTE-892D5" || product == "LTE-894D";
 
@@ -106,7 +110,7 @@ namespace TALVEBEX.Tests
             Assert.Equal(page, ui.Run(() => Ui.Get<int>(w, "frmIndex")));
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void PortOpensAndClosesAndThePanelToggles(string product)
         {
             Form w = Open(product);
@@ -121,7 +125,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void EntersAndLeavesConfigMode(string product)
         {
             Form w = Open(product);
@@ -150,23 +154,77 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        // Shows data point n of the serial port page and sets it enabled with this key and register (on the UI thread).
+        static void SetPoint(Form w, int n, string key, string register)
+        {
+            UserControl page = Ui.Get<UserControl>(w, "UC894DCollect");
+            Ui.Get<NumericUpDown>(page, "TxtDPIndex").Value = n;
+            Ui.Get<ComboBox>(page, "CboEn").SelectedIndex = 1;
+            Ui.Get<TextBox>(page, "TxtKeyStr").Text = key;
+            Ui.Get<TextBox>(page, "TxtRAddr").Text = register;
+        }
+
+        // Data point n of the serial port page as shown: enable, key, register.
+        string Point(Form w, int n) => ui.Run(() =>
+        {
+            UserControl page = Ui.Get<UserControl>(w, "UC894DCollect");
+            Ui.Get<NumericUpDown>(page, "TxtDPIndex").Value = n;
+            return Ui.Get<ComboBox>(page, "CboEn").SelectedIndex + "," + Ui.Get<TextBox>(page, "TxtKeyStr").Text + "," + Ui.Get<TextBox>(page, "TxtRAddr").Text;
+        });
+
+        [Theory, MemberData(nameof(Windows))]
         public void WritesEachKindOfPageAndReadsItBack(string product)
         {
+            bool s2 = product == "LTE-892C_S2";
             Form w = Open(product);
             StandIn dev = OpenPort(w, product);
             Job(w, "Read_All");
-            ui.Run(() => Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text = "77770001");
+            ui.Run(() =>
+            {
+                Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text = "77770001";
+                Page<ComboBox>(w, "UC894DBasic", "CboRCmdCloudEn").SelectedIndex = 2;
+            });
             Job(w, "Save_Config");
             Show(w, product, 4);
             ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text = "203.0.113.99");
             Job(w, "Save_Config");
+            // Channel 4 as MQTT with a heartbeat of its own (channel 1 keeps 120).
+            ui.Run(() =>
+            {
+                Page<ComboBox>(w, "UC894DChannel", "CboWorkMode").SelectedIndex = 2;
+                Page<TextBox>(w, "UC894DChannel", "TxtMqttHeart").Text = "99";
+            });
+            Job(w, "Save_Config");
+            Show(w, product, 5);
+            ui.Run(() =>
+            {
+                Page<ComboBox>(w, "UC894DCollect", "CboCollectMode").SelectedIndex = 2;
+                SetPoint(w, 1, "p1", "301");
+                SetPoint(w, 2, "p2", "302");
+            });
+            Job(w, "Save_Config");
             Show(w, product, 6);
-            ui.Run(() => Page<ComboBox>(w, "UC894DCollect", "CboBaudrate").SelectedIndex = 0);
+            ui.Run(() =>
+            {
+                Page<ComboBox>(w, "UC894DCollect", "CboBaudrate").SelectedIndex = 0;
+                // Port 2 collects data points on Frm894D_S2 only.
+                if (s2)
+                {
+                    SetPoint(w, 1, "q1", "401");
+                    SetPoint(w, 2, "q2", "402");
+                }
+            });
             Job(w, "Save_Config");
             string[] sent = dev.Commands;
             Assert.Contains("AT+DEVICEID=\"77770001\"", sent);
+            Assert.Contains("AT+RCMDCLOUDEN=2", sent);
             Assert.Contains("AT+DSCADDR=4,\"TCP\",\"203.0.113.99\",10126", sent);
+            Assert.Contains("AT+MQTTKEEP=99,4", sent);
+            Assert.Contains("AT+JSONCFG=\"CLEAR\"", sent);
+            Assert.Contains("AT+JSONCFG=1,1,\"p1\",0,0", sent);
+            Assert.Contains("AT+JSONCFG=2,1,\"p2\",0,0", sent);
+            if (s2) Assert.Contains("AT+JSON2CFG=1,1,\"q1\",0,0", sent);
+            if (s2) Assert.Contains("AT+JSON2CFG=2,1,\"q2\",0,0", sent);
             Assert.Contains("AT+UART2CFG=1,115200,1,0,0", sent);
             Assert.Contains("AT&W", sent);
             Assert.DoesNotContain("失败", Log(w));
@@ -176,14 +234,23 @@ namespace TALVEBEX.Tests
             OpenPort(w, product);
             Job(w, "Read_All");
             Assert.Equal("77770001", ui.Run(() => Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text));
+            Assert.Equal(2, ui.Run(() => Page<ComboBox>(w, "UC894DBasic", "CboRCmdCloudEn").SelectedIndex));
             Show(w, product, 4);
             Assert.Equal("203.0.113.99", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text));
+            Assert.Equal("99", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtMqttHeart").Text));
+            Show(w, product, 5);
+            Assert.Equal(new[] { "1,p1,301", "1,p2,302" }, new[] { Point(w, 1), Point(w, 2) });
+            if (s2)
+            {
+                Show(w, product, 6);
+                Assert.Equal(new[] { "1,q1,401", "1,q2,402" }, new[] { Point(w, 1), Point(w, 2) });
+            }
             Job(w, "Reset_Fac");
             Assert.Contains("恢复出厂设置 成功", Log(w));
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void RestartsTheDevice(string product)
         {
             Form w = Open(product);
@@ -194,7 +261,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void BasicPageQueriesTheDevice(string product)
         {
             Form w = Open(product);
@@ -211,7 +278,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void ExportsAndImportsTheParameters(string product)
         {
             string file = Path.Combine(Path.GetTempPath(), "p894b-" + product + "-" + Guid.NewGuid().ToString("N") + ".txt");
@@ -236,7 +303,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void TerminalSendsTextAndHexWithCrc(string product)
         {
             Form w = Open(product);
@@ -280,7 +347,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void BackToTheStartWindow(string product)
         {
             Form w = Open(product);
@@ -290,7 +357,7 @@ namespace TALVEBEX.Tests
             Assert.Contains(ui.OpenForms, f => f is InitForm && f != ui.Start && f.Visible);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void RefusesAJobWithThePortClosed(string product)
         {
             Form w = Open(product);
@@ -310,7 +377,7 @@ namespace TALVEBEX.Tests
             ui.Close(w);
         }
 
-        [Theory, MemberData(nameof(Products))]
+        [Theory, MemberData(nameof(Windows))]
         public void ImportRefusesAFileOfAnotherTool(string product)
         {
             string file = Path.Combine(Path.GetTempPath(), "p894b-other.txt");

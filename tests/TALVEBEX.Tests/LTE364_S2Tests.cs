@@ -307,6 +307,8 @@ namespace TALVEBEX.Tests
                 ui.Run(() => f.Page<TextBox>("pUControl", box).Text = "");
                 f.Device.ClearLog();
                 ui.ClickOn(f.Page<Button>("pUControl", "buttonFrm363Get" + q[0]));
+                // the previous read's refresh may still be filling the boxes: wait for this read's command first
+                Assert.True(f.Device.WaitForLog(q[1]));
                 Ui.Wait(() => ui.Run(() => f.Page<TextBox>("pUControl", box).Text) == q[2]);
                 Assert.Equal(q[1], f.Device.Commands.Single());
             }

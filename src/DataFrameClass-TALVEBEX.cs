@@ -374,7 +374,7 @@ namespace TALVEBEX
             // MQTT fields below, which are built from TxtTargetIp.
             if (channelPC.TxtTargetIp.Length == 0)
             {
-                channelPC.TxtTargetIp = channelPC.TxtAnalyseIp;
+                channelPC.TxtTargetIp = channelPC.TxtAnalyseIp ?? channelPC.TxtTargetIp;
             }
 
             //http地址
@@ -946,7 +946,7 @@ namespace TALVEBEX
             // address before the HTTP, WebSocket and MQTT fields are built from it.
             if (channelPC.TxtTargetIp.Length == 0)
             {
-                channelPC.TxtTargetIp = channelPC.TxtAnalyseIp;
+                channelPC.TxtTargetIp = channelPC.TxtAnalyseIp ?? channelPC.TxtTargetIp;
             }
 
             //http地址

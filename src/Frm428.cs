@@ -98,9 +98,9 @@ namespace TALVEBEX
                     // so the device must send each float's bytes low byte first within these 4
                     // bytes.
                     float latitude = BitConverter.ToSingle(response, 3);
-                    textBox68.Text = latitude.ToString();
+                    LoadTextBoxText(textBox68, latitude.ToString());
                     float longitude = BitConverter.ToSingle(response, 7);
-                    textBox66.Text = longitude.ToString();
+                    LoadTextBoxText(textBox66, longitude.ToString());
                     return true;
                 }
                 return false;
@@ -274,7 +274,7 @@ namespace TALVEBEX
                     // as the combo index, so a value beyond the list throws, and the catch turns
                     // that into false.
                     int ReconnectTime = response[3] * 256 + response[4];
-                    ComboJsonMode.SelectedIndex = ReconnectTime;
+                    ComboJsonMode.Invoke((MethodInvoker)(() => ComboJsonMode.SelectedIndex = ReconnectTime));
                     return true;
                 }
                 return false;

@@ -173,7 +173,7 @@ namespace TALVEBEX
             // Only one configuration thread may run at a time. The worker clears this flag when it
             // finishes.
             if (isThreadAlive) return;
-            isThreadAlive = false;
+            isThreadAlive = true;
 
             // Indexes below 8 write one serial channel. Any other index writes the shared network
             // settings.
@@ -190,7 +190,7 @@ namespace TALVEBEX
         }
 
         /// <summary>
-        /// This is the only send helper that updates errorCount. A success resets it to 0 and each
+        /// SetCmd and SetCmda update errorCount. A success resets it to 0 and each
         /// failure adds 1. The "errorCount &gt; 3" checks in SetPortParmFunction depend on this.
         /// </summary>
         private bool SetCmd(string cmdStr)
@@ -235,13 +235,14 @@ namespace TALVEBEX
 
         /// <summary>
         /// This works like the two-argument SetCmd but always waits 4000 ms per attempt, so one
-        /// command can take up to 8000 ms. It also leaves errorCount unchanged.
+        /// command can take up to 8000 ms. Like SetCmd, it resets errorCount on success and adds 1 on failure.
         /// </summary>
         private bool SetCmda(string cmdStr)
         {
             UdpSendData(cmdStr + "\r\n");
             if (WatiCmdReturn("OK", 4000))
             {
+                errorCount = 0;
                 return true;
             }
             else
@@ -249,10 +250,12 @@ namespace TALVEBEX
                 UdpSendData(cmdStr + "\r\n");
                 if (WatiCmdReturn("OK", 4000))
                 {
+                    errorCount = 0;
                     return true;
                 }
                 else
                 {
+                    errorCount++;
                     return false;
                 }
             }
@@ -271,7 +274,8 @@ namespace TALVEBEX
             if (!GetIntoAtMode())
             {
                 cEquipList.PrintLog("\r\n 进入配置状态失败");
-                // This return does not clear isThreadAlive.
+                // This return also clears isThreadAlive.
+                isThreadAlive = false;
                 return;
             }
 
@@ -339,15 +343,15 @@ namespace TALVEBEX
                 }
 
                 chanParmArry[chanCtrlIndex] = chanControl.GetControl();
+                errorCount = 0;
                 string strMacHead = GetMacHeadStr();
 
                 if (!SetCmda(strMacHead + "AT+UARTCFG=" + (chanCtrlIndex + 1).ToString() + "," + UConvert.ReturnBaudRateString(chanParmArry[chanCtrlIndex].CboBaudRate) + "," +
                     chanParmArry[chanCtrlIndex].CboDataLen.ToString() + "," + chanParmArry[chanCtrlIndex].CboParity.ToString() + "," + chanParmArry[chanCtrlIndex].CboStopBit.ToString()))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 串口参数 设置失败";
-                    // Every errorCount check in this method reads a counter that only SetCmd
-                    // changes, and SetCmda leaves it alone. These checks therefore act on failures
-                    // counted earlier, such as the ATO or AT&W of a previous run.
+                    // Every errorCount check in this method reads the counter that SetCmd and
+                    // SetCmda update, which is reset before the first write of this run.
                     if (errorCount > 3) return;
                 }
                 Thread.Sleep(100);

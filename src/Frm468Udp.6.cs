@@ -573,15 +573,23 @@ namespace TALVEBEX
                     byte[] vByte = new byte[50000]; string vFile = ""; OpenFileDialog saveFileDialog = new OpenFileDialog();
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
+                        try
+                        {
                         vFile = saveFileDialog.FileName;
                         // The stream is closed only if Read succeeds. If Read throws, the file
                         // handle stays open until it is finalized.
-                        FileStream vStream = new FileStream(vFile, FileMode.Open);
+                        FileStream vStream = new FileStream(vFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         vStream.Seek(0, SeekOrigin.Begin);
                         vStream.Read(vByte, 0, 50000);
                         vStream.Close();
                         ConvertStringToControl(Encoding.Default.GetString(vByte));
                         MessageBox.Show("导入成功！");
+                        }
+                        catch (Exception ex)
+                        {
+                            cEquipList.PrintLog("\r\n" + ex.ToString() + "\r\n");
+                            MessageBox.Show("导入失败！");
+                        }
                     }
                     else
                         MessageBox.Show("导入失败！");

@@ -225,7 +225,7 @@ namespace TALVEBEX
             try
             {
                 this.pFunction = pUControl1.GetControl();
-                this.chanParmArry[chanCtrlIndex] = chanControl.GetControl();
+                if (chanCtrlIndex >= 0 && chanCtrlIndex < chanParmArry.Length) this.chanParmArry[chanCtrlIndex] = chanControl.GetControl();
                 TALVEBEX.Properties.Settings.Default.PublicSaveParm = pFunction;
                 TALVEBEX.Properties.Settings.Default.ChanParmSave0 = chanParmArry[0];
                 TALVEBEX.Properties.Settings.Default.ChanParmSave1 = chanParmArry[1];

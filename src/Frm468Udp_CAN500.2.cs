@@ -284,7 +284,7 @@ namespace TALVEBEX
                         // "C0000001230102": byte 0 is 0xC0, so bit7 gives frameFormat 1 and bit6
                         // gives frameType 1. Bytes 1-4 give frameId "00000123" and the rest gives
                         // data "0102". At least five pairs are needed for the indexing below.
-                        if (cboHeartEn == 2)
+                        if (cboHeartEn == 2 && mas.Groups[3].Value.Length >= 10)
                         {
                             string heartStr = mas.Groups[3].Value;
                             List<int> num0 = new List<int>();

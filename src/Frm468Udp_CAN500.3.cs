@@ -23,7 +23,7 @@ namespace TALVEBEX
             // A click while a worker is still running is ignored, so only one configuration thread
             // sends AT commands at a time.
             if (isThreadAlive) return;
-            this.isThreadAlive = false;
+            this.isThreadAlive = true;
 
             // Index 0 selects the serial-port worker, 1 and 2 select the CAN-port worker for CAN
             // port 1 or 2, and any other index selects the shared network settings.
@@ -128,6 +128,7 @@ namespace TALVEBEX
                 // Without AT mode the device would not take the commands that follow, so nothing
                 // is sent.
                 this.cEquipList.PrintLog("\r\n 进入配置状态失败");
+                this.isThreadAlive = false;
                 return;
             }
             //按顺序发送AT命令控制键-------------------

@@ -708,6 +708,8 @@ namespace TALVEBEX
             {
                 this.BeginInvoke(new Action(() =>
                 {
+                  try
+                  {
                     // At most 50000 bytes are read, so a longer file is cut off. Unused buffer
                     // bytes stay zero and decode to NUL characters at the end of the string.
                     byte[] readByte = new byte[50000];
@@ -716,7 +718,7 @@ namespace TALVEBEX
                     if (openf.ShowDialog() == DialogResult.OK)
                     {
                         fileName = openf.FileName;
-                        FileStream fs = new FileStream(fileName, FileMode.Open);
+                        FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(readByte, 0, 50000);
                         fs.Close();
@@ -727,6 +729,12 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导入失败！");
+                  }
+                  catch (Exception exc)
+                  {
+                      cEquipList.PrintLog("\r\n" + exc.ToString() + "\r\n");
+                      MessageBox.Show("导入失败！");
+                  }
                 }));
             }
             catch (Exception ex)

@@ -947,6 +947,8 @@ namespace TALVEBEX
                 // thrown in the lambda is raised on the UI thread rather than caught here.
                 BeginInvoke(new Action(() =>
                 {
+                  try
+                  {
                     byte[] data = new byte[50000];
                     string FileName = "";
 
@@ -974,6 +976,11 @@ namespace TALVEBEX
                     }
                     else
                         System.Windows.Forms.MessageBox.Show("导出失败！");
+                  }
+                  catch (Exception ex)
+                  {
+                      cEquipList.PrintLog("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                  }
                 }));
             }
             catch (Exception mm)

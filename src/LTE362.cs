@@ -110,7 +110,6 @@ namespace TALVEBEX
                 @"(\d),([^\r\n]*),(\d)\r\n" +
                 @"(\d),([^\r\n]*),(\d)\r\n" +
                 @"(\d),([^\r\n]*),(\d)\r\n" +
-                @"(\d),([^\r\n]*),(\d)\r\n" +
                 @"(\d),([^\r\n]*),(\d)");
                 match = regex.Match(inputStr);
                 if (match.Success)
@@ -302,7 +301,7 @@ namespace TALVEBEX
                 // The backup address is taken as the whole rest of the next line after the mode
                 // and port line.
                 regex = new Regex(@"通道1备用服务器参数=(\d),(\d*)\r\n"
-                 + @"(.*)");
+                 + @"([^\r\n]*)");
                 match = regex.Match(inputStr);
                 if (match.Success)
                 {
@@ -632,7 +631,7 @@ namespace TALVEBEX
 
                 }
                 regex = new Regex(@"通道2备用服务器参数=(\d),(\d*)\r\n"
-                 + @"(.*)");
+                 + @"([^\r\n]*)");
                 match = regex.Match(inputStr);
                 if (match.Success)
                 {
@@ -919,7 +918,7 @@ namespace TALVEBEX
 
                 }
                 regex = new Regex(@"通道3备用服务器参数=(\d),(\d*)\r\n"
-                 + @"(.*)");
+                 + @"([^\r\n]*)");
                 match = regex.Match(inputStr);
                 if (match.Success)
                 {
@@ -1206,7 +1205,7 @@ namespace TALVEBEX
 
                 }
                 regex = new Regex(@"通道4备用服务器参数=(\d),(\d*)\r\n"
-                 + @"(.*)");
+                 + @"([^\r\n]*)");
                 match = regex.Match(inputStr);
                 if (match.Success)
                 {

@@ -34,6 +34,8 @@ namespace TALVEBEX
             {
                 this.BeginInvoke(new Action(() =>
                 {
+                  try
+                  {
                     Byte[] bytes = new Byte[50000];
                     string fname = "";
                     SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -64,6 +66,11 @@ namespace TALVEBEX
                     }
                     else
                         MessageBox.Show("导出失败！");
+                  }
+                  catch (Exception ex)
+                  {
+                    printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                  }
                 }));
             }
             catch (Exception ex)

@@ -524,10 +524,20 @@ namespace TALVEBEX
                     if (open.ShowDialog() == DialogResult.OK)
                     {
                         filename = open.FileName;
-                        FileStream fsRead = new FileStream(filename, FileMode.Open);
-                        fsRead.Seek(0, SeekOrigin.Begin);
-                        fsRead.Read(cfileData, 0, 50000);
-                        fsRead.Close();
+                        try
+                        {
+                            using (FileStream fsRead = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                            {
+                                fsRead.Seek(0, SeekOrigin.Begin);
+                                fsRead.Read(cfileData, 0, 50000);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            printInfo("\r\n" + ex.ToString() + "\r\n");
+                            MessageBox.Show("导入失败！");
+                            return;
+                        }
                         // The file is decoded with the system default code page, not UTF-8.
                         if (ConvertStringToControl(Encoding.Default.GetString(cfileData)) == false)
                         {

@@ -31,8 +31,8 @@ namespace TALVEBEX
                 
                     {
                         // The dialog and the form's controls must be used on the UI thread, so
-                        // this work is queued there. BeginInvoke returns without waiting.
-                        this.BeginInvoke(new Action(() =>
+                        // this work is run there. Invoke waits until it has finished.
+                        this.Invoke(new Action(() =>
                         {
                             byte[] buffer = new byte[50000];
                             string fileNameWithPath = "";

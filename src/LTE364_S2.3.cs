@@ -562,9 +562,9 @@ namespace TALVEBEX
                     return;
                 }
 
+                isThreadAlive = true;
                 myThread = new Thread(new ThreadStart(GotoTrans));
                 myThread.Start();
-                isThreadAlive = false;
             }
             catch (Exception ex)
             {

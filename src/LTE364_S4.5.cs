@@ -890,10 +890,23 @@ namespace TALVEBEX
           {
             fName = dialog.FileName;
 
-            FileStream aFS = new FileStream(fName, FileMode.Open);
-            aFS.Seek(0, SeekOrigin.Begin);
-            aFS.Read(buf, 0, 50000);
-            aFS.Close();
+            FileStream aFS = null;
+            try
+            {
+              aFS = new FileStream(fName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+              aFS.Seek(0, SeekOrigin.Begin);
+              aFS.Read(buf, 0, 50000);
+            }
+            catch (Exception er)
+            {
+              printInfo("\r\n" + er.ToString() + "\r\n");
+              MessageBox.Show("导入失败！");
+              return;
+            }
+            finally
+            {
+              if (aFS != null) aFS.Close();
+            }
 
             if (!ConvertStringToControl(Encoding.Default.GetString(buf)))
             {

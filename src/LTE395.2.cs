@@ -734,11 +734,11 @@ namespace TALVEBEX
                     return;
                 }
 
+                isThreadAlive = true;
                 //进入想线程执行
                 threadGoToTransmission = new Thread(GotoTrans);
                 threadGoToTransmission.Start();
 
-                isThreadAlive = false;
                 // is_cmd_mode is cleared as soon as the thread is started, before ATO has been
                 // answered.
                 is_cmd_mode = false;

@@ -616,8 +616,9 @@ namespace TALVEBEX
 
                 // OpenFileDialog needs an STA thread. The thread started in button1_Click is MTA
                 // by default, and ShowDialog there throws ThreadStateException. So the dialog, the
-                // file read and the message boxes are all posted back to the form's thread.
-                this.BeginInvoke(new Action(() =>
+                // file read and the message boxes all run on the form's thread, and Invoke waits
+                // for them, so a file that cannot be read reaches the catch below.
+                this.Invoke(new Action(() =>
                 {
                     byte[] sendbuff = new byte[50000];
                     string filePath = "";
@@ -627,7 +628,7 @@ namespace TALVEBEX
                     if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         filePath = OpenFileDialog1.FileName;
-                        FileStream fStream = new FileStream(filePath, FileMode.Open);
+                        FileStream fStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fStream.Seek(0, SeekOrigin.Begin);
                         // At most 50000 bytes are read, and anything past that is not imported. A
                         // shorter file leaves the rest of the buffer at zero. For example, a
@@ -660,7 +661,7 @@ namespace TALVEBEX
             }
             finally
             {
-                // Runs whether or not BeginInvoke threw, so the button can start an import again
+                // Runs whether or not the import threw, so the button can start an import again
                 // afterwards.
                 isThreadAlive = false;
             }

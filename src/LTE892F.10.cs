@@ -543,10 +543,24 @@ namespace TALVEBEX
                     if (odialog.ShowDialog() == DialogResult.OK)
                     {
                         m_Path = odialog.FileName;
-                        FileStream fs = new FileStream(m_Path, FileMode.Open);
-                        fs.Seek(0, SeekOrigin.Begin);
-                        fs.Read(byctr, 0, 50000);
-                        fs.Close();
+                        FileStream fs = null;
+                        try
+                        {
+                            fs = new FileStream(m_Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                            fs.Seek(0, SeekOrigin.Begin);
+                            fs.Read(byctr, 0, 50000);
+                        }
+                        catch (Exception ex)
+                        {
+                            printInfo("\r\n" + ex.ToString() + "\r\n");
+                            MessageBox.Show("导入失败！");
+                            return;
+                        }
+                        finally
+                        {
+                            if (fs != null)
+                                fs.Close();
+                        }
                         // Encoding.Default is the system ANSI code page, so the file is expected
                         // in that encoding.
                         if (!ConvertStringToControl(Encoding.Default.GetString(byctr)))

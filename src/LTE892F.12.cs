@@ -33,6 +33,8 @@ namespace TALVEBEX
                 {
                     byte[] msgByte = new byte[50000]; string name = "";
                     SaveFileDialog sfd = new SaveFileDialog();
+                    try
+                    {
 
                      // Cancelling the dialog also reports a failed export.
                      if (sfd.ShowDialog() == DialogResult.OK)
@@ -57,6 +59,11 @@ namespace TALVEBEX
                      }
                      else
                           MessageBox.Show("导出失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        this.printInfo("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                    }
 
                 }));
             }

@@ -556,10 +556,20 @@ namespace TALVEBEX
 
                 // Only the selected channel is taken from the control and written. The other
                 // channels keep whatever chanParmArry already holds.
-                if (chanCtrlIndex < 4)
+                int pageIndex = 0;
+                this.Invoke((MethodInvoker)delegate
                 {
-                    chanParmArry[chanCtrlIndex] = chanControl.GetControl();
-                    int num = chanCtrlIndex;
+                    pageIndex = chanCtrlIndex;
+                    if (pageIndex < 4)
+                        chanParmArry[pageIndex] = chanControl.GetControl();
+                    else if (pageIndex == 4)
+                        dataCollect = dataPoint1.GetControl();
+                    else if (pageIndex == 5)
+                        pFunction = pUControl.GetControl();
+                });
+                if (pageIndex < 4)
+                {
+                    int num = pageIndex;
                     SetSocket1Handle(num);
                     SerialPortWrite("AT&W", true);
                     if (WaitStr("OK", waitTime))//waitTime
@@ -571,9 +581,8 @@ namespace TALVEBEX
                         Printf("保存参数 失败" + "\r\n");
                     }
                 }
-                else if (chanCtrlIndex == 4)
+                else if (pageIndex == 4)
                 {
-                    dataCollect = dataPoint1.GetControl();
                     SetJsonPanelHandle();
                     SetPollPanelHandle();
                     SerialPortWrite("AT&W", true);//save data
@@ -586,9 +595,8 @@ namespace TALVEBEX
                         Printf("保存参数 失败" + "\r\n");
                     }
                 }
-                else if (chanCtrlIndex == 5)
+                else if (pageIndex == 5)
                 {
-                    pFunction = pUControl.GetControl();
                     SetFirstPageHandle();
                     SerialPortWrite("AT&W", true);
                     if (WaitStr("OK", waitTime))//waitTime

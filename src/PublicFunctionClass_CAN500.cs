@@ -55,7 +55,7 @@ namespace TALVEBEX
             this.PnlControl = true;
 
             this.CboDhcp = 0;
-            this.TxtLocalIp = "19.168.0.80";
+            this.TxtLocalIp = "192.168.0.80";
             this.TxtMac = "00-01-02-03-04-05";
             this.TxtDns = "144.144.144.144";
             this.TxtGateway = "192.168.0.1";

@@ -290,6 +290,16 @@ namespace TALVEBEX
         {
             InitializeComponent();
             channelParameter = channelParameterClass;
+            userDataPoint1.DataPointTouch += RefreshControl;
+            userDataPoint2.DataPointTouch += RefreshControl;
+            userDataPoint3.DataPointTouch += RefreshControl;
+            userDataPoint4.DataPointTouch += RefreshControl;
+            userDataPoint5.DataPointTouch += RefreshControl;
+            userDataPoint6.DataPointTouch += RefreshControl;
+            userDataPoint7.DataPointTouch += RefreshControl;
+            userDataPoint8.DataPointTouch += RefreshControl;
+            userDataPoint9.DataPointTouch += RefreshControl;
+            userDataPoint10.DataPointTouch += RefreshControl;
             RefreshControl(channelParameter);
         }
 

@@ -537,10 +537,18 @@ namespace TALVEBEX._894D
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         path = openFileDialog.FileName;
-                        // The file is opened for reading and writing, so a read-only or locked
-                        // file throws. That exception is raised on the UI thread, not in the catch
-                        // below.
-                        FileStream fsRead = new FileStream(path, System.IO.FileMode.Open);
+                        // The file is opened for reading only; a file that still cannot be
+                        // opened is reported as a failed import.
+                        FileStream fsRead;
+                        try
+                        {
+                            fsRead = new FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+                        }
+                        catch (Exception)
+                        {
+                            MessageBox.Show("导入失败！");
+                            return;
+                        }
                         fsRead.Seek(0, System.IO.SeekOrigin.Begin);  //设置指针读取文件首位
                         fsRead.Read(byteArray, 0, 50000);           //读取文件中内容并赋给bytearr字节数组
                         fsRead.Close();

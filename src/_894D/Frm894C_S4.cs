@@ -145,11 +145,14 @@ namespace TALVEBEX._894D
                     }
                 }
 
-                // Unlike the channel slots, the collect slots are always replaced with new
-                // objects, so values loaded for them above are not kept.
+                // Like the channel slots, the collect slots get new objects only where none
+                // were loaded above.
                 for (int i = 0; i < cNum; i++)
                 {
-                    cOP[i] = new uc894C_S4CollectClass();
+                    if (cOP[i] == null)
+                    {
+                        cOP[i] = new uc894C_S4CollectClass();
+                    }
                 }
 
                 frmIndex = 0;

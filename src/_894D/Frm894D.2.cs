@@ -386,10 +386,10 @@ namespace TALVEBEX._894D
                         errStr += "\r\n 通道" + (i + 1).ToString() + " 云参数读取失败";
                     }
 
-                    // Five groups are read, but the pattern defines only four. Groups[5] does not
-                    // exist, so its Value is an empty string, and TxtHttpUrl takes everything up
-                    // to the third-to-last comma-digit pair.
-                    reg = new Regex("通道" + (i + 1).ToString() + "HTTP参数=" + (i + 1).ToString() + ",(\\d),(.*),(\\d),(\\d)");
+                    // Five groups are read. The header after the two flags is optional, so a line
+                    // without it leaves Groups[5] empty, and TxtHttpUrl takes everything up to the
+                    // last comma-digit pair before it.
+                    reg = new Regex("通道" + (i + 1).ToString() + "HTTP参数=" + (i + 1).ToString() + ",(\\d),(.*),(\\d),(\\d)(?:,([^\r\n]*))?");
                     mth = reg.Match(tmpStr);
                     if (mth.Success)
                     {
@@ -404,11 +404,9 @@ namespace TALVEBEX._894D
                         errStr += "\r\n 通道" + (i + 1).ToString() + " HTTP参数读取失败";
                     }
 
-                    // The line after the key holds the IP. Since "[^\r\n]*" also matches dots and
-                    // "\\.*" may match nothing, group 6 greedily takes the whole IP line and
-                    // groups 7..9 come out empty. The joined value therefore gets three dots
-                    // appended, for example "1.2.3.4...".
-                    reg = new Regex("通道" + (i + 1).ToString() + "阿里云直连=" + (i + 1).ToString() + ",([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\\d)\\r\\n([^\r\n]*)\\.*([^\r\n]*)\\.*([^\r\n]*)\\.*([^\r\n]*)\\r\\n(\\d*)");
+                    // The line after the key holds the IP. Groups 6..8 each stop at a dot, and
+                    // group 9 takes the rest of the line, so "1.2.3.4" is split into its parts.
+                    reg = new Regex("通道" + (i + 1).ToString() + "阿里云直连=" + (i + 1).ToString() + ",([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\\d)\\r\\n([^\r\n.]*)\\.*([^\r\n.]*)\\.*([^\r\n.]*)\\.*([^\r\n]*)\\r\\n(\\d*)");
                     mth = reg.Match(tmpStr);
                     if (mth.Success)
                     {                      

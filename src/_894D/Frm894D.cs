@@ -17,24 +17,30 @@ namespace TALVEBEX._894D
                 // thrown inside it are not caught here.
                 BeginInvoke(new Action(() =>
                 {
-                    // Only the first 50000 bytes are read; any bytes not filled stay zero and
-                    // decode as '\0' characters at the end of the string.
+                    try
+                    {
+                    // Only the first 50000 bytes are read, and only the bytes actually read
+                    // are decoded.
                     byte[] file_stream = new byte[50000];
                     string file_path = ""; 
                     OpenFileDialog openFileDialog = new OpenFileDialog();
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         file_path = openFileDialog.FileName;
-                        System.IO.FileStream a_FileStream1 = new System.IO.FileStream(file_path, System.IO.FileMode.Open);
+                        System.IO.FileStream a_FileStream1 = new System.IO.FileStream(file_path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                         a_FileStream1.Seek(0, System.IO.SeekOrigin.Begin);
-                        a_FileStream1.Read(file_stream, 0, 50000);
+                        int bytes_read = a_FileStream1.Read(file_stream, 0, 50000);
                         a_FileStream1.Close();
                         // Encoding.Default is the system ANSI code page.
-                        ConvertStringToControl(System.Text.Encoding.Default.GetString(file_stream));
+                        ConvertStringToControl(System.Text.Encoding.Default.GetString(file_stream, 0, bytes_read));
                     }
                     else
                         MessageBox.Show("导入失败！");
-
+                    }
+                    catch (Exception err)
+                    {
+                        printInfo("\r\n" + err.ToString() + "\r\n");
+                    }
                 }));
             }
             catch (Exception err)

@@ -931,6 +931,8 @@ namespace TALVEBEX._894D
                 // work there.
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     // Only the first 50,000 bytes of the file are read. A shorter file leaves the
                     // rest of the buffer as zero bytes, and these are decoded along with the text.
                     byte[] fileDate = new byte[10000 * 5];
@@ -939,7 +941,7 @@ namespace TALVEBEX._894D
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         filePath = openFileDialog.FileName;
-                        FileStream fs = new FileStream(filePath, FileMode.Open);
+                        FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(fileDate, 0, 10000 * 5);
                         fs.Close();
@@ -952,6 +954,11 @@ namespace TALVEBEX._894D
                     }
                     else
                         MessageBox.Show("导入失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n" + ex.ToString() + "\r\n");
+                    }
                 }));
             }
             catch (Exception e)

@@ -35,16 +35,16 @@ namespace TALVEBEX._894D
                 }
 
             }
-            else if (!(version.IndexOf("894D-") == -1))  //894DA-PCE2-2303LD-A20_1.2.1_D20240116.bin
+            else if (!(version.IndexOf("894D-") == -1) || !(version.IndexOf("894DA-") == -1))  //894DA-PCE2-2303LD-A20_1.2.1_D20240116.bin
             {
-                regex = new Regex("(.*)894D-(.*)_(.*)_(\\d)\\.(\\d)\\.(\\d)_D");
+                regex = new Regex("(.*)894DA?-(.*)_(\\d)\\.(\\d)\\.(\\d)_D");
                 euqip = eName.TAS_LTE_894D;
 
                 match = regex.Match(version);
-                if (match.Success && match.Groups.Count == 7)
+                if (match.Success && match.Groups.Count == 6)
                 {
 
-                    currentVersion = Convert.ToInt32(match.Groups[4].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[5].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[6].Value.ToString());
+                    currentVersion = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[5].Value.ToString());
                 }
 
             }
@@ -99,16 +99,16 @@ namespace TALVEBEX._894D
             }
             else if (!(version.IndexOf("892C-") == -1))  //892C-A-POE8-2G-2305_1.3.4_D20240126.bin
             {
-                // Two underscore-separated fields come before the version here, so the digits sit
-                // in groups 4 to 6 instead of 3 to 5.
-                regex = new Regex("(.*)892C-(.*)_(.*)_(\\d)\\.(\\d)\\.(\\d)_D");
+                // One or more underscore-separated fields come before the version here, and the
+                // digits sit in groups 3 to 5.
+                regex = new Regex("(.*)892C-(.*)_(\\d)\\.(\\d)\\.(\\d)_D");
                 euqip = eName.TAS_LTE_892C;
 
                 match = regex.Match(version);
-                if (match.Success && match.Groups.Count == 7)
+                if (match.Success && match.Groups.Count == 6)
                 {
 
-                    currentVersion = Convert.ToInt32(match.Groups[4].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[5].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[6].Value.ToString());
+                    currentVersion = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[5].Value.ToString());
                 }
 
             }

@@ -79,10 +79,11 @@ namespace TALVEBEX._894D
                         this.chnOP[i] = new uc894C_S4ChannelClass();
                     }
                 }
-                // Both collector entries are always created fresh here, whatever LoadParamter put
-                // in cOP. Only the first starts with checkBox1 set.
+                // Only empty collector slots get defaults; collector settings restored from a
+                // previous session are kept. Of the defaults, only the first starts with checkBox1 set.
                 for (int i = 0; i < 2; i++)
                 {
+                    if (this.cOP[i] != null) continue;
                     this.cOP[i] = new uc894DCollectClass_S3();
                     if (i == 0)
                     {

@@ -14,7 +14,7 @@ namespace TALVEBEX._894D
         /// refreshes the form. Each section is matched by a fixed Chinese label followed by "=",
         /// and the first missing or malformed section prints a message and returns false, leaving
         /// every setting assigned before it already overwritten. An exception is caught and
-        /// printed, but the method still returns true in that case. isThreadAlive is always cleared
+        /// printed, and the method returns false in that case. isThreadAlive is always cleared
         /// on exit, whichever path is taken.
         /// </summary>
         private bool ConvertStringToControl(string Str)
@@ -323,7 +323,7 @@ namespace TALVEBEX._894D
                             // Group count is fixed by the pattern, so checking Count == 2 is true
                             // even when nothing matched. In that case Groups[1].Value is empty and
                             // Convert.ToInt32 throws, which is caught by the outer handler, so the
-                            // method still returns true.
+                            // method returns false.
                             rx = new Regex(@"数据点使能数量=(\d+)" );
                         m = rx.Match(str);
 
@@ -944,9 +944,9 @@ namespace TALVEBEX._894D
             }
             catch (Exception err)
             {
-                // The exception text is shown to the user, but the return value below does not
-                // reflect the failure.
+                // The exception text is shown to the user, and the method reports the failure.
                 printInfo("\r\n ConvertStringToControl" + err.Message.ToString());
+                return false;
 
             }
             finally

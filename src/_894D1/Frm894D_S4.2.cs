@@ -477,8 +477,8 @@ namespace TALVEBEX._894D1
                         return false;
                     }
                     // Until mustHaveDataTime passes, only the port state is checked, and the
-                    // current buffer length is saved each tick. After that point, later ticks
-                    // compare against the last length saved before the threshold.
+                    // current buffer length is saved each tick. After that point, each tick
+                    // compares against the length saved on the previous tick.
                     if (delaytime > mustHaveDataTime)
                     {//超过时间范围
                         if (strComRecv.Length == 0)
@@ -496,6 +496,7 @@ namespace TALVEBEX._894D1
                             }
                             else
                             {
+                                datalen1 = strComRecv.Length;
                                 logNum = 0;
                             }
                         }

@@ -227,10 +227,20 @@ namespace TALVEBEX._894D1
                     if (ofd.ShowDialog() == DialogResult.OK)
                     {
                         path = ofd.FileName;
-                        FileStream fileStream = new FileStream(path, FileMode.Open); // 读取JSON文件
-                        fileStream.Seek(0, SeekOrigin.Begin);
-                        fileStream.Read(tmpBuf, 0, 50000);
-                        fileStream.Close();
+                        try
+                        {
+                            using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) // 读取JSON文件
+                            {
+                                fileStream.Seek(0, SeekOrigin.Begin);
+                                fileStream.Read(tmpBuf, 0, 50000);
+                            }
+                        }
+                        catch (Exception readEx)
+                        {
+                            printInfo("\r\n" + readEx.ToString() + "\r\n");
+                            MessageBox.Show("导入失败！");
+                            return;
+                        }
                         // The bytes are decoded with the system default code page before being
                         // parsed into the controls.
                         if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(tmpBuf)))

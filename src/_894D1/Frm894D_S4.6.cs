@@ -12,12 +12,12 @@ namespace TALVEBEX._894D1
         /// chnOP[], then refreshes the form. Sections are checked in a fixed order and the first
         /// one that fails to match prints a message and returns false, so any fields assigned
         /// before that point keep their new values while later ones keep their old values. An
-        /// exception is only printed, and the method then still returns true.
+        /// exception is printed, and the method then returns false.
         /// </summary>
         private bool ConvertStringToControl(string Str)
         {
             // Any exception thrown below, for example from Convert.ToInt32 or an index outside
-            // cOP, dpA or chnOP, lands in the catch, and the method then returns true even though
+            // cOP, dpA or chnOP, lands in the catch, and the method then returns false because
             // the import stopped partway.
             try
             {
@@ -858,6 +858,7 @@ namespace TALVEBEX._894D1
             catch (Exception ert)
             {
                 printInfo("\r\n ConvertStringToControl" + ert.Message.ToString());
+                return false;
             }
             finally
             {
@@ -866,8 +867,8 @@ namespace TALVEBEX._894D1
                 // stopped.
                 isThreadAlive = false;
             }
-            // This line is reached only after an exception or after a full import. Every section
-            // failure returns false earlier.
+            // This line is reached only after a full import. Every section failure and every
+            // exception returns false earlier.
             return true;
         }
 

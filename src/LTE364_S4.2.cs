@@ -855,9 +855,9 @@ namespace TALVEBEX
                     Printf("\r\n未打开串口\r\n");
                     return;
                 }
+                isThreadAlive = true;
                 myThread = new Thread(GotoTrans);
                 myThread.Start();
-                isThreadAlive = false;
             }
             catch (Exception mistook)
             {

@@ -39,7 +39,7 @@ namespace TALVEBEX
                         strError = strError + "\r\n 自定义轮询 设置失败\r\n";
                     }
                 }
-                else if (Convert.ToInt32(dataCollect.PollingTime) > 0 && dataCollect.PollMode == 1)
+                else if (dataCollect.PollMode == 1 && Convert.ToInt32(dataCollect.PollingTime) > 0)
                 {
                     cmd = "AT+POLL=" + Convert.ToInt32(dataCollect.PollMode).ToString() + "," + dataCollect.PollingTime + ",1";
                     SerialPortWrite(cmd, true);

@@ -92,7 +92,7 @@ namespace TALVEBEX
                     }
                 }
                 //轮询
-                else if ((Convert.ToInt32(dataCollect.PollingTime) > 0) && (dataCollect.PollMode == 1))
+                else if ((dataCollect.PollMode == 1) && (Convert.ToInt32(dataCollect.PollingTime) > 0))
                 {
                     //设置轮询模式  轮询时间 启动轮询功能
                     str = "AT+POLL=" + Convert.ToInt32(dataCollect.PollMode).ToString()

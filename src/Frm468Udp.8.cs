@@ -30,7 +30,7 @@ namespace TALVEBEX
         {
             try
             {
-                BeginInvoke(new Action(() =>
+                Invoke(new Action(() =>
                 {
                     SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)

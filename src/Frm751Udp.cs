@@ -932,6 +932,8 @@ namespace TALVEBEX
 
         private void Button4_Click(object sender, EventArgs e)
         {
+            try
+            {
             PromptWindows_751 prompt = new PromptWindows_751();
             SaveFileDialog dialog = new SaveFileDialog();
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -958,6 +960,11 @@ namespace TALVEBEX
                 StaticGobalVariable.PromptIndex = 2;
                 StaticGobalVariable.StateIndex = 1;
                 prompt.ShowDialog();
+            }
+            }
+            catch (Exception ex)
+            {
+                Printf("\r\n Button4_Click" + ex.Message);
             }
         }
 

@@ -48,7 +48,7 @@ namespace TALVEBEX
         {
             try
             {
-                this.BeginInvoke(new Action(() =>
+                this.Invoke(new Action(() =>
                 {
                     byte[] sendbuff = new byte[50000];
                     OpenFileDialog OpenFileDialog1 = new OpenFileDialog();

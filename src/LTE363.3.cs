@@ -116,7 +116,7 @@ namespace TALVEBEX
         {
             try
             {
-                this.BeginInvoke(new Action(() =>
+                this.Invoke(new Action(() =>
                 {
                     byte[] byctr = new byte[50000];
                     OpenFileDialog odialog = new OpenFileDialog();

@@ -27,7 +27,7 @@ namespace TALVEBEX
             try
             {
                 // 文件对话框和界面控件都在界面线程上使用
-                this.BeginInvoke(new Action(() =>
+                this.Invoke(new Action(() =>
                 {
                     byte[] buffer;
                     SaveFileDialog sfd = new SaveFileDialog();

@@ -384,7 +384,7 @@ namespace TALVEBEX
         {
             try
             {
-                this.BeginInvoke(new Action(() =>
+                this.Invoke(new Action(() =>
                 {
                     SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                     saveFileDialog1.DefaultExt = "txt";

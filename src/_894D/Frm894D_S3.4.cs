@@ -965,11 +965,10 @@ namespace TALVEBEX._894D
         {
             try
             {
-                // The worker only posts the import to the UI thread and returns, so the dialog,
-                // the file read and the parsing all run on the UI thread. This try and the finally
-                // below finish as soon as the post is made, which clears isThreadAlive before the
-                // import has run.
-                this.BeginInvoke((Action)(() =>
+                // The dialog, the file read and the parsing all run on the UI thread. Invoke waits
+                // for them, so a failed read reaches the catch below and isThreadAlive is cleared
+                // only after the import has run.
+                this.Invoke((Action)(() =>
                 {
                     // At most the first 50000 bytes are read. In a shorter file the unused tail
                     // stays zero and decodes to '\0' characters at the end of the string.

@@ -791,7 +791,7 @@ namespace TALVEBEX
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     byte[] data = new byte[50000];
-                    System.IO.FileStream stream = new System.IO.FileStream(dialog.FileName, System.IO.FileMode.Open);
+                    System.IO.FileStream stream = new System.IO.FileStream(dialog.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                     int length = stream.Read(data, 0, data.Length);
                     stream.Close();
                     string error = ConvertStringToControl(Encoding.Default.GetString(data, 0, length));

@@ -54,7 +54,7 @@ namespace TALVEBEX
                     OpenFileDialog OpenFileDialog1 = new OpenFileDialog();
                     if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        FileStream fStream = new FileStream(OpenFileDialog1.FileName, FileMode.Open);
+                        FileStream fStream = new FileStream(OpenFileDialog1.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fStream.Read(sendbuff, 0, 50000);
                         fStream.Close();
                         ConvertStringToControl(System.Text.Encoding.Default.GetString(sendbuff));

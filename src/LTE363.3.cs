@@ -122,7 +122,7 @@ namespace TALVEBEX
                     OpenFileDialog odialog = new OpenFileDialog();
                     if (odialog.ShowDialog() == DialogResult.OK)
                     {
-                        FileStream fs = new FileStream(odialog.FileName, FileMode.Open);
+                        FileStream fs = new FileStream(odialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(byctr, 0, 50000);
                         fs.Close();

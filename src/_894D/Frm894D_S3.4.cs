@@ -980,7 +980,7 @@ namespace TALVEBEX._894D
                         //获取文件路径及名称
                         strPath = ofd.FileName;
                         //读取文件
-                        var fs = new FileStream(strPath, FileMode.Open);
+                        var fs = new FileStream(strPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         // Encoding.Default below is the system ANSI code page, so the file must be
                         // written in that encoding.
                         fs.Seek(0, SeekOrigin.Begin);

@@ -567,9 +567,8 @@ namespace TALVEBEX
                 this.BeginInvoke(new Action(() =>
                 {
                     // At most 50000 bytes are read, and anything beyond that is ignored. The
-                    // buffer is decoded in full with the system default code page, so a shorter
-                    // file leaves trailing zero bytes, which reach ConvertStringToControl as NUL
-                    // characters.
+                    // buffer is decoded with the system default code page, and the zero bytes a
+                    // shorter file leaves after its text are trimmed.
                     byte[] vByte = new byte[50000]; string vFile = ""; OpenFileDialog saveFileDialog = new OpenFileDialog();
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
@@ -582,7 +581,7 @@ namespace TALVEBEX
                         vStream.Seek(0, SeekOrigin.Begin);
                         vStream.Read(vByte, 0, 50000);
                         vStream.Close();
-                        ConvertStringToControl(Encoding.Default.GetString(vByte));
+                        ConvertStringToControl(Encoding.Default.GetString(vByte).TrimEnd('\0'));
                         MessageBox.Show("导入成功！");
                         }
                         catch (Exception ex)

@@ -711,7 +711,7 @@ namespace TALVEBEX
                   try
                   {
                     // At most 50000 bytes are read, so a longer file is cut off. Unused buffer
-                    // bytes stay zero and decode to NUL characters at the end of the string.
+                    // bytes stay zero and are trimmed from the end of the string.
                     byte[] readByte = new byte[50000];
                     string fileName = "";
                     OpenFileDialog openf = new OpenFileDialog();
@@ -724,7 +724,7 @@ namespace TALVEBEX
                         fs.Close();
                         // Encoding.Default is the system ANSI code page on .NET Framework, so the
                         // file must be saved in that encoding.
-                        ConvertStringToControl(Encoding.Default.GetString(readByte));
+                        ConvertStringToControl(Encoding.Default.GetString(readByte).TrimEnd('\0'));
                         MessageBox.Show("导入成功！");
                     }
                     else

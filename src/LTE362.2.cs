@@ -57,7 +57,7 @@ namespace TALVEBEX
                         FileStream fStream = new FileStream(OpenFileDialog1.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fStream.Read(sendbuff, 0, 50000);
                         fStream.Close();
-                        ConvertStringToControl(System.Text.Encoding.Default.GetString(sendbuff));
+                        ConvertStringToControl(System.Text.Encoding.Default.GetString(sendbuff).TrimEnd('\0'));
                     }
                     else
                         System.Windows.Forms.MessageBox.Show("导入失败！");

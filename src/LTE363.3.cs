@@ -126,7 +126,7 @@ namespace TALVEBEX
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(byctr, 0, 50000);
                         fs.Close();
-                        ConvertStringToControl(Encoding.Default.GetString(byctr));
+                        ConvertStringToControl(Encoding.Default.GetString(byctr).TrimEnd('\0'));
                     }
                     else
                         MessageBox.Show("导入失败！");

@@ -516,8 +516,8 @@ namespace TALVEBEX
                 // finally clears isThreadAlive before the dialog closes.
                 BeginInvoke(new Action(() =>
                 {
-                    // At most 50000 bytes are read. Unused buffer bytes stay zero and become NUL
-                    // characters in the string passed to ConvertStringToControl.
+                    // At most 50000 bytes are read. Unused buffer bytes stay zero and are trimmed
+                    // from the string passed to ConvertStringToControl.
                     byte[] cfileData = new byte[50000];
                     string filename = "";
                     OpenFileDialog open = new OpenFileDialog();
@@ -539,7 +539,7 @@ namespace TALVEBEX
                             return;
                         }
                         // The file is decoded with the system default code page, not UTF-8.
-                        if (ConvertStringToControl(Encoding.Default.GetString(cfileData)) == false)
+                        if (ConvertStringToControl(Encoding.Default.GetString(cfileData).TrimEnd('\0')) == false)
                         {
                             MessageBox.Show("导入失败！");
                         }

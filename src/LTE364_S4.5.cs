@@ -881,8 +881,8 @@ namespace TALVEBEX
         // plain new Thread is not.
         this.BeginInvoke(new Action(() =>
         {
-          // At most 50000 bytes are read; the unused part of the buffer stays zero and decodes as
-          // NUL characters.
+          // At most 50000 bytes are read; the unused part of the buffer stays zero and is trimmed
+          // after decoding.
           byte[] buf = new byte[50000];
           string fName = "";
           OpenFileDialog dialog = new OpenFileDialog();
@@ -908,7 +908,7 @@ namespace TALVEBEX
               if (aFS != null) aFS.Close();
             }
 
-            if (!ConvertStringToControl(Encoding.Default.GetString(buf)))
+            if (!ConvertStringToControl(Encoding.Default.GetString(buf).TrimEnd('\0')))
             {
               MessageBox.Show("导入失败！");
               return;

@@ -638,10 +638,9 @@ namespace TALVEBEX
 
                         // On .NET Framework, Encoding.Default is the system ANSI code page, so the
                         // file must be saved in that encoding. The whole 50000-byte buffer is
-                        // decoded, so trailing zero bytes arrive as '\0' characters after the
-                        // text, and ConvertStringToControl has to tolerate them. A false result is
+                        // decoded and the trailing zero bytes are trimmed. A false result is
                         // reported with the same message as a cancelled dialog.
-                        if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(sendbuff)))
+                        if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(sendbuff).TrimEnd('\0')))
                         {
                             System.Windows.Forms.MessageBox.Show("导入失败！");
                         }

@@ -534,9 +534,8 @@ namespace TALVEBEX
                 // is posted there with BeginInvoke.
                 this.BeginInvoke(new Action(() =>
                 {
-                    // At most 50000 bytes of the file are read. Unfilled bytes stay zero and
-                    // decode as NUL characters at the end of the string passed to
-                    // ConvertStringToControl.
+                    // At most 50000 bytes of the file are read. Unfilled bytes stay zero and are
+                    // trimmed from the end of the string passed to ConvertStringToControl.
                     byte[] byctr = new byte[50000];
                     string m_Path = "";
                     OpenFileDialog odialog = new OpenFileDialog();
@@ -563,7 +562,7 @@ namespace TALVEBEX
                         }
                         // Encoding.Default is the system ANSI code page, so the file is expected
                         // in that encoding.
-                        if (!ConvertStringToControl(Encoding.Default.GetString(byctr)))
+                        if (!ConvertStringToControl(Encoding.Default.GetString(byctr).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }

@@ -530,7 +530,7 @@ namespace TALVEBEX._894D
                 this.BeginInvoke(new Action(() =>
                 {
                     // Only the first 50000 bytes are read. The unused zero bytes stay in the array
-                    // and are decoded into the string that ConvertStringToControl receives.
+                    // and are trimmed from the string that ConvertStringToControl receives.
                     Byte[] byteArray = new Byte[50000];
                     string path = "";
                     OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -554,7 +554,7 @@ namespace TALVEBEX._894D
                         fsRead.Close();
                         // Encoding.Default is the system ANSI code page, so the file has to be
                         // written in that code page to import correctly.
-                        if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(byteArray)))
+                        if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(byteArray).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }

@@ -934,7 +934,7 @@ namespace TALVEBEX._894D
                     try
                     {
                     // Only the first 50,000 bytes of the file are read. A shorter file leaves the
-                    // rest of the buffer as zero bytes, and these are decoded along with the text.
+                    // rest of the buffer as zero bytes, which are trimmed after decoding.
                     byte[] fileDate = new byte[10000 * 5];
                     String filePath="";
                     OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -945,7 +945,7 @@ namespace TALVEBEX._894D
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(fileDate, 0, 10000 * 5);
                         fs.Close();
-                        if (!ConvertStringToControl(Encoding.Default.GetString(fileDate)))
+                        if (!ConvertStringToControl(Encoding.Default.GetString(fileDate).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }

@@ -971,7 +971,7 @@ namespace TALVEBEX._894D
                 this.Invoke((Action)(() =>
                 {
                     // At most the first 50000 bytes are read. In a shorter file the unused tail
-                    // stays zero and decodes to '\0' characters at the end of the string.
+                    // stays zero and is trimmed from the end of the string.
                     byte[] binData = new byte[50000];
                     string strPath = string.Empty;
                     OpenFileDialog ofd = new OpenFileDialog();
@@ -987,7 +987,7 @@ namespace TALVEBEX._894D
                         fs.Read(binData, 0, 50000);
                         fs.Close();
                         //转换数据并显示
-                        if (!ConvertStringToControl(Encoding.Default.GetString(binData)))
+                        if (!ConvertStringToControl(Encoding.Default.GetString(binData).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }

@@ -220,7 +220,7 @@ namespace TALVEBEX._894D1
                 this.BeginInvoke(new Action(() =>
                 {
                     // Only the first 50000 bytes of the file are read. Unused buffer bytes stay
-                    // zero and are decoded along with the text.
+                    // zero and are trimmed after decoding.
                     byte[] tmpBuf = new byte[50000]; // 创建临时Buffer
                     string path = "";
                     OpenFileDialog ofd = new OpenFileDialog();
@@ -243,7 +243,7 @@ namespace TALVEBEX._894D1
                         }
                         // The bytes are decoded with the system default code page before being
                         // parsed into the controls.
-                        if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(tmpBuf)))
+                        if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(tmpBuf).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }

@@ -719,6 +719,7 @@ namespace TALVEBEX._894D
             catch (Exception ert)
             {
                 printInfo("\r\n ConvertStringToControl" + ert.Message.ToString());
+                return false;
             }
             finally
             {

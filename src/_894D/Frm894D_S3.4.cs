@@ -692,16 +692,16 @@ namespace TALVEBEX._894D
                     cOP[i].versionNumber = version;
                 }
             }
-            else if (strComRecv.IndexOf("894D-") != -1)
+            else if (strComRecv.IndexOf("894D-") != -1 || strComRecv.IndexOf("894DA-") != -1)
             {
-                regex = new Regex(@"(.*)894D-(.*)_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)894DA?-(.*)_(\d)\.(\d)\.(\d)_D");
                 euqip = eName.TAS_LTE_894D;
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 7)
+                if (match.Groups.Count == 6)
                 {
-                    version = Convert.ToInt32(match.Groups[4].Value.ToString()) * 100 +
-                              Convert.ToInt32(match.Groups[5].Value.ToString()) * 10 +
-                              Convert.ToInt32(match.Groups[6].Value.ToString());
+                    version = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 +
+                              Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 +
+                              Convert.ToInt32(match.Groups[5].Value.ToString());
                 }
             }
             else if (strComRecv.IndexOf("892C_") != -1)
@@ -750,14 +750,14 @@ namespace TALVEBEX._894D
             }
             else if (strComRecv.IndexOf("892C-") != -1)
             {
-                regex = new Regex(@"(.*)892C-(.*)_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)892C-(.*)_(\d)\.(\d)\.(\d)_D");
                 euqip = eName.TAS_LTE_892C;
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 7)
+                if (match.Groups.Count == 6)
                 {
-                    version = Convert.ToInt32(match.Groups[4].Value.ToString()) * 100 +
-                              Convert.ToInt32(match.Groups[5].Value.ToString()) * 10 +
-                              Convert.ToInt32(match.Groups[6].Value.ToString());
+                    version = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 +
+                              Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 +
+                              Convert.ToInt32(match.Groups[5].Value.ToString());
                 }
             }
             else if (strComRecv.IndexOf("892C2_") != -1)

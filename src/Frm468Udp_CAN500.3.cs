@@ -212,6 +212,7 @@ namespace TALVEBEX
                 //按顺序发送AT命令控制键-------------------
                 //-----------当前通道参数
                 this.canParmArry[chanIndex] = this.canPortControl.GetControl();
+                this.errorCount = 0;
                 //-----------组设备MAC命令头------------------
                 string macHeadStr = this.GetMacHeadStr();
 
@@ -444,6 +445,7 @@ namespace TALVEBEX
                 //按顺序发送AT命令控制键-------------------
                 //-----------当前通道参数
                 this.chanParmArry[chanIndex] = this.chanControl.GetControl();
+                this.errorCount = 0;
                 //-----------组设备MAC命令头------------------
                 string macHeadStr = this.GetMacHeadStr();
                 //***********串口设置**********

@@ -534,12 +534,22 @@ namespace TALVEBEX
                 {
                     strError += "\r\n 读取 版本信息 错误\r\n";
                 }
-                if (chanCtrlIndex < 4)
+                int pageIndex = 0;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    pageIndex = chanCtrlIndex;
+                    if (pageIndex < 4)
+                        chanParmArry[pageIndex] = chanControl.GetControl();
+                    else if (pageIndex == 4)
+                        dataCollect = dataPoint1.GetControl();
+                    else if (pageIndex == 5)
+                        pFunction = pUControl.GetControl();
+                });
+                if (pageIndex < 4)
                 {
                     // The visible channel page is captured into chanParmArry before sending, so
                     // unsaved edits are included. Only the selected page is written.
-                    chanParmArry[chanCtrlIndex] = chanControl.GetControl();
-                    int socketIndex = chanCtrlIndex;
+                    int socketIndex = pageIndex;
                     SetSocket1Handle(socketIndex);
                     // AT&W follows the page's commands so the device stores them; the save reply
                     // gets its own 3000 ms wait.
@@ -554,10 +564,8 @@ namespace TALVEBEX
                     }
                 }
 
-                else if (chanCtrlIndex == 4)
+                else if (pageIndex == 4)
                 {
-                    dataCollect = dataPoint1.GetControl();
-
                     SetJsonPanelHandle();
                     SetPollPanelHandle();
 
@@ -571,9 +579,8 @@ namespace TALVEBEX
                         Printf("保存参数 失败\r\n");
                     }
                 }
-                else if (chanCtrlIndex == 5)
+                else if (pageIndex == 5)
                 {
-                    pFunction = pUControl.GetControl();
                     SetFirstPageHandle();
                     SerialPortWrite("AT&W", true);
                     if (WaitStr("OK", 3000))

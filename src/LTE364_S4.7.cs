@@ -472,12 +472,22 @@ namespace TALVEBEX
                 // chanCtrlIndex 0 and 1 are the two channel pages, 2 the data-collection page and
                 // 3 the public page; the values must match PortSelectedChange and
                 // LabelBackColorChange.
-                if ((chanCtrlIndex < 2))
+                int pageIndex = 0;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    pageIndex = chanCtrlIndex;
+                    if (pageIndex < 2)
+                        chanParmArry[pageIndex] = chanControl.GetControl();
+                    else if (pageIndex == 2)
+                        dataCollect = dataPoint1.GetControl();
+                    else if (pageIndex == 3)
+                        pFunction = pUControl.GetControl();
+                });
+                if ((pageIndex < 2))
                 {
                     // The visible channel control holds edits not yet copied into chanParmArry, so
                     // it is read back before any command is built.
-                    chanParmArry[chanCtrlIndex] = chanControl.GetControl();
-                    temp = chanCtrlIndex;
+                    temp = pageIndex;
                     SetSocket1Handle(temp);
                     SerialPortWrite("AT&W", true);   // 保存参数
                     if (WaitStr("OK", 3000))
@@ -489,9 +499,8 @@ namespace TALVEBEX
                         Printf("保存参数 失败\r\n");
                     }
                 }
-                else if (chanCtrlIndex == 2)
+                else if (pageIndex == 2)
                 {
-                    dataCollect = dataPoint1.GetControl();
                     SetJsonPanelHandle();
                     SetPollPanelHandle();
                     SerialPortWrite("AT&W", true);   // 保存参数
@@ -504,9 +513,8 @@ namespace TALVEBEX
                         Printf("保存参数 失败\r\n");
                     }
                 }
-                else if (chanCtrlIndex == 3)
+                else if (pageIndex == 3)
                 {
-                    pFunction = pUControl.GetControl();
                     SetFirstPageHandle();
                     SerialPortWrite("AT&W", true);   // 保存参数
                     if (WaitStr("OK", 3000))

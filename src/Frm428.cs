@@ -126,11 +126,11 @@ namespace TALVEBEX
                     // value, including values above 1, shows as index 0.
                     if (response[3] == 0x00 && response[4] == 0x01)
                     {
-                        comboBox40.SelectedIndex = 1;
+                        LoadComboBoxSelectedIndex(comboBox40, 1);
                     }
                     else
                     {
-                        comboBox40.SelectedIndex = 0;
+                        LoadComboBoxSelectedIndex(comboBox40, 0);
                     }
                     return true;
                 }
@@ -300,7 +300,7 @@ namespace TALVEBEX
                     // Big-endian register value shown as plain decimal text. For example, 0x00,
                     // 0x3C shows "60".
                     int ReconnectTime = response[3] * 256 + response[4];
-                    TextboxJsonTime.Text = Convert.ToString(ReconnectTime);
+                    LoadTextBoxText(TextboxJsonTime, Convert.ToString(ReconnectTime));
                     return true;
                 }
                 return false;
@@ -351,7 +351,7 @@ namespace TALVEBEX
                 {
                     // Big-endian register value. For example, 0x27, 0x10 shows "10000".
                     int Time = response[3] * 256 + response[4];
-                    textBox109.Text = Convert.ToString(Time);
+                    LoadTextBoxText(textBox109, Convert.ToString(Time));
                     return true;
                 }
                 return false;

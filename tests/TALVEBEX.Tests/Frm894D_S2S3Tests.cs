@@ -230,6 +230,12 @@ namespace TALVEBEX.Tests
             Assert.DoesNotContain("失败", Log(w));
             ui.Close(w);
 
+            // a window opened again shows the saved collect settings before any read
+            w = Open(product);
+            Show(w, product, 5);
+            Assert.Equal(2, ui.Run(() => Page<ComboBox>(w, "UC894DCollect", "CboCollectMode").SelectedIndex));
+            ui.Close(w);
+
             w = Open(product);
             OpenPort(w, product);
             Job(w, "Read_All");

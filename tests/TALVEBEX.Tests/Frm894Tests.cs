@@ -293,6 +293,12 @@ namespace TALVEBEX.Tests
                 Assert.Equal("amp2", Text(w, "UC894DCollect", "TxtKeyStr"));
                 Click(w, "BtnSub1");
                 Assert.Equal("0103000A0001", Text(w, "UC894DCollect", "str2"));
+                // a window opened again shows the saved port settings before any read
+                Back(w);
+                w = OpenWindow(false);
+                Click(w, "BtnCollect");
+                Click(w, "BtnSub1");
+                Assert.Equal("0103000A0001", Text(w, "UC894DCollect", "str2"));
             }
             finally
             {

@@ -38,7 +38,9 @@ namespace TALVEBEX.Tests
             LTE362 w = ui.Open<LTE362>("TAS-LTE-362");
             try
             {
-                string report = Import(w, "产品信息=DEV001,V3.1\r\n串口参数=5,1,0,2,50,1024\r\nAPN=cmnet,user,pass,1\r\n通道1目标服务器参数=0,5001\r\n203.0.113.10\r\n");
+                string report = Import(w, "产品信息=DEV001,V3.1\r\n串口参数=5,1,0,2,50,1024\r\nAPN=cmnet,user,pass,1\r\n通道1目标服务器参数=0,5001\r\n203.0.113.10\r\n"
+                    + "自定义轮询参数=1,30\r\n" + string.Concat(Enumerable.Range(1, 10).Select(i => "1,01030000000" + (i - 1) + ",1\r\n"))
+                    + "通道1备用服务器参数=0,6001\r\n198.51.100.7\r\n");
                 Assert.DoesNotContain("串口参数导入失败", report);
                 Assert.DoesNotContain("通道1目标服务器参数导入失败", report);
                 Assert.Equal("DEV001", Shown(w, "DeviceID"));
@@ -49,6 +51,10 @@ namespace TALVEBEX.Tests
                 Assert.Equal("1", Shown(w, "APNEncryptionMode"));
                 Assert.Equal("203.0.113.10", Shown(w, "targetip1"));
                 Assert.Equal("5001", Shown(w, "targetport1"));
+                // the poll section is a header and ten lines; the backup address ends at the line's CR
+                Assert.Equal("30", Shown(w, "PollingTime"));
+                Assert.Equal("010300000009", Shown(w, "str10"));
+                Assert.Equal("198.51.100.7", Shown(w, "ReserveIP1"));
             }
             finally
             {

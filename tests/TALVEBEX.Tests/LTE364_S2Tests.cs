@@ -229,6 +229,8 @@ namespace TALVEBEX.Tests
             {
                 f.Page<ComboBox>("dataPoint1", "PollMode").SelectedIndex = 2;
                 f.Page<TextBox>("dataPoint1", "jsonInterval").Text = "25";
+                // JSON mode does not need the poll time of mode 1
+                f.Page<TextBox>("dataPoint1", "PollingTime").Text = "";
                 f.Page<TextBox>("dataPoint1", "TxtDPIndex").Text = "1";
                 f.Page<TextBox>("dataPoint1", "TxtKeyStr").Text = "press";
                 f.Page<TextBox>("dataPoint1", "TxtRAddr").Text = "300";

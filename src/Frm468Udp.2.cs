@@ -307,8 +307,7 @@ namespace TALVEBEX
         {
             Regex reg = new Regex(str1 + "([\\s\\S]*)" + str2);
             Match mc = reg.Match(udpRecvStr);//这里是要匹配的字符串
-            // A Regex with one capture group always reports two groups, even when the match fails.
-            // A failed match therefore also returns the empty Value.
+            // A failed match has only group 0, so it returns the empty string.
             if (mc.Groups.Count == 2)
             {
                 return mc.Groups[1].Value.ToString();

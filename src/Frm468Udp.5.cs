@@ -45,9 +45,7 @@ namespace TALVEBEX
                     recvStr = recvStr.Replace(" ", "");
                     Regex weblogin = new Regex("\\+WEBLOGIN:\\\"([^\\\"]*)\\\",\\\"([^\\\"]*)\\\"");
                     Match maMatch = weblogin.Match(recvStr);
-                    // A Regex always reports one group more than its capture count, even when
-                    // nothing matched. So this check is true on a failed match too, and the fields
-                    // then become empty strings.
+                    // A failed match has only group 0, so the fields keep their values when the line is missing.
                     if (maMatch.Groups.Count == 3)
                     {
                         pFunction.TxtWebAccount = maMatch.Groups[1].Value.ToString();

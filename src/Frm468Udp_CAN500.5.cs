@@ -31,10 +31,7 @@ namespace TALVEBEX
 
                 reg = new Regex(@"\+STATIC/DHCP:(\d)");                       //设备静动态IP
                 mth = reg.Match(stringTrim);
-                // Groups.Count is fixed by the pattern and does not depend on whether the match
-                // succeeded. A failed Match also reports the full group count, so this check is
-                // always true, and on a missing line Convert.ToInt32("") throws and the whole
-                // import stops.
+                // A failed match has only group 0, so this check is false on a missing line.
                 if (mth.Groups.Count == 2)
                 {
                     pFunction.CboDhcp = Convert.ToInt32(mth.Groups[1].Value);

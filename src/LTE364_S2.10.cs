@@ -133,8 +133,7 @@ namespace TALVEBEX
                 // runs to the last quote-and-CR pair in the buffer.
                 regex = new Regex(@"\+DEVICEID: \""(.*)\""" + "\r");
                 match = regex.Match(temp);
-                // A Regex with one capture group always reports two groups, even when nothing
-                // matched, so this test never fails; with no match, an empty string is stored.
+                // A failed match has only group 0, so a missing ID takes the error branch.
                 if (match.Groups.Count == 2)
                 {
                     pFunction.DeviceID = match.Groups[1].ToString();
@@ -660,8 +659,7 @@ namespace TALVEBEX
                 Regex regex1 = new Regex(@"_C(\d+)L(\d+)_(\d)\.(\d)\.(\d)_D");
                 Match match1 = regex1.Match(version);
 
-                // Groups.Count is always 6 for this pattern, so with no match Convert.ToInt32 gets
-                // an empty string and throws FormatException.
+                // A failed match has only group 0, so versionNumber then keeps its earlier value.
                 if (match1.Groups.Count == 6)
                 {
                     versionNumber = Convert.ToInt32(match1.Groups[3].ToString()) * 100 + Convert.ToInt32(match1.Groups[4].ToString()) * 10 + Convert.ToInt32(match1.Groups[5].ToString());

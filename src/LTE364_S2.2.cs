@@ -406,9 +406,7 @@ namespace TALVEBEX
                         // match, and then versionNumber keeps whatever value it had before.
                         regex = new System.Text.RegularExpressions.Regex(@"_V(\d)\.(\d)\.(\d)_D");
                         match = regex.Match(strComRecv);
-                        // A Match object always has 4 groups for this pattern, even when the match
-                        // fails. In that case the empty groups make Convert.ToInt32 throw, and
-                        // AskVersion returns false.
+                        // A failed match has only group 0, so versionNumber then keeps its earlier value.
                         if (match.Groups.Count == 4)
                         {
                             versionNumber = (Convert.ToInt32(match.Groups[1].ToString()) * 100) + (Convert.ToInt32(match.Groups[2].ToString()) * 10) + (Convert.ToInt32(match.Groups[3].ToString()));
@@ -491,8 +489,7 @@ namespace TALVEBEX
                         equip = eName.TAS_LTE_363;
                         var CAXL = new System.Text.RegularExpressions.Regex(@"_C(\d+)L(\d+)_(\d)\.(\d)\.(\d)_D");//C4L0_1.2.2_D1/4 C4L2_1.0.7_D1/4 C2L2_1.2.2_D1/4 <C2L2_1.0.5_D1/4  C4L2_1.0.7_D1/4
                         var Math1 = CAXL.Match(strComRecv);
-                        // As in the other branches, the group count is always 6 for this pattern,
-                        // so a failed match throws here instead of being skipped.
+                        // As in the other branches, a failed match leaves versionNumber as it was.
                         if (Math1.Groups.Count == 6)
                         {
                             versionNumber = (Convert.ToInt32(Math1.Groups[3].ToString()) * 100) + (Convert.ToInt32(Math1.Groups[4].ToString()) * 10) + (Convert.ToInt32(Math1.Groups[5].ToString()));

@@ -193,9 +193,7 @@ namespace TALVEBEX._894D
                 // followed by CR.
                 regex = new Regex("\\+DEVICEID: \\\"(.*)\\\"\r");
                 match = regex.Match(strComRecv);
-                // Groups.Count is always 2 for a one-group pattern, even when nothing matched; in
-                // that case Groups[1] is an empty string, so a missing value clears the field
-                // instead of taking the error branch.
+                // A failed match has only group 0, so a missing value takes the error branch.
                 if (match.Groups.Count == 2)
                 {
                     bOP.TxtDeviceId = match.Groups[1].ToString();

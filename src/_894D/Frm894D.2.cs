@@ -585,9 +585,7 @@ namespace TALVEBEX._894D
                 //数据点
                 reg = new Regex("数据点使能数量=(\\d+)");
                 mth = reg.Match(tmpStr);
-                // Groups.Count is always 2 for this pattern, even when nothing matched, so this
-                // check never fails. On a failed match Groups[1].Value is an empty string, and
-                // Convert.ToInt32 on it throws, ending the import.
+                // A failed match has only group 0, so this count is the success check.
                 if (mth.Groups.Count == 2) //包含一组数据
                 {
                     dpNum = Convert.ToInt32(mth.Groups[1].Value);
@@ -609,9 +607,7 @@ namespace TALVEBEX._894D
                         // trailing line break, that line will not match.
                         reg = new Regex("数据点" + (i + 1).ToString() + "使能数据点=(\\d+)\\r\\n");
                         mth = reg.Match(tmpStr);
-                        // As with the count above, this check is always true. An unmatched key
-                        // leads to Convert.ToInt32 on an empty string, which throws and aborts the
-                        // rest of the import.
+                        // As with the count above, this is the success check.
                         if (mth.Groups.Count == 2) //包含一组数据
                         {
                             cOP[pn].dpA[i].CboEn = Convert.ToInt32(mth.Groups[1].Value);

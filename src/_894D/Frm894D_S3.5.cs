@@ -30,7 +30,7 @@ namespace TALVEBEX._894D
                 regex = new Regex(@"(.*)894D_(.*)_(\d)\.(\d)\.(\d)_D");
                 euqip = eName.TAS_LTE_894D;
                 match = regex.Match(strComRecv);
-                // The group count comes from the pattern, not from whether the match succeeded.
+                // A failed match has only group 0, so this count is the success check.
                 if (match.Groups.Count == 6)
                 {
                     v = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[5].Value.ToString());

@@ -320,10 +320,8 @@ namespace TALVEBEX._894D
                         }
 
                         int enNum = 0;
-                            // Group count is fixed by the pattern, so checking Count == 2 is true
-                            // even when nothing matched. In that case Groups[1].Value is empty and
-                            // Convert.ToInt32 throws, which is caught by the outer handler, so the
-                            // method returns false.
+                            // A failed match has only group 0, so a file without this line takes the
+                            // else branch below.
                             rx = new Regex(@"数据点使能数量=(\d+)" );
                         m = rx.Match(str);
 

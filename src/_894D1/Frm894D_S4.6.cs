@@ -327,10 +327,7 @@ namespace TALVEBEX._894D1
                     // first "数据点使能数量" found is this port's.
                     r = new System.Text.RegularExpressions.Regex(@"数据点使能数量=(\d+)");  //    define regular expression
                     m = r.Match(T);
-                    // Groups.Count depends only on the pattern. It is always 2 here, even when the
-                    // match fails, so this check never reaches the else branch. On a failed match,
-                    // Groups[1].Value is empty, and Convert.ToInt32 throws and falls into the
-                    // catch.
+                    // A failed match has only group 0, so a missing line takes the else branch.
                     if (m.Groups.Count == 2)
                     {
                         cCollectCn = Convert.ToInt32(m.Groups[1].Value);  //     将捕获的到的值放入Groups 数组中
@@ -354,8 +351,7 @@ namespace TALVEBEX._894D1
                         // would have to be followed by CRLF.
                         r = new System.Text.RegularExpressions.Regex(@"数据点" + (j + 1).ToString() + @"使能数据点=(\d+)\r\n");  //    define regular expression
                         m = r.Match(T);
-                        // As with the count above, this test is always true. On a failed match,
-                        // Convert.ToInt32("") throws, so the break below is never taken.
+                        // As with the count above, a missing line takes the break below.
                         if (m.Groups.Count == 2)
                         {
                             cOP[iii].dpA[j].CboEn = Convert.ToInt32(m.Groups[1].Value);  //     将捕获的到的值放入Groups 数组中

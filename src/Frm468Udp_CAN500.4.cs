@@ -708,25 +708,33 @@ namespace TALVEBEX
             {
                 this.BeginInvoke(new Action(() =>
                 {
+                  try
+                  {
                     // At most 50000 bytes are read, so a longer file is cut off. Unused buffer
-                    // bytes stay zero and decode to NUL characters at the end of the string.
+                    // bytes stay zero and are trimmed from the end of the string.
                     byte[] readByte = new byte[50000];
                     string fileName = "";
                     OpenFileDialog openf = new OpenFileDialog();
                     if (openf.ShowDialog() == DialogResult.OK)
                     {
                         fileName = openf.FileName;
-                        FileStream fs = new FileStream(fileName, FileMode.Open);
+                        FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(readByte, 0, 50000);
                         fs.Close();
                         // Encoding.Default is the system ANSI code page on .NET Framework, so the
                         // file must be saved in that encoding.
-                        ConvertStringToControl(Encoding.Default.GetString(readByte));
+                        ConvertStringToControl(Encoding.Default.GetString(readByte).TrimEnd('\0'));
                         MessageBox.Show("导入成功！");
                     }
                     else
                         MessageBox.Show("导入失败！");
+                  }
+                  catch (Exception exc)
+                  {
+                      cEquipList.PrintLog("\r\n" + exc.ToString() + "\r\n");
+                      MessageBox.Show("导入失败！");
+                  }
                 }));
             }
             catch (Exception ex)

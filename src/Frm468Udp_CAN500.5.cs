@@ -31,10 +31,7 @@ namespace TALVEBEX
 
                 reg = new Regex(@"\+STATIC/DHCP:(\d)");                       //设备静动态IP
                 mth = reg.Match(stringTrim);
-                // Groups.Count is fixed by the pattern and does not depend on whether the match
-                // succeeded. A failed Match also reports the full group count, so this check is
-                // always true, and on a missing line Convert.ToInt32("") throws and the whole
-                // import stops.
+                // A failed match has only group 0, so this check is false on a missing line.
                 if (mth.Groups.Count == 2)
                 {
                     pFunction.CboDhcp = Convert.ToInt32(mth.Groups[1].Value);
@@ -947,6 +944,8 @@ namespace TALVEBEX
                 // thrown in the lambda is raised on the UI thread rather than caught here.
                 BeginInvoke(new Action(() =>
                 {
+                  try
+                  {
                     byte[] data = new byte[50000];
                     string FileName = "";
 
@@ -974,6 +973,11 @@ namespace TALVEBEX
                     }
                     else
                         System.Windows.Forms.MessageBox.Show("导出失败！");
+                  }
+                  catch (Exception ex)
+                  {
+                      cEquipList.PrintLog("\r\n OutPutParmeterFunction" + ex.Message.ToString());
+                  }
                 }));
             }
             catch (Exception mm)

@@ -48,16 +48,16 @@ namespace TALVEBEX
         {
             try
             {
-                this.BeginInvoke(new Action(() =>
+                this.Invoke(new Action(() =>
                 {
                     byte[] sendbuff = new byte[50000];
                     OpenFileDialog OpenFileDialog1 = new OpenFileDialog();
                     if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        FileStream fStream = new FileStream(OpenFileDialog1.FileName, FileMode.Open);
+                        FileStream fStream = new FileStream(OpenFileDialog1.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fStream.Read(sendbuff, 0, 50000);
                         fStream.Close();
-                        ConvertStringToControl(System.Text.Encoding.Default.GetString(sendbuff));
+                        ConvertStringToControl(System.Text.Encoding.Default.GetString(sendbuff).TrimEnd('\0'));
                     }
                     else
                         System.Windows.Forms.MessageBox.Show("导入失败！");

@@ -116,17 +116,17 @@ namespace TALVEBEX
         {
             try
             {
-                this.BeginInvoke(new Action(() =>
+                this.Invoke(new Action(() =>
                 {
                     byte[] byctr = new byte[50000];
                     OpenFileDialog odialog = new OpenFileDialog();
                     if (odialog.ShowDialog() == DialogResult.OK)
                     {
-                        FileStream fs = new FileStream(odialog.FileName, FileMode.Open);
+                        FileStream fs = new FileStream(odialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(byctr, 0, 50000);
                         fs.Close();
-                        ConvertStringToControl(Encoding.Default.GetString(byctr));
+                        ConvertStringToControl(Encoding.Default.GetString(byctr).TrimEnd('\0'));
                     }
                     else
                         MessageBox.Show("导入失败！");

@@ -133,8 +133,7 @@ namespace TALVEBEX
                 // runs to the last quote-and-CR pair in the buffer.
                 regex = new Regex(@"\+DEVICEID: \""(.*)\""" + "\r");
                 match = regex.Match(temp);
-                // A Regex with one capture group always reports two groups, even when nothing
-                // matched, so this test never fails; with no match, an empty string is stored.
+                // A failed match has only group 0, so a missing ID takes the error branch.
                 if (match.Groups.Count == 2)
                 {
                     pFunction.DeviceID = match.Groups[1].ToString();
@@ -516,20 +515,30 @@ namespace TALVEBEX
                 // finally clears isThreadAlive before the dialog closes.
                 BeginInvoke(new Action(() =>
                 {
-                    // At most 50000 bytes are read. Unused buffer bytes stay zero and become NUL
-                    // characters in the string passed to ConvertStringToControl.
+                    // At most 50000 bytes are read. Unused buffer bytes stay zero and are trimmed
+                    // from the string passed to ConvertStringToControl.
                     byte[] cfileData = new byte[50000];
                     string filename = "";
                     OpenFileDialog open = new OpenFileDialog();
                     if (open.ShowDialog() == DialogResult.OK)
                     {
                         filename = open.FileName;
-                        FileStream fsRead = new FileStream(filename, FileMode.Open);
-                        fsRead.Seek(0, SeekOrigin.Begin);
-                        fsRead.Read(cfileData, 0, 50000);
-                        fsRead.Close();
+                        try
+                        {
+                            using (FileStream fsRead = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                            {
+                                fsRead.Seek(0, SeekOrigin.Begin);
+                                fsRead.Read(cfileData, 0, 50000);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            printInfo("\r\n" + ex.ToString() + "\r\n");
+                            MessageBox.Show("导入失败！");
+                            return;
+                        }
                         // The file is decoded with the system default code page, not UTF-8.
-                        if (ConvertStringToControl(Encoding.Default.GetString(cfileData)) == false)
+                        if (ConvertStringToControl(Encoding.Default.GetString(cfileData).TrimEnd('\0')) == false)
                         {
                             MessageBox.Show("导入失败！");
                         }
@@ -650,8 +659,7 @@ namespace TALVEBEX
                 Regex regex1 = new Regex(@"_C(\d+)L(\d+)_(\d)\.(\d)\.(\d)_D");
                 Match match1 = regex1.Match(version);
 
-                // Groups.Count is always 6 for this pattern, so with no match Convert.ToInt32 gets
-                // an empty string and throws FormatException.
+                // A failed match has only group 0, so versionNumber then keeps its earlier value.
                 if (match1.Groups.Count == 6)
                 {
                     versionNumber = Convert.ToInt32(match1.Groups[3].ToString()) * 100 + Convert.ToInt32(match1.Groups[4].ToString()) * 10 + Convert.ToInt32(match1.Groups[5].ToString());

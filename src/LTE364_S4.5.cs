@@ -881,8 +881,8 @@ namespace TALVEBEX
         // plain new Thread is not.
         this.BeginInvoke(new Action(() =>
         {
-          // At most 50000 bytes are read; the unused part of the buffer stays zero and decodes as
-          // NUL characters.
+          // At most 50000 bytes are read; the unused part of the buffer stays zero and is trimmed
+          // after decoding.
           byte[] buf = new byte[50000];
           string fName = "";
           OpenFileDialog dialog = new OpenFileDialog();
@@ -890,12 +890,25 @@ namespace TALVEBEX
           {
             fName = dialog.FileName;
 
-            FileStream aFS = new FileStream(fName, FileMode.Open);
-            aFS.Seek(0, SeekOrigin.Begin);
-            aFS.Read(buf, 0, 50000);
-            aFS.Close();
+            FileStream aFS = null;
+            try
+            {
+              aFS = new FileStream(fName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+              aFS.Seek(0, SeekOrigin.Begin);
+              aFS.Read(buf, 0, 50000);
+            }
+            catch (Exception er)
+            {
+              printInfo("\r\n" + er.ToString() + "\r\n");
+              MessageBox.Show("导入失败！");
+              return;
+            }
+            finally
+            {
+              if (aFS != null) aFS.Close();
+            }
 
-            if (!ConvertStringToControl(Encoding.Default.GetString(buf)))
+            if (!ConvertStringToControl(Encoding.Default.GetString(buf).TrimEnd('\0')))
             {
               MessageBox.Show("导入失败！");
               return;

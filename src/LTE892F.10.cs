@@ -534,22 +534,35 @@ namespace TALVEBEX
                 // is posted there with BeginInvoke.
                 this.BeginInvoke(new Action(() =>
                 {
-                    // At most 50000 bytes of the file are read. Unfilled bytes stay zero and
-                    // decode as NUL characters at the end of the string passed to
-                    // ConvertStringToControl.
+                    // At most 50000 bytes of the file are read. Unfilled bytes stay zero and are
+                    // trimmed from the end of the string passed to ConvertStringToControl.
                     byte[] byctr = new byte[50000];
                     string m_Path = "";
                     OpenFileDialog odialog = new OpenFileDialog();
                     if (odialog.ShowDialog() == DialogResult.OK)
                     {
                         m_Path = odialog.FileName;
-                        FileStream fs = new FileStream(m_Path, FileMode.Open);
-                        fs.Seek(0, SeekOrigin.Begin);
-                        fs.Read(byctr, 0, 50000);
-                        fs.Close();
+                        FileStream fs = null;
+                        try
+                        {
+                            fs = new FileStream(m_Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                            fs.Seek(0, SeekOrigin.Begin);
+                            fs.Read(byctr, 0, 50000);
+                        }
+                        catch (Exception ex)
+                        {
+                            printInfo("\r\n" + ex.ToString() + "\r\n");
+                            MessageBox.Show("导入失败！");
+                            return;
+                        }
+                        finally
+                        {
+                            if (fs != null)
+                                fs.Close();
+                        }
                         // Encoding.Default is the system ANSI code page, so the file is expected
                         // in that encoding.
-                        if (!ConvertStringToControl(Encoding.Default.GetString(byctr)))
+                        if (!ConvertStringToControl(Encoding.Default.GetString(byctr).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }

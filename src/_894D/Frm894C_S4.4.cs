@@ -193,9 +193,7 @@ namespace TALVEBEX._894D
                 // followed by CR.
                 regex = new Regex("\\+DEVICEID: \\\"(.*)\\\"\r");
                 match = regex.Match(strComRecv);
-                // Groups.Count is always 2 for a one-group pattern, even when nothing matched; in
-                // that case Groups[1] is an empty string, so a missing value clears the field
-                // instead of taking the error branch.
+                // A failed match has only group 0, so a missing value takes the error branch.
                 if (match.Groups.Count == 2)
                 {
                     bOP.TxtDeviceId = match.Groups[1].ToString();
@@ -530,23 +528,31 @@ namespace TALVEBEX._894D
                 this.BeginInvoke(new Action(() =>
                 {
                     // Only the first 50000 bytes are read. The unused zero bytes stay in the array
-                    // and are decoded into the string that ConvertStringToControl receives.
+                    // and are trimmed from the string that ConvertStringToControl receives.
                     Byte[] byteArray = new Byte[50000];
                     string path = "";
                     OpenFileDialog openFileDialog = new OpenFileDialog();
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         path = openFileDialog.FileName;
-                        // The file is opened for reading and writing, so a read-only or locked
-                        // file throws. That exception is raised on the UI thread, not in the catch
-                        // below.
-                        FileStream fsRead = new FileStream(path, System.IO.FileMode.Open);
+                        // The file is opened for reading only; a file that still cannot be
+                        // opened is reported as a failed import.
+                        FileStream fsRead;
+                        try
+                        {
+                            fsRead = new FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+                        }
+                        catch (Exception)
+                        {
+                            MessageBox.Show("导入失败！");
+                            return;
+                        }
                         fsRead.Seek(0, System.IO.SeekOrigin.Begin);  //设置指针读取文件首位
                         fsRead.Read(byteArray, 0, 50000);           //读取文件中内容并赋给bytearr字节数组
                         fsRead.Close();
                         // Encoding.Default is the system ANSI code page, so the file has to be
                         // written in that code page to import correctly.
-                        if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(byteArray)))
+                        if (!ConvertStringToControl(System.Text.Encoding.Default.GetString(byteArray).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }

@@ -386,10 +386,10 @@ namespace TALVEBEX._894D
                         errStr += "\r\n 通道" + (i + 1).ToString() + " 云参数读取失败";
                     }
 
-                    // Five groups are read, but the pattern defines only four. Groups[5] does not
-                    // exist, so its Value is an empty string, and TxtHttpUrl takes everything up
-                    // to the third-to-last comma-digit pair.
-                    reg = new Regex("通道" + (i + 1).ToString() + "HTTP参数=" + (i + 1).ToString() + ",(\\d),(.*),(\\d),(\\d)");
+                    // Five groups are read. The header after the two flags is optional, so a line
+                    // without it leaves Groups[5] empty, and TxtHttpUrl takes everything up to the
+                    // last comma-digit pair before it.
+                    reg = new Regex("通道" + (i + 1).ToString() + "HTTP参数=" + (i + 1).ToString() + ",(\\d),(.*),(\\d),(\\d)(?:,([^\r\n]*))?");
                     mth = reg.Match(tmpStr);
                     if (mth.Success)
                     {
@@ -404,11 +404,9 @@ namespace TALVEBEX._894D
                         errStr += "\r\n 通道" + (i + 1).ToString() + " HTTP参数读取失败";
                     }
 
-                    // The line after the key holds the IP. Since "[^\r\n]*" also matches dots and
-                    // "\\.*" may match nothing, group 6 greedily takes the whole IP line and
-                    // groups 7..9 come out empty. The joined value therefore gets three dots
-                    // appended, for example "1.2.3.4...".
-                    reg = new Regex("通道" + (i + 1).ToString() + "阿里云直连=" + (i + 1).ToString() + ",([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\\d)\\r\\n([^\r\n]*)\\.*([^\r\n]*)\\.*([^\r\n]*)\\.*([^\r\n]*)\\r\\n(\\d*)");
+                    // The line after the key holds the IP. Groups 6..8 each stop at a dot, and
+                    // group 9 takes the rest of the line, so "1.2.3.4" is split into its parts.
+                    reg = new Regex("通道" + (i + 1).ToString() + "阿里云直连=" + (i + 1).ToString() + ",([^\r\n]*),([^\r\n]*),([^\r\n]*),([^\r\n]*),(\\d)\\r\\n([^\r\n.]*)\\.*([^\r\n.]*)\\.*([^\r\n.]*)\\.*([^\r\n]*)\\r\\n(\\d*)");
                     mth = reg.Match(tmpStr);
                     if (mth.Success)
                     {                      
@@ -587,9 +585,7 @@ namespace TALVEBEX._894D
                 //数据点
                 reg = new Regex("数据点使能数量=(\\d+)");
                 mth = reg.Match(tmpStr);
-                // Groups.Count is always 2 for this pattern, even when nothing matched, so this
-                // check never fails. On a failed match Groups[1].Value is an empty string, and
-                // Convert.ToInt32 on it throws, ending the import.
+                // A failed match has only group 0, so this count is the success check.
                 if (mth.Groups.Count == 2) //包含一组数据
                 {
                     dpNum = Convert.ToInt32(mth.Groups[1].Value);
@@ -611,9 +607,7 @@ namespace TALVEBEX._894D
                         // trailing line break, that line will not match.
                         reg = new Regex("数据点" + (i + 1).ToString() + "使能数据点=(\\d+)\\r\\n");
                         mth = reg.Match(tmpStr);
-                        // As with the count above, this check is always true. An unmatched key
-                        // leads to Convert.ToInt32 on an empty string, which throws and aborts the
-                        // rest of the import.
+                        // As with the count above, this is the success check.
                         if (mth.Groups.Count == 2) //包含一组数据
                         {
                             cOP[pn].dpA[i].CboEn = Convert.ToInt32(mth.Groups[1].Value);

@@ -647,14 +647,14 @@ namespace TALVEBEX._894D
                     cOP[i].versionNumber = version;
                 }
             }
-            else if (strComRecv.IndexOf("894D-") != -1)
+            else if (strComRecv.IndexOf("894D-") != -1 || strComRecv.IndexOf("894DA-") != -1)
             {
-                regex = new Regex("(.*)894D-(.*)_(.*)_(\\d)\\.(\\d)\\.(\\d)_D");
+                regex = new Regex("(.*)894DA?-(.*)_(\\d)\\.(\\d)\\.(\\d)_D");
                 euqip = eName.TAS_LTE_894D;
                 match = regex.Match(this.strComRecv);
-                if (match.Groups.Count == 7)
+                if (match.Groups.Count == 6)
                 {
-                    version = Convert.ToInt32(match.Groups[4].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[5].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[6].Value.ToString());
+                    version = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[5].Value.ToString());
                 }
             }
             //以下4项 是 892C 的
@@ -699,12 +699,12 @@ namespace TALVEBEX._894D
             }
             else if (strComRecv.IndexOf("892C-") != -1)
             {
-                regex = new Regex("(.*)892C-(.*)_(.*)_(\\d)\\.(\\d)\\.(\\d)_D");
+                regex = new Regex("(.*)892C-(.*)_(\\d)\\.(\\d)\\.(\\d)_D");
                 euqip = eName.TAS_LTE_892C;
                 match = regex.Match(this.strComRecv);
-                if (match.Groups.Count == 7)
+                if (match.Groups.Count == 6)
                 {
-                    version = Convert.ToInt32(match.Groups[4].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[5].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[6].Value.ToString());
+                    version = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 + Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 + Convert.ToInt32(match.Groups[5].Value.ToString());
                 }
             }
             else if (strComRecv.IndexOf("892C2_") != -1)
@@ -931,19 +931,21 @@ namespace TALVEBEX._894D
                 // work there.
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     // Only the first 50,000 bytes of the file are read. A shorter file leaves the
-                    // rest of the buffer as zero bytes, and these are decoded along with the text.
+                    // rest of the buffer as zero bytes, which are trimmed after decoding.
                     byte[] fileDate = new byte[10000 * 5];
                     String filePath="";
                     OpenFileDialog openFileDialog = new OpenFileDialog();
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         filePath = openFileDialog.FileName;
-                        FileStream fs = new FileStream(filePath, FileMode.Open);
+                        FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(fileDate, 0, 10000 * 5);
                         fs.Close();
-                        if (!ConvertStringToControl(Encoding.Default.GetString(fileDate)))
+                        if (!ConvertStringToControl(Encoding.Default.GetString(fileDate).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }
@@ -952,6 +954,11 @@ namespace TALVEBEX._894D
                     }
                     else
                         MessageBox.Show("导入失败！");
+                    }
+                    catch (Exception ex)
+                    {
+                        printInfo("\r\n" + ex.ToString() + "\r\n");
+                    }
                 }));
             }
             catch (Exception e)

@@ -692,16 +692,16 @@ namespace TALVEBEX._894D
                     cOP[i].versionNumber = version;
                 }
             }
-            else if (strComRecv.IndexOf("894D-") != -1)
+            else if (strComRecv.IndexOf("894D-") != -1 || strComRecv.IndexOf("894DA-") != -1)
             {
-                regex = new Regex(@"(.*)894D-(.*)_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)894DA?-(.*)_(\d)\.(\d)\.(\d)_D");
                 euqip = eName.TAS_LTE_894D;
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 7)
+                if (match.Groups.Count == 6)
                 {
-                    version = Convert.ToInt32(match.Groups[4].Value.ToString()) * 100 +
-                              Convert.ToInt32(match.Groups[5].Value.ToString()) * 10 +
-                              Convert.ToInt32(match.Groups[6].Value.ToString());
+                    version = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 +
+                              Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 +
+                              Convert.ToInt32(match.Groups[5].Value.ToString());
                 }
             }
             else if (strComRecv.IndexOf("892C_") != -1)
@@ -750,14 +750,14 @@ namespace TALVEBEX._894D
             }
             else if (strComRecv.IndexOf("892C-") != -1)
             {
-                regex = new Regex(@"(.*)892C-(.*)_(.*)_(\d)\.(\d)\.(\d)_D");
+                regex = new Regex(@"(.*)892C-(.*)_(\d)\.(\d)\.(\d)_D");
                 euqip = eName.TAS_LTE_892C;
                 match = regex.Match(strComRecv);
-                if (match.Groups.Count == 7)
+                if (match.Groups.Count == 6)
                 {
-                    version = Convert.ToInt32(match.Groups[4].Value.ToString()) * 100 +
-                              Convert.ToInt32(match.Groups[5].Value.ToString()) * 10 +
-                              Convert.ToInt32(match.Groups[6].Value.ToString());
+                    version = Convert.ToInt32(match.Groups[3].Value.ToString()) * 100 +
+                              Convert.ToInt32(match.Groups[4].Value.ToString()) * 10 +
+                              Convert.ToInt32(match.Groups[5].Value.ToString());
                 }
             }
             else if (strComRecv.IndexOf("892C2_") != -1)
@@ -965,14 +965,13 @@ namespace TALVEBEX._894D
         {
             try
             {
-                // The worker only posts the import to the UI thread and returns, so the dialog,
-                // the file read and the parsing all run on the UI thread. This try and the finally
-                // below finish as soon as the post is made, which clears isThreadAlive before the
-                // import has run.
-                this.BeginInvoke((Action)(() =>
+                // The dialog, the file read and the parsing all run on the UI thread. Invoke waits
+                // for them, so a failed read reaches the catch below and isThreadAlive is cleared
+                // only after the import has run.
+                this.Invoke((Action)(() =>
                 {
                     // At most the first 50000 bytes are read. In a shorter file the unused tail
-                    // stays zero and decodes to '\0' characters at the end of the string.
+                    // stays zero and is trimmed from the end of the string.
                     byte[] binData = new byte[50000];
                     string strPath = string.Empty;
                     OpenFileDialog ofd = new OpenFileDialog();
@@ -981,14 +980,14 @@ namespace TALVEBEX._894D
                         //获取文件路径及名称
                         strPath = ofd.FileName;
                         //读取文件
-                        var fs = new FileStream(strPath, FileMode.Open);
+                        var fs = new FileStream(strPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         // Encoding.Default below is the system ANSI code page, so the file must be
                         // written in that encoding.
                         fs.Seek(0, SeekOrigin.Begin);
                         fs.Read(binData, 0, 50000);
                         fs.Close();
                         //转换数据并显示
-                        if (!ConvertStringToControl(Encoding.Default.GetString(binData)))
+                        if (!ConvertStringToControl(Encoding.Default.GetString(binData).TrimEnd('\0')))
                         {
                             MessageBox.Show("导入失败！");
                         }

@@ -12,12 +12,12 @@ namespace TALVEBEX._894D1
         /// chnOP[], then refreshes the form. Sections are checked in a fixed order and the first
         /// one that fails to match prints a message and returns false, so any fields assigned
         /// before that point keep their new values while later ones keep their old values. An
-        /// exception is only printed, and the method then still returns true.
+        /// exception is printed, and the method then returns false.
         /// </summary>
         private bool ConvertStringToControl(string Str)
         {
             // Any exception thrown below, for example from Convert.ToInt32 or an index outside
-            // cOP, dpA or chnOP, lands in the catch, and the method then returns true even though
+            // cOP, dpA or chnOP, lands in the catch, and the method then returns false because
             // the import stopped partway.
             try
             {
@@ -327,10 +327,7 @@ namespace TALVEBEX._894D1
                     // first "数据点使能数量" found is this port's.
                     r = new System.Text.RegularExpressions.Regex(@"数据点使能数量=(\d+)");  //    define regular expression
                     m = r.Match(T);
-                    // Groups.Count depends only on the pattern. It is always 2 here, even when the
-                    // match fails, so this check never reaches the else branch. On a failed match,
-                    // Groups[1].Value is empty, and Convert.ToInt32 throws and falls into the
-                    // catch.
+                    // A failed match has only group 0, so a missing line takes the else branch.
                     if (m.Groups.Count == 2)
                     {
                         cCollectCn = Convert.ToInt32(m.Groups[1].Value);  //     将捕获的到的值放入Groups 数组中
@@ -354,8 +351,7 @@ namespace TALVEBEX._894D1
                         // would have to be followed by CRLF.
                         r = new System.Text.RegularExpressions.Regex(@"数据点" + (j + 1).ToString() + @"使能数据点=(\d+)\r\n");  //    define regular expression
                         m = r.Match(T);
-                        // As with the count above, this test is always true. On a failed match,
-                        // Convert.ToInt32("") throws, so the break below is never taken.
+                        // As with the count above, a missing line takes the break below.
                         if (m.Groups.Count == 2)
                         {
                             cOP[iii].dpA[j].CboEn = Convert.ToInt32(m.Groups[1].Value);  //     将捕获的到的值放入Groups 数组中
@@ -858,6 +854,7 @@ namespace TALVEBEX._894D1
             catch (Exception ert)
             {
                 printInfo("\r\n ConvertStringToControl" + ert.Message.ToString());
+                return false;
             }
             finally
             {
@@ -866,8 +863,8 @@ namespace TALVEBEX._894D1
                 // stopped.
                 isThreadAlive = false;
             }
-            // This line is reached only after an exception or after a full import. Every section
-            // failure returns false earlier.
+            // This line is reached only after a full import. Every section failure and every
+            // exception returns false earlier.
             return true;
         }
 

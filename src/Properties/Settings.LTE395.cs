@@ -1,4 +1,4 @@
-// LTE395's user settings: what ParameterSave writes (LTE395.2.cs) and parameterLoad restores.
+// LTE395's user settings: what ParameterSave writes (LTE395.AtCommands.cs) and parameterLoad restores.
 // Combo boxes keep their SelectedIndex (comboBox_baud its text), text boxes their Text and
 // check boxes their Checked. The defaults pick 115200 8N1 and "TCP/UDP 透传" on a first start.
 namespace TALVEBEX.Properties

@@ -52,7 +52,7 @@ namespace TALVEBEX
                     this.chanParmArry[0].MqttPort1 = match2.Groups[2].ToString();
                 }
                 else
-                    this.strError = this.strError + "\r\n 读取 通道" + (object)(this.chanCtrlIndex + 1) + " MQTT服务器 参数 错误" + "\r\n";
+                    this.strError = this.strError + "\r\n 读取 通道" + (this.chanCtrlIndex + 1) + " MQTT服务器 参数 错误" + "\r\n";
 
                 Match match3 = new Regex("\\+IPPORT:\\\"([^\\\"]*)\\\",(\\d+),2\r").Match(strComRecv);
                 if (match3.Groups.Count == 3)
@@ -86,7 +86,7 @@ namespace TALVEBEX
                 if (match6.Groups.Count == 2)
                     this.chanParmArry[0].ClientID1 = match6.Groups[1].ToString();
                 else
-                    this.strError = this.strError + "\r\n 读取 通道" + (object)(this.chanCtrlIndex + 1) + " CLIENTID 参数 错误" + "\r\n";
+                    this.strError = this.strError + "\r\n 读取 通道" + (this.chanCtrlIndex + 1) + " CLIENTID 参数 错误" + "\r\n";
 
                 Match match7 = new Regex("\\+CLIENTID:\\\"([^\\\"]*)\\\",2\r").Match(strComRecv);
                 if (match7.Groups.Count == 2)
@@ -115,7 +115,7 @@ namespace TALVEBEX
                     this.chanParmArry[0].mqttpassword1 = match10.Groups[2].ToString();
                 }
                 else
-                    this.strError = this.strError + "\r\n 读取 通道" + (object)(this.chanCtrlIndex + 1) + " MQTT用户名密码  错误" + "\r\n";
+                    this.strError = this.strError + "\r\n 读取 通道" + (this.chanCtrlIndex + 1) + " MQTT用户名密码  错误" + "\r\n";
 
                 Match match11 = new Regex("\\+USERPWD:\\\"([^\\\"]*)\\\",\\\"([^\\\"]*)\\\",2\r").Match(strComRecv);
                 if (match11.Groups.Count == 3)
@@ -144,42 +144,42 @@ namespace TALVEBEX
                 else
                     this.strError = this.strError + "\r\n 读取 通道4 MQTT用户名密码  错误" + "\r\n";
 
-                // There are two publish topics per channel, and index1 selects the topic (0 or 1)
-                // while index2 selects the channel. The reply field order is
+                // There are two publish topics per channel; topic (0 or 1) and channel (0 to 3)
+                // count from 0. The reply field order is
                 // +MQTTPUB:flag,"topic",a,b,topicNo,channel.
-                for (int index1 = 0; index1 < 2; ++index1)
+                for (int topic = 0; topic < 2; ++topic)
                 {
-                    for (int index2 = 0; index2 < 4; ++index2)
+                    for (int channel = 0; channel < 4; ++channel)
                     {
                         // The topic number and channel number are built into the pattern as
                         // literal text. Topic 1 of channel 3, for example, becomes "...,1,3\r".
-                        string pattern = "\\+MQTTPUB:(\\d),\\\"([^\\\"]*)\\\",(\\d),(\\d)," + (index1 + 1).ToString() + "," + (index2 + 1).ToString() + "\r";
+                        string pattern = "\\+MQTTPUB:(\\d),\\\"([^\\\"]*)\\\",(\\d),(\\d)," + (topic + 1).ToString() + "," + (channel + 1).ToString() + "\r";
                         Match match14 = new Regex(pattern).Match(strComRecv);
                         if (match14.Groups.Count == 5)
                         {
-                            if (index1 == 0)
+                            if (topic == 0)
                             {
                                 // When the first field is 1, pubSwitch1 takes the reported value.
                                 // Otherwise 3 is stored in its place. The topic text is kept
                                 // either way.
                                 if (Convert.ToInt32(match14.Groups[1].ToString()) == 1)
                                 {
-                                    this.chanParmArry[index2].pubtxt1 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].pubtxt1 = match14.Groups[2].ToString();
                                     // Both topic lines write Keepdialog1 for the same channel.
                                     // Topic 1 is read first, so the value from the topic 2 line is
                                     // the one that remains. Reordering the loops changes which
                                     // line wins.
-                                    this.chanParmArry[index2].Keepdialog1 = Convert.ToInt32(match14.Groups[4].ToString());
-                                    this.chanParmArry[index2].pubSwitch1 = Convert.ToInt32(match14.Groups[3].ToString());
+                                    this.chanParmArry[channel].Keepdialog1 = Convert.ToInt32(match14.Groups[4].ToString());
+                                    this.chanParmArry[channel].pubSwitch1 = Convert.ToInt32(match14.Groups[3].ToString());
                                 }
                                 else
                                 {
-                                    this.chanParmArry[index2].pubtxt1 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index2].Keepdialog1 = Convert.ToInt32(match14.Groups[4].ToString());
-                                    this.chanParmArry[index2].pubSwitch1 = 3;
+                                    this.chanParmArry[channel].pubtxt1 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].Keepdialog1 = Convert.ToInt32(match14.Groups[4].ToString());
+                                    this.chanParmArry[channel].pubSwitch1 = 3;
                                 }
                             }
-                            else if (index1 == 1)
+                            else if (topic == 1)
                             {
                                 // This applies the same rule as topic 1 but writes the
                                 // second-topic fields. For example "+MQTTPUB:1,"a/b",0,1,2,3\r"
@@ -187,31 +187,31 @@ namespace TALVEBEX
                                 // = 0 and Keepdialog1 = 1.
                                 if (Convert.ToInt32(match14.Groups[1].ToString()) == 1)
                                 {
-                                    this.chanParmArry[index2].secondePubTopic1 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index2].Keepdialog1 = Convert.ToInt32(match14.Groups[4].ToString());
-                                    this.chanParmArry[index2].secondPubSwitch1 = Convert.ToInt32(match14.Groups[3].ToString());
+                                    this.chanParmArry[channel].secondePubTopic1 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].Keepdialog1 = Convert.ToInt32(match14.Groups[4].ToString());
+                                    this.chanParmArry[channel].secondPubSwitch1 = Convert.ToInt32(match14.Groups[3].ToString());
                                 }
                                 else
                                 {
-                                    this.chanParmArry[index2].secondePubTopic1 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index2].Keepdialog1 = Convert.ToInt32(match14.Groups[4].ToString());
-                                    this.chanParmArry[index2].secondPubSwitch1 = 3;
+                                    this.chanParmArry[channel].secondePubTopic1 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].Keepdialog1 = Convert.ToInt32(match14.Groups[4].ToString());
+                                    this.chanParmArry[channel].secondPubSwitch1 = 3;
                                 }
                             }
                         }
                         else
-                            this.strError = this.strError + "\r\n 读取 通道" + (object)(index2 + 1) + " 推送主题" + (object)(index1 + 1) + " 错误" + "\r\n";
+                            this.strError = this.strError + "\r\n 读取 通道" + (channel + 1) + " 推送主题" + (topic + 1) + " 错误" + "\r\n";
                     }
                 }
 
-                // There are five subscriptions per channel. index3 selects the Subtxt/SubQos slot
-                // (0 to slot 1, through 4 to slot 5), and index4 selects the channel. The reply
+                // There are five subscriptions per channel. slot selects the Subtxt/SubQos slot
+                // (0 to slot 1, through 4 to slot 5), and channel selects the channel. The reply
                 // field order is +MQTTSUB:flag,"topic",qos,subNo,channel.
-                for (int index3 = 0; index3 < 5; ++index3)
+                for (int slot = 0; slot < 5; ++slot)
                 {
-                    for (int index4 = 0; index4 < 4; ++index4)
+                    for (int channel = 0; channel < 4; ++channel)
                     {
-                        string pattern = "\\+MQTTSUB:(\\d),\\\"([^\\\"]*)\\\",(\\d)," + (index3 + 1).ToString() + "," + (index4 + 1).ToString() + "\r";
+                        string pattern = "\\+MQTTSUB:(\\d),\\\"([^\\\"]*)\\\",(\\d)," + (slot + 1).ToString() + "," + (channel + 1).ToString() + "\r";
                         Match match14 = new Regex(pattern).Match(strComRecv);
                         if (match14.Groups.Count == 4)
                         {
@@ -220,74 +220,74 @@ namespace TALVEBEX
                             // digit, and the topic is still stored. For example
                             // "+MQTTSUB:1,"x",1,2,4\r" sets chanParmArry[3].Subtxt2 = "x" and
                             // SubQos2 = 1.
-                            if (index3 == 0)
+                            if (slot == 0)
                             {
                                 if (Convert.ToInt32(match14.Groups[1].ToString()) == 1)
                                 {
-                                    this.chanParmArry[index4].Subtxt1 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos1 = Convert.ToInt32(match14.Groups[3].ToString());
+                                    this.chanParmArry[channel].Subtxt1 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos1 = Convert.ToInt32(match14.Groups[3].ToString());
                                 }
                                 else
                                 {
-                                    this.chanParmArry[index4].Subtxt1 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos1 = 3;
+                                    this.chanParmArry[channel].Subtxt1 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos1 = 3;
                                 }
                             }
-                            if (index3 == 1)
+                            if (slot == 1)
                             {
                                 if (Convert.ToInt32(match14.Groups[1].ToString()) == 1)
                                 {
-                                    this.chanParmArry[index4].Subtxt2 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos2 = Convert.ToInt32(match14.Groups[3].ToString());
+                                    this.chanParmArry[channel].Subtxt2 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos2 = Convert.ToInt32(match14.Groups[3].ToString());
                                 }
                                 else
                                 {
-                                    this.chanParmArry[index4].Subtxt2 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos2 = 3;
+                                    this.chanParmArry[channel].Subtxt2 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos2 = 3;
                                 }
                             }
-                            if (index3 == 2)
+                            if (slot == 2)
                             {
                                 if (Convert.ToInt32(match14.Groups[1].ToString()) == 1)
                                 {
-                                    this.chanParmArry[index4].Subtxt3 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos3 = Convert.ToInt32(match14.Groups[3].ToString());
+                                    this.chanParmArry[channel].Subtxt3 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos3 = Convert.ToInt32(match14.Groups[3].ToString());
                                 }
                                 else
                                 {
-                                    this.chanParmArry[index4].Subtxt3 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos3 = 3;
+                                    this.chanParmArry[channel].Subtxt3 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos3 = 3;
                                 }
                             }
-                            if (index3 == 3)
+                            if (slot == 3)
                             {
                                 if (Convert.ToInt32(match14.Groups[1].ToString()) == 1)
                                 {
-                                    this.chanParmArry[index4].Subtxt4 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos4 = Convert.ToInt32(match14.Groups[3].ToString());
+                                    this.chanParmArry[channel].Subtxt4 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos4 = Convert.ToInt32(match14.Groups[3].ToString());
                                 }
                                 else
                                 {
-                                    this.chanParmArry[index4].Subtxt4 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos4 = 3;
+                                    this.chanParmArry[channel].Subtxt4 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos4 = 3;
                                 }
                             }
-                            if (index3 == 4)
+                            if (slot == 4)
                             {
                                 if (Convert.ToInt32(match14.Groups[1].ToString()) == 1)
                                 {
-                                    this.chanParmArry[index4].Subtxt5 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos5 = Convert.ToInt32(match14.Groups[3].ToString());
+                                    this.chanParmArry[channel].Subtxt5 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos5 = Convert.ToInt32(match14.Groups[3].ToString());
                                 }
                                 else
                                 {
-                                    this.chanParmArry[index4].Subtxt5 = match14.Groups[2].ToString();
-                                    this.chanParmArry[index4].SubQos5 = 3;
+                                    this.chanParmArry[channel].Subtxt5 = match14.Groups[2].ToString();
+                                    this.chanParmArry[channel].SubQos5 = 3;
                                 }
                             }
                         }
                         else
-                            this.strError = this.strError + "\r\n 读取 通道" + (object)(index4 + 1) + "  订阅主题" + (object)(index3 + 1) + "  错误" + "\r\n";
+                            this.strError = this.strError + "\r\n 读取 通道" + (channel + 1) + "  订阅主题" + (slot + 1) + "  错误" + "\r\n";
                     }
                 }
 
@@ -303,7 +303,7 @@ namespace TALVEBEX
                     this.chanParmArry[0].KeepwillEn1 = Convert.ToInt32(match15.Groups[4].ToString());
                 }
                 else
-                    this.strError = this.strError + "\r\n 读取 通道" + (object)(this.chanCtrlIndex + 1) + " 遗嘱  错误" + "\r\n";
+                    this.strError = this.strError + "\r\n 读取 通道" + (this.chanCtrlIndex + 1) + " 遗嘱  错误" + "\r\n";
 
                 Match match16 = new Regex("\\+WILL:\\\"([^\\\"]*)\\\",\\\"([^\\\"]*)\\\",(\\d),(\\d),2\r").Match(strComRecv);
                 if (match16.Groups.Count == 5)
@@ -343,7 +343,7 @@ namespace TALVEBEX
                 if (match19.Groups.Count == 2)
                     this.chanParmArry[0].cleardialog1 = Convert.ToInt32(match19.Groups[1].ToString());
                 else
-                    this.strError = this.strError + "\r\n 读取 通道" + (object)(this.chanCtrlIndex + 1) + " 清除会话标志  错误" + "\r\n";
+                    this.strError = this.strError + "\r\n 读取 通道" + (this.chanCtrlIndex + 1) + " 清除会话标志  错误" + "\r\n";
 
                 Match match20 = new Regex("\\+CLEANSESSION:(\\d),2\r").Match(strComRecv);
                 if (match20.Groups.Count == 2)

@@ -350,35 +350,35 @@ namespace TALVEBEX
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 串口参数 设置失败";
                     // Every errorCount check in this method reads the counter that SetCmd and
                     // SetCmda update, which is reset before the first write of this run.
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 if (!SetCmda(strMacHead + "AT+UARTTIME=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].TxtPacketTime))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 串口分包时间 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 if (!SetCmda(strMacHead + "AT+AUTOATO=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].TxtAutoAto))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 串口分包时间 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 if (!SetCmda(strMacHead + "AT+CACHE=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].CboCache.ToString()))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 缓存 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 if (!SetCmda(strMacHead + "AT+RFCEN=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].CboRFCEN.ToString()))//RFCEN
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 同步波特率 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
@@ -386,7 +386,7 @@ namespace TALVEBEX
                     chanParmArry[chanCtrlIndex].CboNetState.ToString() + "," + chanParmArry[chanCtrlIndex].CboStartUp.ToString() + "," + chanParmArry[chanCtrlIndex].CboException.ToString()))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 日志 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
@@ -403,7 +403,7 @@ namespace TALVEBEX
                            chanParmArry[chanCtrlIndex].TxtLocalPort + "," + chanParmArry[chanCtrlIndex].TxtTargetPort + "," + chanParmArry[chanCtrlIndex].TxtTargetIp))
                         {
                             setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " SCOKET 设置失败";
-                            if (errorCount > 3) return;
+                            if (errorCount > maxErrorCount) return;
                         }
                         Thread.Sleep(100);
                     }
@@ -413,7 +413,7 @@ namespace TALVEBEX
                            chanParmArry[chanCtrlIndex].TxtLocalPort + "," + chanParmArry[chanCtrlIndex].TxtTargetPort + ",\"" + chanParmArry[chanCtrlIndex].TxtTargetIp + "\""))
                         {
                             setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " SOCKET 设置失败";
-                            if (errorCount > 3) return;
+                            if (errorCount > maxErrorCount) return;
                         }
                         Thread.Sleep(100);
                     }
@@ -421,7 +421,7 @@ namespace TALVEBEX
                     if (!SetCmd(strMacHead + "AT&W", 3000))
                     {
                         setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 保存参数 失败";
-                        if (errorCount > 3) return;
+                        if (errorCount > maxErrorCount) return;
                     }
                     Thread.Sleep(100);
                     // This return still passes through the finally block, which logs the result,
@@ -434,26 +434,26 @@ namespace TALVEBEX
                 if ((chanParmArry[chanCtrlIndex].CboWorkMode == 5) || (chanParmArry[chanCtrlIndex].CboWorkMode == 6))//云平台
                 {
                     SetCloudParm(strMacHead, ref setParmErrReslutStr);
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                     Thread.Sleep(100);
                 }
                 else if (chanParmArry[chanCtrlIndex].CboWorkMode == 7)//http
                 {
                     SetHttpParm(strMacHead, ref setParmErrReslutStr);
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                     Thread.Sleep(100);
                 }
                 else if (chanParmArry[chanCtrlIndex].CboWorkMode == 8)//MQTT
                 {
                     SetMqttParm(strMacHead, ref setParmErrReslutStr);
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                     Thread.Sleep(100);
                 }
                 else if (chanParmArry[chanCtrlIndex].CboWorkMode == 9)//webSocket
                 {
                     SetWebSocket(strMacHead, ref setParmErrReslutStr);
                     Thread.Sleep(100);
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 else
                 {
@@ -463,7 +463,7 @@ namespace TALVEBEX
                          chanParmArry[chanCtrlIndex].TxtLocalPort + "," + chanParmArry[chanCtrlIndex].TxtTargetPort + "," + chanParmArry[chanCtrlIndex].TxtTargetIp))
                         {
                             setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " SCOKET 设置失败";
-                            if (errorCount > 3) return;
+                            if (errorCount > maxErrorCount) return;
                         }
                         Thread.Sleep(100);
                     }
@@ -473,7 +473,7 @@ namespace TALVEBEX
                           chanParmArry[chanCtrlIndex].TxtLocalPort + "," + chanParmArry[chanCtrlIndex].TxtTargetPort + ",\"" + chanParmArry[chanCtrlIndex].TxtTargetIp + "\""))
                         {
                             setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " SOCKET 设置失败";
-                            if (errorCount > 3) return;
+                            if (errorCount > maxErrorCount) return;
                         }
                         Thread.Sleep(100);
                     }
@@ -485,7 +485,7 @@ namespace TALVEBEX
                     System.Convert.ToInt32(chanParmArry[chanCtrlIndex].ChkHeartHex).ToString() + ",\"" + chanParmArry[chanCtrlIndex].TxtHeartData + "\"," + chanParmArry[chanCtrlIndex].TxtHeartTime))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 心跳包 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
 
                 Thread.Sleep(100);
@@ -495,42 +495,42 @@ namespace TALVEBEX
                     chanParmArry[chanCtrlIndex].TxtRegisData + "\""))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 注册包 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 if (!SetCmda(strMacHead + "AT+TCPMODBUS=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].CboDataConvert.ToString()))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 数据转换 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 // This always sends 1 and adds nothing to the error text when it fails.
                 if (!SetCmda(strMacHead + "AT+KEEPSERVERLIVE=" + (chanCtrlIndex + 1).ToString() + ",1"))
                 {
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 if (!SetCmda(strMacHead + "AT+DSCTIME=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].TxtDscTime))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 无网络连接超时重启 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 if (!SetCmda(strMacHead + "AT+ACKTIME=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].TxtAckTime))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 无下行数据超时重启 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
                 if (!SetCmda(strMacHead + "AT+PORTTIME=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].TxtPortTime))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 无上行数据超时重启 设置失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
                 Thread.Sleep(100);
 
@@ -541,7 +541,7 @@ namespace TALVEBEX
                     if (!SetCmda(strMacHead + "AT+CIPHEAD=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].CboTcpHead.ToString()))
                     {
                         setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " TcpHead 设置失败";
-                        if (errorCount > 3) return;
+                        if (errorCount > maxErrorCount) return;
                     }
                     Thread.Sleep(100);
 
@@ -550,7 +550,7 @@ namespace TALVEBEX
                         chanParmArry[chanCtrlIndex].TxtModbusCmdTimeOut))
                     {
                         setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " Modbus缓存 设置失败";
-                        if (errorCount > 3) return;
+                        if (errorCount > maxErrorCount) return;
                     }
                     Thread.Sleep(100);
 
@@ -559,7 +559,7 @@ namespace TALVEBEX
                         if (!SetCmda(strMacHead + "AT+REGREMAP=" + (chanCtrlIndex + 1).ToString() + "," + chanParmArry[chanCtrlIndex].CboRegisRemap.ToString()))
                         {
                             setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 寄存器重映射 设置失败";
-                            if (errorCount > 3) return;
+                            if (errorCount > maxErrorCount) return;
                         }
                         Thread.Sleep(100);
                     }
@@ -578,7 +578,7 @@ namespace TALVEBEX
                             chanParmArry[chanCtrlIndex].modbusCacheList[i].len))
                         {
                             setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " Modbus缓存范围" + (i + 1).ToString() + " 设置失败";
-                            if (errorCount > 3) return;
+                            if (errorCount > maxErrorCount) return;
                         }
                         Thread.Sleep(100);
                     }
@@ -593,7 +593,7 @@ namespace TALVEBEX
                 if (!SetCmd(strMacHead + "AT&W", 3000))
                 {
                     setParmErrReslutStr += "\r\n 串口" + (chanCtrlIndex + 1).ToString() + " 保存参数 失败";
-                    if (errorCount > 3) return;
+                    if (errorCount > maxErrorCount) return;
                 }
 
             }

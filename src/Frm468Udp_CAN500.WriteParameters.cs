@@ -224,25 +224,25 @@ namespace TALVEBEX
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " CANMODE 设置失败";
                     // An early return skips the remaining commands and the device save. The
                     // finally block still logs whatever failures have been collected.
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //-----------包长度  分包时间
                 if (!SetCmd(macHeadStr + "AT+CANPACK=" + (chanIndex + 1).ToString() +
                                 "," + this.canParmArry[chanIndex].CanPacketLen + "," + this.canParmArry[chanIndex].CanPacketTime))// AT + CANPACK =
                 {
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " CANPACK 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //-----------掩码过滤
                 if (!SetCmd(macHeadStr + "AT+CANMASK=" + (chanIndex + 1).ToString() +
                             "," + this.canParmArry[chanIndex].CanMask))// AT + CANMASK =
                 {
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " CANMASK 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 // This query asks the device for its CAN modes. Its reply stays in udpRecvBuf up
                 // to udpRecvIndex and is parsed below.
-                if (!SetCmd(macHeadStr + "AT+CANMODE?")) { str += "\r\n CANMODE 查询失败"; if (this.errorCount > 3) return; }
+                if (!SetCmd(macHeadStr + "AT+CANMODE?")) { str += "\r\n CANMODE 查询失败"; if (this.errorCount > maxErrorCount) return; }
                 //正则表达式 \r\n1:
                 string MyString = System.Text.Encoding.UTF8.GetString(udpRecvBuf, 0, udpRecvIndex);
                 // The pattern looks for the reply line of this port, for example
@@ -263,7 +263,7 @@ namespace TALVEBEX
                         if (!SetCmd(macHeadStr + "AT&W", 3000))
                         {
                             str += "\r\n CAN口" + (chanIndex + 1).ToString() + " 保存参数 失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
                         return;
                     }
@@ -288,7 +288,7 @@ namespace TALVEBEX
                                     "," + this.canParmArry[chanIndex].TxtLocalPort + "," + this.canParmArry[chanIndex].TxtTargetPort + "," + this.canParmArry[chanIndex].TxtTargetIp))// AT + SOCKET =
                         {
                             str += "\r\n CAN口" + (chanIndex + 1).ToString() + " SCOKET 设置失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
                     }
                     else
@@ -298,14 +298,14 @@ namespace TALVEBEX
                                     "," + this.canParmArry[chanIndex].TxtLocalPort + "," + this.canParmArry[chanIndex].TxtTargetPort + ",\"" + this.canParmArry[chanIndex].TxtTargetIp + "\""))//AT + SOCKET =
                         {
                             str += "\r\n CAN口" + (chanIndex + 1).ToString() + " SOCKET 设置失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
                     }
                     //============保存设置成功
                     if (!SetCmd(macHeadStr + "AT&W", 3000))
                     {
                         str += "\r\n CAN口" + (chanIndex + 1).ToString() + " 保存参数 失败";
-                        if (this.errorCount > 3) return;
+                        if (this.errorCount > maxErrorCount) return;
                     }
                     return;
                 }
@@ -319,7 +319,7 @@ namespace TALVEBEX
                                 "," + this.canParmArry[chanIndex].TxtLocalPort + "," + this.canParmArry[chanIndex].TxtTargetPort + "," + this.canParmArry[chanIndex].TxtTargetIp))// AT + SOCKET =
                     {
                         str += "\r\n CAN口" + (chanIndex + 1).ToString() + " SCOKET 设置失败";
-                        if (this.errorCount > 3) return;
+                        if (this.errorCount > maxErrorCount) return;
                     }
                 }
                 else
@@ -329,7 +329,7 @@ namespace TALVEBEX
                                 "," + this.canParmArry[chanIndex].TxtLocalPort + "," + this.canParmArry[chanIndex].TxtTargetPort + ",\"" + this.canParmArry[chanIndex].TxtTargetIp + "\""))// AT + SOCKET =
                     {
                         str += "\r\n CAN口" + (chanIndex + 1).ToString() + " SOCKET 设置失败";
-                        if (this.errorCount > 3) return;
+                        if (this.errorCount > maxErrorCount) return;
                     }
                 }
                 //------------KEEPAALIVE
@@ -353,7 +353,7 @@ namespace TALVEBEX
                                 + ",\"" + sendHeartStr + "\"," + this.canParmArry[chanIndex].TxtHeartTime))// AT + KEEPALIVE =
                 {
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " 心跳包 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //------------REGIS
                 if (!SetCmd(macHeadStr + "AT+REGIS=" + (chanIndex + 2).ToString() + "," + this.canParmArry[chanIndex].CboRegisMode.ToString() +
@@ -361,22 +361,22 @@ namespace TALVEBEX
                                 + ",\"" + this.canParmArry[chanIndex].TxtRegisData + "\""))// AT + REGIS =
                 {
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " 注册包 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //------------网络数
                 if (!SetCmd(macHeadStr + "AT+KEEPSERVERLIVE=" + (chanIndex + 2).ToString() + ",1"))
                 {
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 if (!SetCmd(macHeadStr + "AT+DSCTIME=" + (chanIndex + 2).ToString() + "," + this.canParmArry[chanIndex].TxtDscTime))// AT + DSCTIME =
                 {
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " 无网络连接超时重启 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 if (!SetCmd(macHeadStr + "AT+ACKTIME=" + (chanIndex + 2).ToString() + "," + this.canParmArry[chanIndex].TxtAckTime))// AT + ACKTIME =
                 {
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " 无下行数据超时重启 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //---------------通道参数
 
@@ -384,7 +384,7 @@ namespace TALVEBEX
                 if (!SetCmd(macHeadStr + "AT+PORTTIME=" + (chanIndex + 2).ToString() + "," + this.canParmArry[chanIndex].TxtPortTime))
                 {
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " 无上行数据超时重启 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
 
 
@@ -393,7 +393,7 @@ namespace TALVEBEX
                 if (!SetCmd(macHeadStr + "AT&W", 3000))
                 {
                     str += "\r\n CAN口" + (chanIndex + 1).ToString() + " 保存参数 失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 return;
             }
@@ -455,17 +455,17 @@ namespace TALVEBEX
                                 "," + this.chanParmArry[chanIndex].CboParity.ToString() + "," + this.chanParmArry[chanIndex].CboStopBit.ToString()))// AT + UARTCFG =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 串口参数 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 if (!SetCmd(macHeadStr + "AT+UARTTIME=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].TxtPacketTime))// AT + UARTTIME =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 串口分包时间 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 if (!SetCmd(macHeadStr + "AT+AUTOATO=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].TxtAutoAto))// AT + AUTOATO =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 自动 ATO 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 // The cache setting is sent before the mode query, so it is applied even when the
                 // channel turns out to be in mode 1.
@@ -473,14 +473,14 @@ namespace TALVEBEX
                                 "," + this.chanParmArry[chanIndex].CboCache.ToString()))// AT + CACHE =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 缓存 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
 
                 ///=========通讯模式=================
                 if (!SetCmd(macHeadStr + "AT+CANMODE?"))
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 缓存 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 string MyString = System.Text.Encoding.UTF8.GetString(udpRecvBuf, 0, udpRecvIndex);
                 // The regex matches the reply line for port chanIndex + 1, for example
@@ -511,14 +511,14 @@ namespace TALVEBEX
                 if (!SetCmd(macHeadStr + "AT+RFCEN=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].CboRFCEN.ToString()))// AT + RFCEN =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 同步波特率 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //***********日志打印开关**********
                 if (!SetCmd(macHeadStr + "AT+LOG=" + (chanIndex + 1).ToString() +
                                 "," + this.chanParmArry[chanIndex].CboNetState.ToString() + "," + this.chanParmArry[chanIndex].CboStartUp.ToString() + "," + this.chanParmArry[chanIndex].CboException.ToString()))// AT + LOG =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 日志 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
 
                 //-----------通讯模式
@@ -535,7 +535,7 @@ namespace TALVEBEX
                                     "," + this.chanParmArry[chanIndex].TxtLocalPort + "," + this.chanParmArry[chanIndex].TxtTargetPort + "," + this.chanParmArry[chanIndex].TxtTargetIp))// AT + SOCKET =
                         {
                             str += "\r\n 串口" + (chanIndex + 1).ToString() + " SCOKET 设置失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
                     }
                     else
@@ -545,14 +545,14 @@ namespace TALVEBEX
                                     "," + this.chanParmArry[chanIndex].TxtLocalPort + "," + this.chanParmArry[chanIndex].TxtTargetPort + ",\"" + this.chanParmArry[chanIndex].TxtTargetIp + "\""))//AT + SOCKET =
                         {
                             str += "\r\n 串口" + (chanIndex + 1).ToString() + " SOCKET 设置失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
                     }
                     //============保存设置成功
                     if (!SetCmd(macHeadStr + "AT&W", 3000))
                     {
                         str += "\r\n 串口" + (chanIndex + 1).ToString() + " 保存参数 失败";
-                        if (this.errorCount > 3) return;
+                        if (this.errorCount > maxErrorCount) return;
                     }
                     return;
                 }
@@ -561,24 +561,24 @@ namespace TALVEBEX
                 {
                     SetCloudParm(macHeadStr, ref str);
 
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
 
                 else if (this.chanParmArry[chanIndex].CboWorkMode == 7)
                 {
                     this.SetHttpParm(macHeadStr, ref str);
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
 
                 else if (this.chanParmArry[chanIndex].CboWorkMode == 8)
                 {
                     this.SetMqttParm(macHeadStr, ref str);
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 else if (this.chanParmArry[chanIndex].CboWorkMode == 9)
                 {
                     this.SetWebSocket(macHeadStr, ref str);
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 else//====================通道工作网络参数===========
                 {
@@ -590,7 +590,7 @@ namespace TALVEBEX
                                     "," + this.chanParmArry[chanIndex].TxtLocalPort + "," + this.chanParmArry[chanIndex].TxtTargetPort + "," + this.chanParmArry[chanIndex].TxtTargetIp))// AT + SOCKET =
                         {
                             str += "\r\n 串口" + (chanIndex + 1).ToString() + " SCOKET 设置失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
                     }
                     else
@@ -600,7 +600,7 @@ namespace TALVEBEX
                                     "," + this.chanParmArry[chanIndex].TxtLocalPort + "," + this.chanParmArry[chanIndex].TxtTargetPort + ",\"" + this.chanParmArry[chanIndex].TxtTargetIp + "\""))// AT + SOCKET =
                         {
                             str += "\r\n 串口" + (chanIndex + 1).ToString() + " SOCKET 设置失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
                     }
                 }
@@ -611,7 +611,7 @@ namespace TALVEBEX
                                 + ",\"" + this.chanParmArry[chanIndex].TxtHeartData + "\"," + this.chanParmArry[chanIndex].TxtHeartTime))// AT + KEEPALIVE =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 心跳包 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //------------REGIS
                 if (!SetCmd(macHeadStr + "AT+REGIS=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].CboRegisMode.ToString() +
@@ -619,34 +619,34 @@ namespace TALVEBEX
                                 + ",\"" + this.chanParmArry[chanIndex].TxtRegisData + "\""))// AT + REGIS =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 注册包 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //---------------TCPMODBUS
                 if (!SetCmd(macHeadStr + "AT+TCPMODBUS=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].CboDataConvert.ToString()))// AT + TCPMODBUS =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 数据转换 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //------------网络数
                 if (!SetCmd(macHeadStr + "AT+KEEPSERVERLIVE=" + (chanIndex + 1).ToString() + ",1"))
                 {
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 if (!SetCmd(macHeadStr + "AT+DSCTIME=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].TxtDscTime))// AT + DSCTIME =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 无网络连接超时重启 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 if (!SetCmd(macHeadStr + "AT+ACKTIME=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].TxtAckTime))// AT + ACKTIME =
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 无下行数据超时重启 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 //---------------通道参数
                 if (!SetCmd(macHeadStr + "AT+PORTTIME=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].TxtPortTime))
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 无上行数据超时重启 设置失败";
-                    if (this.errorCount > 3) return;
+                    if (this.errorCount > maxErrorCount) return;
                 }
                 // versionNum is compared as a plain number. Devices at or below 20220413 are not
                 // sent CIPHEAD, MODBUSGW, REGREMAP or MODBUSLIST.
@@ -656,7 +656,7 @@ namespace TALVEBEX
                     if (!SetCmd(macHeadStr + "AT+CIPHEAD=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].CboTcpHead.ToString()))// AT + CIPHEAD =
                     {
                         str += "\r\n 串口" + (chanIndex + 1).ToString() + " TcpHead 设置失败";
-                        if (this.errorCount > 3) return;
+                        if (this.errorCount > maxErrorCount) return;
                     }
                     //---------------Modbus缓存
                     if (!SetCmd(macHeadStr + "AT+MODBUSGW=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].CboModbusCacheEn.ToString() 
@@ -664,7 +664,7 @@ namespace TALVEBEX
                         + "," + this.chanParmArry[chanIndex].TxtModbusCmdTimeOut))// AT + MODBUSGW =
                     {
                         str += "\r\n 串口" + (chanIndex + 1).ToString() + " Modbus缓存 设置失败";
-                        if (this.errorCount > 3) return;
+                        if (this.errorCount > maxErrorCount) return;
                     }
 
                     // Register remapping is sent only when versionNum is 20230625 or higher.
@@ -674,7 +674,7 @@ namespace TALVEBEX
                           if (!SetCmd(macHeadStr + "AT+REGREMAP=" + (chanIndex + 1).ToString() + "," + this.chanParmArry[chanIndex].CboRegisRemap.ToString()))  
                         {
                             str += "\r\n 串口" + (chanIndex + 1).ToString() + " 寄存器重映射 设置失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
                     }
 
@@ -694,7 +694,7 @@ namespace TALVEBEX
                             + "," + this.chanParmArry[chanIndex].modbusCacheList[modbusNum].len))// AT + MODBUSLIST =
                         {
                             str += "\r\n 串口" + (chanIndex + 1).ToString() + " Modbus缓存范围" + (modbusNum + 1).ToString() + " 设置失败";
-                            if (this.errorCount > 3) return;
+                            if (this.errorCount > maxErrorCount) return;
                         }
 
                     }
@@ -708,7 +708,7 @@ namespace TALVEBEX
                 if (!SetCmd(macHeadStr + "AT&W", 3000))
                 {
                     str += "\r\n 串口" + (chanIndex + 1).ToString() + " 保存参数 失败";
-                    if (this.errorCount > 3) return ;
+                    if (this.errorCount > maxErrorCount) return ;
                 }
             }
             catch (Exception ex)

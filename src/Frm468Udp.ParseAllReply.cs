@@ -22,8 +22,8 @@ namespace TALVEBEX
             Regex regex = new Regex(@"\+STATIC/DHCP:(\d)");
             // Only the first udpRecvIndex bytes are decoded. Any bytes left in the buffer past
             // that point from an earlier, longer reply are not read.
-            string str1 = Encoding.UTF8.GetString(udpRecvBuf, 0, udpRecvIndex);
-            Match mc = regex.Match(str1);
+            string recvStr = Encoding.UTF8.GetString(udpRecvBuf, 0, udpRecvIndex);
+            Match mc = regex.Match(recvStr);
             // A successful match has one group for the whole match plus one for each capture. Each
             // count test below is therefore the capture count plus one, and it acts as the success
             // check.
@@ -40,7 +40,7 @@ namespace TALVEBEX
             // IP, GW, SUB and DNS all write to errorArray[0], so that flag cannot show which of
             // the network fields failed.
             regex = new Regex(@"IP:(\d+)\.(\d+)\.(\d+)\.(\d+)");
-            mc = regex.Match(str1);
+            mc = regex.Match(recvStr);
             if (mc.Groups.Count == 5)
             {
                 pFunction.TxtLocalIp = mc.Groups[1].Value + "." + mc.Groups[2].Value + "." + mc.Groups[3].Value + "." + mc.Groups[4].Value;
@@ -52,7 +52,7 @@ namespace TALVEBEX
             }
 
             regex = new Regex(@"GW:(\d+)\.(\d+)\.(\d+)\.(\d+)");
-            mc = regex.Match(str1);
+            mc = regex.Match(recvStr);
             if (mc.Groups.Count == 5)
             {
                 pFunction.TxtGateway = mc.Groups[1].Value + "." + mc.Groups[2].Value + "." + mc.Groups[3].Value + "." + mc.Groups[4].Value;
@@ -64,7 +64,7 @@ namespace TALVEBEX
             }
 
             regex = new Regex(@"SUB:(\d+)\.(\d+)\.(\d+)\.(\d+)");
-            mc = regex.Match(str1);
+            mc = regex.Match(recvStr);
             if (mc.Groups.Count == 5)
             {
                 pFunction.TxtSubNetMask = mc.Groups[1].Value + "." + mc.Groups[2].Value + "." + mc.Groups[3].Value + "." + mc.Groups[4].Value;
@@ -76,7 +76,7 @@ namespace TALVEBEX
             }
 
             regex = new Regex(@"DNS:(\d+)\.(\d+)\.(\d+)\.(\d+)");
-            mc = regex.Match(str1);
+            mc = regex.Match(recvStr);
             if (mc.Groups.Count == 5)
             {
                 pFunction.TxtDns = mc.Groups[1].Value + "." + mc.Groups[2].Value + "." + mc.Groups[3].Value + "." + mc.Groups[4].Value;
@@ -89,7 +89,7 @@ namespace TALVEBEX
 
             //"+MACADDR:FF-FF-FF-FF-FF-FF\r\n"
             regex = new Regex(@"\+MACADDR:(.{2})-(.{2})-(.{2})-(.{2})-(.{2})-(.{2})");
-            mc = regex.Match(str1);
+            mc = regex.Match(recvStr);
             if (mc.Groups.Count == 7)
             {
                 pFunction.TxtMac = mc.Groups[1].Value + "-" + mc.Groups[2].Value + "-" + mc.Groups[3].Value + "-" +
@@ -101,7 +101,7 @@ namespace TALVEBEX
                 errorArray[1] = true;
             }
             //得到指令配置部分字串
-            string pubStr = GetString(@"\+UARTCFG:", @"\+CACHE:", str1);
+            string pubStr = GetString(@"\+UARTCFG:", @"\+CACHE:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -126,7 +126,7 @@ namespace TALVEBEX
                 }
             }
             //得到串口缓存部分字串
-            pubStr = GetString(@"\+CACHE:", @"\+UARTTIME:", str1);
+            pubStr = GetString(@"\+CACHE:", @"\+UARTTIME:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -146,7 +146,7 @@ namespace TALVEBEX
                 }
             }
             //得到串口打包时长部分字串
-            pubStr = GetString(@"\+UARTTIME:", @"\+REGIS:", str1);
+            pubStr = GetString(@"\+UARTTIME:", @"\+REGIS:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -164,7 +164,7 @@ namespace TALVEBEX
                 }
             }
             //得到注册包部分字串
-            pubStr = GetString(@"\+REGIS:", @"\+KEEPALIVE:", str1);
+            pubStr = GetString(@"\+REGIS:", @"\+KEEPALIVE:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -200,7 +200,7 @@ namespace TALVEBEX
                 }
             }
             //得到心跳包部分字串
-            pubStr = GetString(@"\+KEEPALIVE:", @"\+SOCKET:", str1);
+            pubStr = GetString(@"\+KEEPALIVE:", @"\+SOCKET:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -235,7 +235,7 @@ namespace TALVEBEX
                 }
             }
             //得到socket部分字串
-            pubStr = GetString(@"\+SOCKET:", @"\+DTUCLOUD:", str1);
+            pubStr = GetString(@"\+SOCKET:", @"\+DTUCLOUD:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -260,7 +260,7 @@ namespace TALVEBEX
                 }
             }
             //得到塔石云部分字串
-            pubStr = GetString(@"\+DTUCLOUD:", @"\+TCPMODBUS:", str1);
+            pubStr = GetString(@"\+DTUCLOUD:", @"\+TCPMODBUS:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -281,7 +281,7 @@ namespace TALVEBEX
                 }
             }
             //得到串口数据转换部分字串
-            pubStr = GetString(@"\+TCPMODBUS:", @"\+KEEPSERVERLIVE:", str1);
+            pubStr = GetString(@"\+TCPMODBUS:", @"\+KEEPSERVERLIVE:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -299,7 +299,7 @@ namespace TALVEBEX
                 }
             }
             //得到网络应答超时部分字串
-            pubStr = GetString(@"\+ACKTIME:", @"\+PORTTIME:", str1);
+            pubStr = GetString(@"\+ACKTIME:", @"\+PORTTIME:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -319,7 +319,7 @@ namespace TALVEBEX
                 }
             }
             //得到串口串料检测部分字串
-            pubStr = GetString(@"\+PORTTIME:", @"\+DSCTIME:", str1);
+            pubStr = GetString(@"\+PORTTIME:", @"\+DSCTIME:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -337,7 +337,7 @@ namespace TALVEBEX
                 }
             }
             //得到无网络连接时长部分字串
-            pubStr = GetString(@"\+DSCTIME:", @"\+RESTTIME:", str1);
+            pubStr = GetString(@"\+DSCTIME:", @"\+RESTTIME:", recvStr);
             //分析指令配置部分字串
 
             for (i = 0; i < chanNum; i++)
@@ -356,7 +356,7 @@ namespace TALVEBEX
             }
             //得到定时重启部分字串
             regex = new Regex(@"\+RESTTIME:(\d+)");
-            mc = regex.Match(str1);
+            mc = regex.Match(recvStr);
             if (mc.Groups.Count == 2)
             {
                 pFunction.TxtRestTime = mc.Groups[1].Value;
@@ -367,7 +367,7 @@ namespace TALVEBEX
                 errorArray[13] = true;
             }
             //得到是否打印备注部分字串 
-            pubStr = GetString(@"\+LOG:", @"\+POLL:", str1);
+            pubStr = GetString(@"\+LOG:", @"\+POLL:", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -387,7 +387,7 @@ namespace TALVEBEX
             }
 
             //轮询
-            pubStr = GetString(@"\+POLL:", @"\+POLL1", str1);
+            pubStr = GetString(@"\+POLL:", @"\+POLL1", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -410,7 +410,7 @@ namespace TALVEBEX
             {
                 string fStr = @"\+POLL" + (i + 1).ToString();
                 string eStr = (i + 1 == chanNum) ? @"\+JSONCFG1" : @"\+POLL" + (i + 2).ToString();
-                pubStr = GetString(fStr, eStr, str1);
+                pubStr = GetString(fStr, eStr, recvStr);
                 // Every port always has 10 poll strings. Each one is looked up by its own
                 // POLLSTR<k> tag within the port's block.
                 for (int j = 0; j < 10; j++)
@@ -435,7 +435,7 @@ namespace TALVEBEX
             {
                 string fStr = @"\+JSONCFG" + (i + 1).ToString();
                 string eStr = (i + 1 == chanNum) ? @"\+JSONCUSTOMVALUE1" : @"\+JSONCFG" + (i + 2).ToString();
-                pubStr = GetString(fStr, eStr, str1);
+                pubStr = GetString(fStr, eStr, recvStr);
                 // Data points are numbered 1 to 10 inside each port's block. The error text uses
                 // the zero-based j, so it names them 0 to 9.
                 for (int j = 0; j < 10; j++)
@@ -460,7 +460,7 @@ namespace TALVEBEX
             {
                 string fStr = @"\+JSONCUSTOMVALUE" + (i + 1).ToString();
                 string eStr = (i + 1 == chanNum) ? @"\+JSONPUBTIME" : @"\+JSONCUSTOMVALUE" + (i + 2).ToString();
-                pubStr = GetString(fStr, eStr, str1);
+                pubStr = GetString(fStr, eStr, recvStr);
                 for (int j = 0; j < 10; j++)
                 {
                     regex = new Regex(@"\r\n" + (j + 1).ToString() + @":\""(.*)\""\r\n");
@@ -477,7 +477,7 @@ namespace TALVEBEX
                 }
             }
             //JSON组推送
-            pubStr = GetString(@"\+JSONPUBTIME", @"\+REGCFG1", str1);
+            pubStr = GetString(@"\+JSONPUBTIME", @"\+REGCFG1", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -498,7 +498,7 @@ namespace TALVEBEX
             {
                 string fStr = @"\+REGCFG" + (i + 1).ToString();
                 string eStr = (i + 1 == chanNum) ? @"\+JSONFORMAT" : @"\+REGCFG" + (i + 2).ToString();
-                pubStr = GetString(fStr, eStr, str1);
+                pubStr = GetString(fStr, eStr, recvStr);
                 for (int j = 0; j < 10; j++)
                 {
                     // The multiplier field may carry a leading minus sign, and it is the only
@@ -531,7 +531,7 @@ namespace TALVEBEX
                 }
             }
             //JSON格式
-            pubStr = GetString(@"\+JSONFORMAT", @"\+PATH", str1);
+            pubStr = GetString(@"\+JSONFORMAT", @"\+PATH", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -548,7 +548,7 @@ namespace TALVEBEX
                 }
             }
             //路径
-            pubStr = GetString(@"\+PATH", @"\+HTTPCFG", str1);
+            pubStr = GetString(@"\+PATH", @"\+HTTPCFG", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -565,7 +565,7 @@ namespace TALVEBEX
                 }
             }
             //HTTPCFG
-            pubStr = GetString(@"\+HTTPCFG", @"\+HTTPHEAD", str1);
+            pubStr = GetString(@"\+HTTPCFG", @"\+HTTPHEAD", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -586,7 +586,7 @@ namespace TALVEBEX
                 }
             }
             //HTTPHEAD
-            pubStr = GetString(@"\+HTTPHEAD", @"\+MQTTCLIENTID", str1);
+            pubStr = GetString(@"\+HTTPHEAD", @"\+MQTTCLIENTID", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -616,7 +616,7 @@ namespace TALVEBEX
                 }
             }
             //MQTTCLIENTID
-            pubStr = GetString(@"\+MQTTCLIENTID", @"\+USERPWD", str1);
+            pubStr = GetString(@"\+MQTTCLIENTID", @"\+USERPWD", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -634,7 +634,7 @@ namespace TALVEBEX
             }
 
             //USERPWD
-            pubStr = GetString(@"\+USERPWD", @"\+WILL", str1);
+            pubStr = GetString(@"\+USERPWD", @"\+WILL", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -653,7 +653,7 @@ namespace TALVEBEX
             }
 
             //WILL
-            pubStr = GetString(@"\+WILL", @"\+CLEANSESSION", str1);
+            pubStr = GetString(@"\+WILL", @"\+CLEANSESSION", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -676,7 +676,7 @@ namespace TALVEBEX
                 }
             }
             //CLEANSESSION
-            pubStr = GetString(@"\+CLEANSESSION", @"\+BLOCKINFO", str1);
+            pubStr = GetString(@"\+CLEANSESSION", @"\+BLOCKINFO", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -693,7 +693,7 @@ namespace TALVEBEX
                 }
             }
             //BLOCKINFO
-            pubStr = GetString(@"\+BLOCKINFO", @"\+MQTTKEEP", str1);
+            pubStr = GetString(@"\+BLOCKINFO", @"\+MQTTKEEP", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -710,7 +710,7 @@ namespace TALVEBEX
                 }
             }
             //MQTTKEEP
-            pubStr = GetString(@"\+MQTTKEEP", @"\+MQTTSUB1", str1);
+            pubStr = GetString(@"\+MQTTKEEP", @"\+MQTTSUB1", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -731,7 +731,7 @@ namespace TALVEBEX
             {
                 string fStr = @"\+MQTTSUB" + (i + 1).ToString();
                 string eStr = (i + 1 == chanNum) ? @"\+MQTTPUB" : @"\+MQTTSUB" + (i + 2).ToString();
-                pubStr = GetString(fStr, eStr, str1);
+                pubStr = GetString(fStr, eStr, recvStr);
                 // Each port has 5 subscription slots.
                 for (int j = 0; j < 5; j++)
                 {
@@ -760,7 +760,7 @@ namespace TALVEBEX
             {
                 string fStr = @"\+MQTTPUB" + (i + 1).ToString();
                 string eStr = (i + 1 == chanNum) ? @"\+MQTTMULID1" : @"\+MQTTPUB" + (i + 2).ToString();
-                pubStr = GetString(fStr, eStr, str1);
+                pubStr = GetString(fStr, eStr, recvStr);
                 // Each port has 2 publish slots, and the same disabled-equals-3 rule applies as
                 // for subscriptions.
                 for (int j = 0; j < 2; j++)
@@ -787,7 +787,7 @@ namespace TALVEBEX
             {
                 string fStr = @"\+MQTTMULID" + (i + 1).ToString();
                 string eStr = (i + 1 == chanNum) ? @"\+DEVICEID" : @"\+MQTTMULID" + (i + 2).ToString();
-                pubStr = GetString(fStr, eStr, str1);
+                pubStr = GetString(fStr, eStr, recvStr);
                 for (int j = 0; j < 2; j++)
                 {
                     // There is no line-start anchor here, so "1:" can also match inside another
@@ -809,7 +809,7 @@ namespace TALVEBEX
             }
             //DEVICEID
             regex = new Regex(@"\+DEVICEID:\""(.*)\""");
-            mc = regex.Match(str1);
+            mc = regex.Match(recvStr);
             if (mc.Groups.Count == 2)
             {
                 // The device ID is one device-wide quoted value taken from the whole reply.
@@ -822,7 +822,7 @@ namespace TALVEBEX
             }
 
             //AUTOATO
-            pubStr = GetString(@"\+AUTOATO:", @"\+ENCRYPTION:", str1);
+            pubStr = GetString(@"\+AUTOATO:", @"\+ENCRYPTION:", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -843,7 +843,7 @@ namespace TALVEBEX
             //WEBASCII
             if (versionNum > 20220303)
             {
-                pubStr = GetString(@"\+WEBASCII:", @"\+CGMR:", str1);
+                pubStr = GetString(@"\+WEBASCII:", @"\+CGMR:", recvStr);
                 //分析指令配置部分字串
                 for (i = 0; i < chanNum; i++)
                 {
@@ -864,7 +864,7 @@ namespace TALVEBEX
             if (versionNum > 20220403)
             {
                 //TCPHEAD
-                pubStr = GetString(@"\+CIPHEAD:", @"\+MODBUSGW:", str1);
+                pubStr = GetString(@"\+CIPHEAD:", @"\+MODBUSGW:", recvStr);
                 //分析指令配置部分字串
                 for (i = 0; i < chanNum; i++)
                 {
@@ -886,7 +886,7 @@ namespace TALVEBEX
                 // lines would be parsed as part of it.
                 if (versionNum >= 20230625)  //20230625则在搜索模式修改为在此处先搜索+MODBUSGW 再搜索+MODBUSLIST1，否则直接搜索+MODBUSLIST1
                 {
-                    pubStr = GetString(@"\+MODBUSGW:", @"\+REGREMAP:", str1);
+                    pubStr = GetString(@"\+MODBUSGW:", @"\+REGREMAP:", recvStr);
                     for (i = 0; i < chanNum; i++)
                     {
                         // The refresh time and timeout use \d*, so empty values are accepted and
@@ -907,7 +907,7 @@ namespace TALVEBEX
                         }
                     }
 
-                    pubStr = GetString(@"\+REGREMAP:", @"\+MODBUSLIST1:", str1);
+                    pubStr = GetString(@"\+REGREMAP:", @"\+MODBUSLIST1:", recvStr);
                     for (i = 0; i < chanNum; i++)
                     {
                         // This ends at \r rather than \r\n, but the line break still keeps a
@@ -929,7 +929,7 @@ namespace TALVEBEX
                 else  //20220403版本，没有寄存器重映射
                 {
                     // Without remap, the gateway section runs straight to the first cache list.
-                    pubStr = GetString(@"\+MODBUSGW:", @"\+MODBUSLIST1:", str1);
+                    pubStr = GetString(@"\+MODBUSGW:", @"\+MODBUSLIST1:", recvStr);
                     for (i = 0; i < chanNum; i++)
                     {
                         regex = new Regex(@"\r\n" + (i + 1).ToString() + @":(\d),(\d),(\d*),(\d*)");
@@ -953,7 +953,7 @@ namespace TALVEBEX
                 {
                     string fStr = @"\+MODBUSLIST" + (i + 1).ToString();
                     string eStr = (i + 1 == chanNum) ? @"\+CGMR" : @"\+MODBUSLIST";
-                    pubStr = GetString(fStr, eStr, str1);
+                    pubStr = GetString(fStr, eStr, recvStr);
                     // Each port has 10 cache segments. The sequence number is set from the slot
                     // position, not read from the reply.
                     for (int j = 0; j < 10; j++)
@@ -979,7 +979,7 @@ namespace TALVEBEX
                 }
             }
             //RFCEN
-            pubStr = GetString(@"\+RFCEN:", @"\+CGMR:", str1);
+            pubStr = GetString(@"\+RFCEN:", @"\+CGMR:", recvStr);
             //分析指令配置部分字串
             for (i = 0; i < chanNum; i++)
             {
@@ -997,7 +997,7 @@ namespace TALVEBEX
             }
             //CGMR
             regex = new Regex(@"Revision:(.*)\r\n");
-            mc = regex.Match(str1);
+            mc = regex.Match(recvStr);
             if (mc.Groups.Count == 2)
             {
                 pFunction.TxtVersion = mc.Groups[1].Value;

@@ -18,7 +18,7 @@ namespace TALVEBEX
         {
             // Failure messages are appended here in the order the settings are checked, so the
             // caller can show them as one block.
-            string str3 = "";   //异常显示信息
+            string errStr = "";   //异常显示信息
             // Case 0 writes every failure to slot 0, while the other cases post-increment. The
             // number of slots used therefore depends on the command and on chanNum.
             int index = 0;      //错误判断索引
@@ -41,7 +41,7 @@ namespace TALVEBEX
                         }
                         else
                         {
-                            str3 += "\r\n 设备DHCP读取失败";
+                            errStr += "\r\n 设备DHCP读取失败";
                             this.errorArray[index] = true;
                         }
                         //设备本机IP
@@ -57,7 +57,7 @@ namespace TALVEBEX
                         }
                         else
                         {
-                            str3 += "\r\n 设备 本机IP 读取失败";
+                            errStr += "\r\n 设备 本机IP 读取失败";
                             this.errorArray[index] = true;
                         }
                         //设备网关
@@ -73,7 +73,7 @@ namespace TALVEBEX
                         }
                         else
                         {
-                            str3 += "\r\n 设备 网关 读取失败";
+                            errStr += "\r\n 设备 网关 读取失败";
                             this.errorArray[index] = true;
                         }
                         //设备子网掩码
@@ -89,7 +89,7 @@ namespace TALVEBEX
                         }
                         else
                         {
-                            str3 += "\r\n 设备 子网掩码 读取失败";
+                            errStr += "\r\n 设备 子网掩码 读取失败";
                             this.errorArray[index] = true;
                         }
                         //设备DNS
@@ -105,7 +105,7 @@ namespace TALVEBEX
                         }
                         else
                         {
-                            str3 += "\r\n 设备 DNS 读取失败";
+                            errStr += "\r\n 设备 DNS 读取失败";
                             this.errorArray[index] = true;
                         }
                         break;
@@ -127,7 +127,7 @@ namespace TALVEBEX
                         }
                         else
                         {
-                            str3 += "\r\n 设备 MAC地址 读取失败";
+                            errStr += "\r\n 设备 MAC地址 读取失败";
                             this.errorArray[index++] = true;
                         }
                         break;
@@ -155,7 +155,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 串口波特率参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 串口波特率参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -177,7 +177,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 串口缓存 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 串口缓存 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -197,7 +197,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 串口打包时间 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 串口打包时间 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -239,7 +239,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " 注册包 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " 注册包 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -280,7 +280,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " 心跳包 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " 心跳包 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -307,7 +307,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " SOCKET 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " SOCKET 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -330,7 +330,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 塔石云 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 塔石云 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -350,7 +350,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 串口打包时间 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 串口打包时间 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -372,7 +372,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 网络接收超时 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 网络接收超时 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -392,7 +392,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 无上行数据 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 无上行数据 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -412,7 +412,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 无网络连接超时重启 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 无网络连接超时重启 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -429,7 +429,7 @@ namespace TALVEBEX
                         }
                         else
                         {
-                            str3 += "\r\n 定时重启 参数读取失败";
+                            errStr += "\r\n 定时重启 参数读取失败";
                             this.errorArray[index++] = true;
                         }
 
@@ -454,7 +454,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 日志打印 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 日志打印 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -479,7 +479,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 轮询 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 轮询 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -511,7 +511,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " 轮询字串" + (i + 1).ToString() + " 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " 轮询字串" + (i + 1).ToString() + " 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -543,7 +543,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "OK 串口" + (k + 1).ToString() + " 数据点采 数据点" + i.ToString() + " 参数读取失败";
+                                    errStr += "OK 串口" + (k + 1).ToString() + " 数据点采 数据点" + i.ToString() + " 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -570,7 +570,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " 数据点采 集用户输入字串" + i.ToString() + " 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " 数据点采 集用户输入字串" + i.ToString() + " 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -591,7 +591,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 数据点采 JSON组推送 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 数据点采 JSON组推送 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -634,7 +634,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " 数据点采 数据点参数设置" + (i + 1).ToString() + " 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " 数据点采 数据点参数设置" + (i + 1).ToString() + " 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -655,7 +655,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 数据点采 JSON组推送 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 数据点采 JSON组推送 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -678,7 +678,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + "HTTP 路径 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + "HTTP 路径 参数读取失败";
 
                             }
                         }
@@ -703,7 +703,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + "HTTP CFG  参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + "HTTP CFG  参数读取失败";
                                 this.errorArray[index++] = true;
 
                             }
@@ -738,7 +738,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " HTTP HEAD 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " HTTP HEAD 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
 
@@ -759,7 +759,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT CLIENTID 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT CLIENTID 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -780,7 +780,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT 用户名密码 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT 用户名密码 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -806,7 +806,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT 遗嘱 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT 遗嘱 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -826,7 +826,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT CLEANSSION 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT CLEANSSION 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -846,7 +846,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT 屏蔽非订阅主题 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT 屏蔽非订阅主题 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -866,7 +866,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT 协议心跳 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT 协议心跳 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -903,7 +903,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT 订阅" + (i + 1).ToString() + " 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT 订阅" + (i + 1).ToString() + " 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -941,7 +941,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT 推送" + (i).ToString() + " 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT 推送" + (i).ToString() + " 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -969,7 +969,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " MQTT 推送区分" + (i).ToString() + " 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " MQTT 推送区分" + (i).ToString() + " 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -991,7 +991,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + "设备ID 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + "设备ID 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -1015,7 +1015,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 自动ATO 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 自动ATO 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -1041,7 +1041,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " WEBASCII 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " WEBASCII 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -1066,7 +1066,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " TCPHEAD 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " TCPHEAD 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -1092,7 +1092,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " Modbus 缓存 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " Modbus 缓存 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -1117,7 +1117,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + " 寄存器重映射 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + " 寄存器重映射 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
                             }
@@ -1151,7 +1151,7 @@ namespace TALVEBEX
                                 }
                                 else
                                 {
-                                    str3 += "\r\n 串口" + (k + 1).ToString() + "MODBUS 缓存数据段设置" + (i + 1).ToString() + " 参数读取失败";
+                                    errStr += "\r\n 串口" + (k + 1).ToString() + "MODBUS 缓存数据段设置" + (i + 1).ToString() + " 参数读取失败";
                                     this.errorArray[index++] = true;
                                 }
 
@@ -1173,7 +1173,7 @@ namespace TALVEBEX
                             }
                             else
                             {
-                                str3 += "\r\n 串口" + (k + 1).ToString() + " 同步波特率 参数读取失败";
+                                errStr += "\r\n 串口" + (k + 1).ToString() + " 同步波特率 参数读取失败";
                                 this.errorArray[index++] = true;
                             }
                         }
@@ -1191,13 +1191,13 @@ namespace TALVEBEX
                         }
                         else
                         {
-                            str3 += "\r\n 串口版本号 参数读取失败";
+                            errStr += "\r\n 串口版本号 参数读取失败";
                             this.errorArray[index++] = true;
                         }
                         break;
                     }
             }
-            return str3;
+            return errStr;
         }
     }
 }

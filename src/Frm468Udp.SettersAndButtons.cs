@@ -569,12 +569,12 @@ namespace TALVEBEX
                     // At most 50000 bytes are read, and anything beyond that is ignored. The
                     // buffer is decoded with the system default code page, and the zero bytes a
                     // shorter file leaves after its text are trimmed.
-                    byte[] vByte = new byte[50000]; string vFile = ""; OpenFileDialog saveFileDialog = new OpenFileDialog();
-                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                    byte[] vByte = new byte[50000]; string vFile = ""; OpenFileDialog openFileDialog = new OpenFileDialog();
+                    if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         try
                         {
-                        vFile = saveFileDialog.FileName;
+                        vFile = openFileDialog.FileName;
                         // The stream is closed only if Read succeeds. If Read throws, the file
                         // handle stays open until it is finalized.
                         FileStream vStream = new FileStream(vFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);

@@ -275,8 +275,8 @@ namespace TALVEBEX
                     }
                     else
                     {
-                        int temp0; canParmArry[i - 1].CboHeartEn = temp0 = Convert.ToInt32(mas.Groups[1].Value);
-                        int cboHeartEn = temp0;
+                        int cboHeartEn = Convert.ToInt32(mas.Groups[1].Value);
+                        canParmArry[i - 1].CboHeartEn = cboHeartEn;
                         canParmArry[i - 1].ChkHeartHex = (mas.Groups[2].Value == "1" ? true : false);
                         canParmArry[i - 1].TxtHeartTime = mas.Groups[4].Value;
                         // In heart mode 2 the heartbeat text is a hex string of a CAN frame. It is

@@ -488,11 +488,11 @@ namespace TALVEBEX
                     {
                         equip = eName.TAS_LTE_363;
                         var CAXL = new System.Text.RegularExpressions.Regex(@"_C(\d+)L(\d+)_(\d)\.(\d)\.(\d)_D");//C4L0_1.2.2_D1/4 C4L2_1.0.7_D1/4 C2L2_1.2.2_D1/4 <C2L2_1.0.5_D1/4  C4L2_1.0.7_D1/4
-                        var Math1 = CAXL.Match(strComRecv);
+                        var match1 = CAXL.Match(strComRecv);
                         // As in the other branches, a failed match leaves versionNumber as it was.
-                        if (Math1.Groups.Count == 6)
+                        if (match1.Groups.Count == 6)
                         {
-                            versionNumber = (Convert.ToInt32(Math1.Groups[3].ToString()) * 100) + (Convert.ToInt32(Math1.Groups[4].ToString()) * 10) + (Convert.ToInt32(Math1.Groups[5].ToString()));
+                            versionNumber = (Convert.ToInt32(match1.Groups[3].ToString()) * 100) + (Convert.ToInt32(match1.Groups[4].ToString()) * 10) + (Convert.ToInt32(match1.Groups[5].ToString()));
                         }
                         for (int i = 0; i < 4; i++)
                         {

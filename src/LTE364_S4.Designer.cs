@@ -594,7 +594,7 @@ namespace TALVEBEX
             this.MaximizeBox = false;
             this.Name = "LTE364_S4";
             this.Text = " ";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LTE363_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LTE364_S4_FormClosed);
             this.Load += new System.EventHandler(this.Form1_Load);
             this.panel_comport.ResumeLayout(false);
             this.ResumeLayout(false);

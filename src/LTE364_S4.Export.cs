@@ -180,7 +180,7 @@ namespace TALVEBEX
         }
 
         // 关闭窗口时退出程序；选择其它产品（ChooseProductHandle 置 isclose）时不退出
-        private void LTE363_FormClosed(object sender, FormClosedEventArgs e)
+        private void LTE364_S4_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (!isclose)
             {

@@ -600,7 +600,7 @@ namespace TALVEBEX._894D
             }
         }
 
-        private void Frm894D_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm894C_S4_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing from the title bar leaves isChooseTool false, and Environment.Exit ends the
             // whole process, worker threads included.

@@ -810,7 +810,7 @@ namespace TALVEBEX._894D
         }
 
         //关闭后的处理已在 FormClosing 中完成
-        private void Frm894D_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm894C_S4_FormClosed(object sender, FormClosedEventArgs e)
         {
         }
     }

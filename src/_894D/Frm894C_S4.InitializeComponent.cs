@@ -633,8 +633,8 @@ namespace TALVEBEX._894D
             MinimumSize = new System.Drawing.Size(769, 629);
             Name = "Frm894C_S4";
             Text = "Frm894D";
-            FormClosing += Frm894D_FormClosing;
-            FormClosed += Frm894D_FormClosed;
+            FormClosing += Frm894C_S4_FormClosing;
+            FormClosed += Frm894C_S4_FormClosed;
             Load += Frm894C_S4_Load;
             PnlSerialPort.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(BtnOPenPort)).EndInit();

@@ -676,9 +676,9 @@ namespace TALVEBEX._894D
             this.MinimumSize = new System.Drawing.Size(769, 629);
             this.Name = "Frm894D_S2";
             this.Text = "Frm894D";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm894D_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm894D_S2_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm894D_S2_FormClosed);
-            this.Load += new System.EventHandler(this.Frm894D_Load);
+            this.Load += new System.EventHandler(this.Frm894D_S2_Load);
             this.PnlSerialPort.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.BtnOPenPort)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnSelectPnlSerialPort)).EndInit();

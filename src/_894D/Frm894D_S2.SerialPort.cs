@@ -891,7 +891,7 @@ namespace TALVEBEX._894D
             }
         }
 
-        private void Frm894D_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm894D_S2_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing from the title bar leaves isChooseTool false, and Environment.Exit ends the
             // whole process, worker threads included.

@@ -244,7 +244,7 @@ namespace TALVEBEX._894D
 
         }
         //在窗体显示后加载，否则会出现Invoke问题
-        private void Frm894D_Load(object sender, EventArgs e)
+        private void Frm894D_S2_Load(object sender, EventArgs e)
         {
             // Because UIInit is queued with BeginInvoke, it runs on the UI thread only after this
             // handler returns.

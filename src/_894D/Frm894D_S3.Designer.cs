@@ -682,9 +682,9 @@ namespace TALVEBEX._894D
             this.MinimumSize = new System.Drawing.Size(769, 629);
             this.Name = "Frm894D_S3";
             this.Text = "Frm894D";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm894D_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm894D_S3_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm894D_S3_FormClosed);
-            this.Load += new System.EventHandler(this.Frm894D_Load);
+            this.Load += new System.EventHandler(this.Frm894D_S3_Load);
             this.PnlSerialPort.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.BtnOPenPort)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnSelectPnlSerialPort)).EndInit();

@@ -215,7 +215,7 @@ namespace TALVEBEX._894D
         /// UIInit is queued with BeginInvoke, so it runs on the UI thread after this Load handler
         /// has returned rather than inside it.
         /// </summary>
-        private void Frm894D_Load(object sender, EventArgs e)
+        private void Frm894D_S3_Load(object sender, EventArgs e)
         {
             this.BeginInvoke(new Action(() =>
             {

@@ -637,7 +637,7 @@ namespace TALVEBEX._894D1
         }
         //关闭窗体
         //退出系统
-        private void Frm894D_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm894D_S4_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Any close that does not come from the close-tool button ends the whole process.
             if (!isChooseTool)

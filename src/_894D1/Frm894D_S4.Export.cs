@@ -88,7 +88,7 @@ namespace TALVEBEX._894D1
         }
 
         //关闭后的处理已在 FormClosing 中完成
-        private void Frm894D_S2_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm894D_S4_FormClosed(object sender, FormClosedEventArgs e)
         {
         }
     }

@@ -310,7 +310,7 @@ namespace TALVEBEX._894D1
         /// UIInit is deferred with BeginInvoke so that it runs after Load returns, once the handles
         /// exist.
         /// </summary>
-        private void Frm894D_Load(object sender, EventArgs e)
+        private void Frm894D_S4_Load(object sender, EventArgs e)
         {
             BeginInvoke(new Action(() => {
                 this.UIInit();

@@ -868,7 +868,7 @@ namespace TALVEBEX
                 
                 // Focus has to be set on the UI thread. EndInvoke blocks until that is done, then
                 // the read starts.
-                IAsyncResult aysin = (IAsyncResult)this.LblReadParm.BeginInvoke(new DelegateLable(ControlGetFocus), new object[] {LblReadParm});
+                IAsyncResult aysin = this.LblReadParm.BeginInvoke(new DelegateLable(ControlGetFocus), new object[] {LblReadParm});
                 LblReadParm.EndInvoke(aysin);
                 ReadParmFunction();
             }

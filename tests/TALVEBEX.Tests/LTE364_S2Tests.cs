@@ -306,12 +306,13 @@ namespace TALVEBEX.Tests
             })
             {
                 string box = q[0] == "DeviceID" || q[0] == "Version" ? q[0] : "Txt" + q[0];
-                ui.Run(() => f.Page<TextBox>("pUControl", box).Text = "");
+                // PasswordTextbox is the last box the page's refresh fills: once it is filled again,
+                // this read's refresh has ended and the next read cannot refresh the page beside it
+                ui.Run(() => f.Page<TextBox>("pUControl", box).Text = f.Page<TextBox>("pUControl", "PasswordTextbox").Text = "-");
                 f.Device.ClearLog();
                 ui.ClickOn(f.Page<Button>("pUControl", "buttonFrm363Get" + q[0]));
-                // the previous read's refresh may still be filling the boxes: wait for this read's command first
                 Assert.True(f.Device.WaitForLog(q[1]));
-                Ui.Wait(() => ui.Run(() => f.Page<TextBox>("pUControl", box).Text) == q[2]);
+                Ui.Wait(() => ui.Run(() => f.Page<TextBox>("pUControl", box).Text == q[2] && f.Page<TextBox>("pUControl", "PasswordTextbox").Text != "-"));
                 Assert.Equal(q[1], f.Device.Commands.Single());
             }
         }

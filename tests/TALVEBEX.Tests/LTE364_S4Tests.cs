@@ -344,10 +344,13 @@ namespace TALVEBEX.Tests
                 };
                 foreach (string[] q in queries)
                 {
+                    // PasswordTextbox is the last box the page's refresh fills: once it is filled again,
+                    // this read's refresh has ended and the next read cannot refresh the page beside it
                     SetText(w, "pUControl", q[1], "");
+                    SetText(w, "pUControl", "PasswordTextbox", "-");
                     device.ClearLog();
                     ui.ClickOn(Page<Button>(w, "pUControl", "button" + q[0]));
-                    Ui.Wait(() => Text(w, "pUControl", q[1]) == q[3], 10000);
+                    Ui.Wait(() => Text(w, "pUControl", q[1]) == q[3] && Text(w, "pUControl", "PasswordTextbox") != "-", 10000);
                     Assert.Contains(q[2], device.Log);
                 }
             }

@@ -260,9 +260,12 @@ namespace TALVEBEX.Tests
                 foreach (var q in new[] { Tuple.Create("DeviceID", "DeviceID", "20240001"), Tuple.Create("IMEI", "TxtIMEI", "866123456789012"),
                     Tuple.Create("ICCID", "TxtICCID", "89860123456789012345"), Tuple.Create("IMSI", "TxtIMSI", "460011234567890"), Tuple.Create("CSQ", "TxtCSQ", "23"), Tuple.Create("Version", "Version", "LTE-892F_V1.2.3_D20240101") })
                 {
+                    // PasswordTextbox is the last box the page's refresh fills: once it is filled again,
+                    // this read's refresh has ended and the next read cannot refresh the page beside it
                     SetText(w, "pUControl", q.Item2, "");
+                    SetText(w, "pUControl", "PasswordTextbox", "-");
                     ui.ClickOn(Page<Control>(w, "pUControl", "buttonFrm363Get" + q.Item1));
-                    Ui.Wait(() => Text(w, "pUControl", q.Item2) == q.Item3, 5000);
+                    Ui.Wait(() => Text(w, "pUControl", q.Item2) == q.Item3 && Text(w, "pUControl", "PasswordTextbox") != "-", 5000);
                 }
                 Assert.Equal(new[] { "AT+DEVICEID?", "AT+GSN?", "AT+ICCID?", "AT+IMSI?", "AT+CSQ?", "AT+CGMR" }, device.Commands);
             }

@@ -68,6 +68,10 @@ namespace TALVEBEX
         /// </summary>
         public static bool isThreadAlive;
         /// <summary>
+        /// Set while the full read sequence runs, so the groups it calls leave the busy flag set.
+        /// </summary>
+        private static bool isReadAll;
+        /// <summary>
         /// Filled by WaitRespondData and read right after CRC16.Check. It is shared by every read
         /// method, so only one request may be in flight.
         /// </summary>
@@ -333,8 +337,8 @@ namespace TALVEBEX
             finally
             {
                 // This method can run as its own thread entry, so it clears the busy flag on every
-                // exit path.
-                isThreadAlive = false;
+                // exit path, except inside the full read sequence, which clears it when it ends.
+                if (!isReadAll) isThreadAlive = false;
             }
         }
         private bool ReadPollTimeFucntion()
@@ -698,6 +702,7 @@ namespace TALVEBEX
         {
             try
             {
+                isReadAll = true;
                 if (!Get_ReportTime())
                 {
                     Printf("\r\n读取 上报时间 失败");
@@ -745,8 +750,8 @@ namespace TALVEBEX
             }
             finally
             {
-                // Cleared here too, so the buttons are usable again whatever path the sequence
-                // took.
+                // Cleared here, so the buttons are usable again whatever path the sequence took.
+                isReadAll = false;
                 isThreadAlive = false;
             }
         }
@@ -825,11 +830,11 @@ namespace TALVEBEX
             catch (Exception)
             {
                 Printf("\r\n 读取云参数 异常!");
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
             }
             finally
             {
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
             }
         }
         private void ReadRemoteCondition_Click(object sender, EventArgs e)
@@ -984,7 +989,7 @@ namespace TALVEBEX
             }
             finally
             {
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
             }
 
         }
@@ -1069,7 +1074,7 @@ namespace TALVEBEX
             }
             finally
             {
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
             }
         }
         private void Button24_Click_1(object sender, EventArgs e)
@@ -1178,7 +1183,7 @@ namespace TALVEBEX
             }
             finally
             {
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
             }
         }
         private void Button19_Click(object sender, EventArgs e)
@@ -1262,7 +1267,7 @@ namespace TALVEBEX
             }
             finally
             {
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
             }
         }
         private void Button13_Click(object sender, EventArgs e)
@@ -1300,7 +1305,7 @@ namespace TALVEBEX
             }
             finally
             {
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
             }
         }
         /// <summary>
@@ -1322,9 +1327,9 @@ namespace TALVEBEX
             }
             finally
             {
-                // Also clears the busy flag, since this is called inside the full read sequence as
-                // well.
-                isThreadAlive = false;
+                // Clears the busy flag only when it runs as its own thread entry; inside the full
+                // read sequence the flag stays set until the sequence ends.
+                if (!isReadAll) isThreadAlive = false;
             }
         }
         private void Button25_Click(object sender, EventArgs e)
@@ -1420,12 +1425,12 @@ namespace TALVEBEX
             {
                 // Only the exception text is logged here, with no group prefix.
                 Printf(ex.Message.ToString());
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
 
             }
             finally
             {
-                isThreadAlive = false;
+                if (!isReadAll) isThreadAlive = false;
             }
         }
         private void ReadMqtt_Click(object sender, EventArgs e)

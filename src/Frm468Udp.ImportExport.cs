@@ -74,14 +74,14 @@ namespace TALVEBEX
         }
 
         /// <summary>
-        /// 参数导入：读 ConvertControlToString 写出的各行（空格去掉）到 pFunction 和 chanParmArry，
+        /// 参数导入：读 ConvertControlToString 写出的各行（空格保留）到 pFunction 和 chanParmArry，
         /// 读不到的项保留原值，只记入日志。
         /// </summary>
         private void ConvertStringToControl(string Str)
         {
             try
             {
-                string s = Str.Replace(" ", "");
+                string s = Str;
                 string outStr = "";
                 Func<string, string, Match> get = (pattern, name) =>
                 {

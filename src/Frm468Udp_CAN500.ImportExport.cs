@@ -25,8 +25,8 @@ namespace TALVEBEX
                 Regex reg;
                 Match mth;
 
-                //去掉所有空格
-                string stringTrim = Str.Replace(" ", "");
+                // Spaces are kept, as values such as the HTTP head, topics or heartbeat data may hold them.
+                string stringTrim = Str;
                 string outStr = "";
 
                 reg = new Regex(@"\+STATIC/DHCP:(\d)");                       //设备静动态IP

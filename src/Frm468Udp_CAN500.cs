@@ -300,10 +300,13 @@ namespace TALVEBEX
                         // If the next datagram would not fit, writing restarts at the start of the
                         // buffer, so earlier replies are dropped rather than overrunning the
                         // array.
-                        if (udpRecvIndex < 0 || udpRecvIndex + recvLen > udpRecvBuf.Length)
-                            udpRecvIndex = 0;
-                        Array.Copy(buff, 0, udpRecvBuf, udpRecvIndex, recvLen);
-                        udpRecvIndex = udpRecvIndex + recvLen;
+                        lock (udpRecvBuf)
+                        {
+                            if (udpRecvIndex < 0 || udpRecvIndex + recvLen > udpRecvBuf.Length)
+                                udpRecvIndex = 0;
+                            Array.Copy(buff, 0, udpRecvBuf, udpRecvIndex, recvLen);
+                            udpRecvIndex = udpRecvIndex + recvLen;
+                        }
                         // The log gets its own copy because buff is cleared right after.
                         byte[] copybuffer = buff.Clone() as byte[];
 
@@ -352,18 +355,17 @@ namespace TALVEBEX
                         byte[] wanderData = new byte[byteFirst.Length + 6];
                         Array.Copy(byteFirst, wanderData, (byteFirst.Length));
                         Array.Copy(tail, 0, wanderData, byteFirst.Length, 6);
+                        lock (udpRecvBuf) udpRecvIndex = 0;
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                         socket.SendTo(wanderData, wanderData.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), 8082));
                     }
                     else
                     {
                         byte[] byteFirst = Encoding.UTF8.GetBytes(Data);
+                        lock (udpRecvBuf) udpRecvIndex = 0;
                         socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                         socket.SendTo(byteFirst, byteFirst.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), 8082));
                     }
-                    // This reset must follow the send so that the next WaitStr only sees replies
-                    // to this command, not text left from earlier traffic.
-                    udpRecvIndex = 0;
                     cEquipList.PrintLog(Data);
                 }
             }
@@ -382,11 +384,11 @@ namespace TALVEBEX
                 {
                     cEquipList.PrintLog(data);
                     byte[] byteFirst = Encoding.UTF8.GetBytes(data);
+                    // The buffer is emptied before sending, so the next search sees only replies
+                    // to this broadcast, including one that comes back at once.
+                    lock (udpRecvBuf) udpRecvIndex = 0;
                     socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                     socket.SendTo(byteFirst, byteFirst.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastIP), 8082));
-                    // As in SpecialSendHandle, the reset after sending limits the next search to
-                    // replies to this broadcast.
-                    udpRecvIndex = 0;
                 }
             }
             catch (Exception E)

@@ -17,7 +17,7 @@ public partial class LTE363
         {
             Regex r;
             Match m;
-            string str = Str.Replace(" ", "");
+            string str = Str;
             string Reply = "";
             r = new Regex(@"工具名称=([^\r\n]*)");
             m = r.Match(str);
@@ -677,7 +677,9 @@ public partial class LTE363
 
             for (int index = 0; index < chanNum; index++)
             {
-                r = new Regex(@"屏蔽订阅=" + (index + 1).ToString() + @",(\d)");
+                // The cloud block writes its 屏蔽订阅 line under the same key as the MQTT block, right
+                // after its RegionID line, so it is read at that place.
+                r = new Regex(@"RegionID=" + (index + 1).ToString() + ",[^\r\n]*\r\n通道" + (index + 1).ToString() + "屏蔽订阅=" + (index + 1).ToString() + @",(\d)");
                 m = r.Match(str);
                 if (m.Groups.Count == 2)
                 {

@@ -18,10 +18,9 @@ namespace TALVEBEX
             {
                 Regex MatchString;
                 Match StringResult;
-                // Every space is stripped from the whole text before any lookup, so no value can
-                // keep an inner space. For example, "设备ID = 12 34" is read as "1234". The patterns
-                // below therefore never need to allow for whitespace around "=" or ",".
-                string txtStr = Str.Replace(" ", "");
+                // Spaces are kept, so a value keeps its inner spaces. The patterns below do not
+                // allow for whitespace around "=" or ",", which the export never writes.
+                string txtStr = Str;
                 string msgStr = "";
 
                 // 工具类型
@@ -836,11 +835,9 @@ namespace TALVEBEX
 
                 for (i = 0; i < chanNum; i++)
                 {
-                    // Regex.Match returns the first occurrence in the whole text, and no pattern
-                    // is anchored to the start of a line. "屏蔽订阅=N," therefore also matches inside
-                    // "ONENET屏蔽订阅=N,". Here it reads the same key as the MQTT loop above, so
-                    // ALYCloseSubtopic gets the same digit as CloseSubtopic1.
-                    MatchString = new Regex("屏蔽订阅=" + (i + 1).ToString() + ",(\\d)");
+                    // The cloud block writes its 屏蔽订阅 line under the same key as the MQTT block,
+                    // right after its RegionID line, so it is read at that place.
+                    MatchString = new Regex("RegionID=" + (i + 1).ToString() + ",[^\r\n]*\r\n通道" + (i + 1).ToString() + "屏蔽订阅=" + (i + 1).ToString() + ",(\\d)");
                     StringResult = MatchString.Match(txtStr);
                     if (StringResult.Groups.Count == 2)
                     {
@@ -1091,8 +1088,9 @@ namespace TALVEBEX
                 {
                     // The value found under the DeviceSecret key is stored in ONENETProductKey1.
                     // The two lookups that follow likewise store under names that differ from
-                    // their keys.
-                    MatchString = new Regex("ONENET直连DeviceSecret=" + (i + 1).ToString() + ",([^\\r\\n]*)");
+                    // their keys. The export writes these keys with a space ("Device Secret"), so
+                    // the space is optional.
+                    MatchString = new Regex("ONENET直连Device ?Secret=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     StringResult = MatchString.Match(txtStr);
                     if (StringResult.Groups.Count == 2)
                     {
@@ -1108,7 +1106,7 @@ namespace TALVEBEX
 
                 for (i = 0; i < chanNum; i++)
                 {
-                    MatchString = new Regex("ONENET直连DeviceName=" + (i + 1).ToString() + ",([^\\r\\n]*)");
+                    MatchString = new Regex("ONENET直连Device ?Name=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     StringResult = MatchString.Match(txtStr);
                     if (StringResult.Groups.Count == 2)
                     {
@@ -1124,7 +1122,7 @@ namespace TALVEBEX
 
                 for (i = 0; i < chanNum; i++)
                 {
-                    MatchString = new Regex("ONENET直连ProductID=" + (i + 1).ToString() + ",([^\\r\\n]*)");
+                    MatchString = new Regex("ONENET直连Product ?ID=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     StringResult = MatchString.Match(txtStr);
                     if (StringResult.Groups.Count == 2)
                     {

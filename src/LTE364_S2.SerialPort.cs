@@ -19,9 +19,8 @@ namespace TALVEBEX
         {
             try
             {
-                // strError is reset only here. The other setters append to it, so call this first
-                // when a fresh error report is wanted.
-                strError = "";
+                // Errors are appended to strError, which StartSetParam resets, so those of the
+                // JSON setter called before this one are kept.
                 string cmd;
                 // Mode 0 is sent unconditionally. Mode 1 needs a positive PollingTime, and mode 2
                 // a positive TxtJsonPubTime. Convert.ToInt32 throws on non-numeric text, and the
@@ -73,12 +72,11 @@ namespace TALVEBEX
                             // Counts the failures so far by splitting the accumulated error text
                             // on the marker word. One failure gives two pieces, so a count of 2
                             // means a second POLLSTR string has failed; the loop then gives up,
-                            // clearing strError so no message is left for those failures.
+                            // leaving the messages in strError for the caller.
                             string[] strError_ = strError.Split(new string[] { "字串" }, StringSplitOptions.None);
                             int errorTimes = strError_.Length - 1;
                             if (errorTimes == 2)
                             {
-                                strError = "";
                                 return;
                             }
                         }
@@ -217,7 +215,6 @@ namespace TALVEBEX
                                 int errorTimes = strError_.Length - 1;
                                 if (errorTimes == 2)
                                 {
-                                    strError = "";
                                     return;
                                 }
                             }
@@ -240,12 +237,11 @@ namespace TALVEBEX
                                 strError = strError + "\r\n第" + (i + 1) + "路REGCFG设置   错误";
                                 // Counts only messages containing "REGCFG", independently of the
                                 // JSONCFG count. Two REGCFG failures on any data points stop the
-                                // loop and clear strError.
+                                // loop.
                                 string[] strError_ = strError.Split(new string[] { "REGCFG" }, StringSplitOptions.None);
                                 int errorTimes = strError_.Length - 1;
                                 if (errorTimes == 2)
                                 {
-                                    strError = "";
                                     return;
                                 }
                             }
@@ -278,7 +274,6 @@ namespace TALVEBEX
                                     int errorTimes = strError_.Length - 1;
                                     if (errorTimes == 2)
                                     {
-                                        strError = "";
                                         return;
                                     }
                                 }

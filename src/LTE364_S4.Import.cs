@@ -22,10 +22,9 @@ namespace TALVEBEX
             {
                 Regex rx;
                 Match m;
-                // Every space is removed before matching, so the key patterns below are written
-                // without spaces. Values that contain spaces, such as topics, URLs, passwords or
-                // header text, are imported with those spaces gone.
-                string mystr = Str.Replace(" ", "");
+                // Spaces are kept, so values such as topics, URLs, passwords or header text keep
+                // theirs. The key patterns below are written as the export writes its keys.
+                string mystr = Str;
                 // Holds the error text shown to the user. Each message is passed through
                 // Replace("读取", "导入"), so the same text can be worded for an import rather than a
                 // device read.
@@ -994,8 +993,9 @@ namespace TALVEBEX
                 {     //ONENET直连DeviceSecret
                     // The file keys and the target fields do not line up by name. DeviceSecret
                     // goes to ONENETProductKey1, DeviceName goes to ONENETClientId1, and ProductID
-                    // goes to ONENETUsername1.
-                    rx = new Regex("ONENET直连DeviceSecret=" + (i + 1).ToString() + ",([^\\r\\n]*)");
+                    // goes to ONENETUsername1. The export writes these keys with a space
+                    // ("Device Secret"), so the space is optional.
+                    rx = new Regex("ONENET直连Device ?Secret=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     m = rx.Match(mystr); //修改点5_2
                     if (m.Groups.Count == 2)
                     {
@@ -1010,7 +1010,7 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < chanNum; i++)
                 {     //ONENET直连Device Name
-                    rx = new Regex("ONENET直连DeviceName=" + (i + 1).ToString() + ",([^\\r\\n]*)");
+                    rx = new Regex("ONENET直连Device ?Name=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     m = rx.Match(mystr); //修改点5_2
                     if (m.Groups.Count == 2)
                     {
@@ -1025,7 +1025,7 @@ namespace TALVEBEX
                 }
                 for (int i = 0; i < chanNum; i++)
                 {     //ONENET直连Product ID
-                    rx = new Regex("ONENET直连ProductID=" + (i + 1).ToString() + ",([^\\r\\n]*)");
+                    rx = new Regex("ONENET直连Product ?ID=" + (i + 1).ToString() + ",([^\\r\\n]*)");
                     m = rx.Match(mystr); //修改点5_2
                     if (m.Groups.Count == 2)
                     {

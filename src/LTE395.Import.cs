@@ -17,10 +17,9 @@ namespace TALVEBEX
             {
                 Regex r;
                 Match m;
-                // Every space is stripped from the whole text before any pattern runs, so spaces
-                // inside values such as the phone number, APN, topics, passwords or heartbeat text
-                // are lost on import. The patterns below never allow for spaces because of this.
-                string strall = Str.Replace(" ", "");
+                // Spaces are kept, so values such as the APN, topics, passwords or heartbeat text
+                // keep theirs. The patterns below are written without spaces, as the export is.
+                string strall = Str;
                 string TAS_ID = "";
                 // The tool name line has to be present and must equal the model string exactly, or
                 // nothing else is read. A file saved for another model is rejected before any

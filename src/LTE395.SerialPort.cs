@@ -442,10 +442,9 @@ namespace TALVEBEX
         }
 
         /// <summary>
-        /// This handler and Dtucloud1's each set the other combo, so when both are attached one
-        /// change can bounce back. For example, workmode 2 with Dtucloud 1 sets Dtucloud to 0,
-        /// whose handler sets workmode to 1; Dtucloud is already 0, so the chain stops with
-        /// workmode at 1.
+        /// This handler and Dtucloud1's each set the other combo. For example, workmode 2 with
+        /// Dtucloud 1 sets Dtucloud to 0, whose handler leaves workmode 2 as it is, as it is not a
+        /// cloud mode.
         /// </summary>
         private void Workmode1_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -456,14 +455,15 @@ namespace TALVEBEX
         }
 
         /// <summary>
-        /// Cloud index 0 maps back to work mode 1, not 0. Indices 1 and 2 pair with work modes 3
-        /// and 4, mirroring the mapping in Workmode1_SelectedIndexChanged.
+        /// Cloud index 0 moves a cloud work mode (3 or 4) back to work mode 1, not 0, and leaves
+        /// work modes 0 to 2 as they are. Indices 1 and 2 pair with work modes 3 and 4, mirroring
+        /// the mapping in Workmode1_SelectedIndexChanged.
         /// </summary>
         private void Dtucloud1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (Dtucloud1.SelectedIndex == 1) { workmode1.SelectedIndex = 3; }
             else if (Dtucloud1.SelectedIndex == 2) { workmode1.SelectedIndex = 4; }
-            else { workmode1.SelectedIndex = 1; }
+            else if (workmode1.SelectedIndex > 2) { workmode1.SelectedIndex = 1; }
         }
 
         private void Workmode2_SelectedIndexChanged(object sender, EventArgs e)
@@ -478,14 +478,14 @@ namespace TALVEBEX
         {
             if (Dtucloud2.SelectedIndex == 1) { workmode2.SelectedIndex = 3; }
             else if (Dtucloud2.SelectedIndex == 2) { workmode2.SelectedIndex = 4; }
-            else { workmode2.SelectedIndex = 1; }
+            else if (workmode2.SelectedIndex > 2) { workmode2.SelectedIndex = 1; }
         }
 
         private void Dtucloud3_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (Dtucloud3.SelectedIndex == 1) { workmode3.SelectedIndex = 3; }
             else if (Dtucloud3.SelectedIndex == 2) { workmode3.SelectedIndex = 4; }
-            else { workmode3.SelectedIndex = 1; }
+            else if (workmode3.SelectedIndex > 2) { workmode3.SelectedIndex = 1; }
         }
 
         private void Workmode3_SelectedIndexChanged(object sender, EventArgs e)
@@ -508,7 +508,7 @@ namespace TALVEBEX
         {
             if (Dtucloud4.SelectedIndex == 1) { workmode4.SelectedIndex = 3; }
             else if (Dtucloud4.SelectedIndex == 2) { workmode4.SelectedIndex = 4; }
-            else { workmode4.SelectedIndex = 1; }
+            else if (workmode4.SelectedIndex > 2) { workmode4.SelectedIndex = 1; }
         }
 
         private void ChooseProduct_Click(object sender, EventArgs e)

@@ -26,10 +26,9 @@ namespace TALVEBEX
 
             try
             {     
-                // Every space is removed before matching, so values come through without spaces
-                // ("a b" is read as "ab"). All patterns below are written without spaces to match
-                // this stripped text.
-                tempStr = Str.Replace(" ", "");       
+                // Spaces are kept, so values come through with their spaces ("a b" stays "a b").
+                // All patterns below are written without spaces, as the export is.
+                tempStr = Str;
                 tempStr1 = "";
 
                 // 查验工具类型
@@ -877,11 +876,11 @@ namespace TALVEBEX
                 }
 
 
-                // This reads the same 屏蔽订阅= key as the earlier loop, so ALYCloseSubtopic always
-                // gets the same digit as CloseSubtopic1.
+                // The cloud block writes its 屏蔽订阅 line under the same key as the earlier one,
+                // right after its RegionID line, so it is read at that place.
                 for (int i = 0; i < chanNum; i++)
                 {
-                    regex = new Regex(@"屏蔽订阅=" + (i + 1).ToString() + @",(\d)");
+                    regex = new Regex(@"RegionID=" + (i + 1).ToString() + ",[^\r\n]*\r\n通道" + (i + 1).ToString() + "屏蔽订阅=" + (i + 1).ToString() + @",(\d)");
                     match = regex.Match(tempStr);
                     if (match.Groups.Count == 2)
                     {

@@ -78,7 +78,6 @@ namespace TALVEBEX
             // whole poll setup and is shown in a message box.
             try
             {
-                strError = "";
                 string str;
                 //自定义轮询
                 if (dataCollect.PollMode == 0)
@@ -126,14 +125,13 @@ namespace TALVEBEX
                             strError += "\r\n 字串" + (j + 1).ToString() + " 设置失败\r\n";
 
                             // Splitting on "字串" counts how many string failures are already in
-                            // strError. On the second failure the rest of the slots are abandoned
-                            // and strError is cleared, so no per-string errors reach the caller.
+                            // strError. On the second failure the rest of the slots are abandoned,
+                            // and the per-string errors reach the caller.
                             string[] a = strError.Split(new string[] { "字串" }, StringSplitOptions.None);
                             int sum = a.Length - 1;
 
                             if (sum == 2)
                             {
-                                strError = "";
                                 return;
                             }
                         }
@@ -293,14 +291,13 @@ namespace TALVEBEX
                             {
                                 strError += "\r\n第" + (i + 1).ToString() + "路Json设置   错误";
                                 // Each command type has its own failure budget. The second failure
-                                // of the same kind (Json, REGCFG or JSONCUSTOMVALUE) clears
-                                // strError and stops the loop.
+                                // of the same kind (Json, REGCFG or JSONCUSTOMVALUE) stops the
+                                // loop, and its errors stay in strError.
                                 string[] a = strError.Split(new string[] { "Json" }, StringSplitOptions.None);
                                 int sum = a.Length - 1;
 
                                 if (sum == 2)
                                 {
-                                    strError = "";
                                     return;
                                 }
                             }
@@ -321,7 +318,6 @@ namespace TALVEBEX
 
                                 if (sum == 2)
                                 {
-                                    strError = "";
                                     return;
                                 }
                             }
@@ -340,7 +336,6 @@ namespace TALVEBEX
 
                                     if (sum == 2)
                                     {
-                                        strError = "";
                                         return;
                                     }
                                 }

@@ -406,6 +406,8 @@ namespace TALVEBEX
 
                     break;
                 case (int)WorkMode.DtuClient:
+                    ChooseDtuCloudMode();
+                    break;
                 case (int)WorkMode.Disable:
                     ChooseCloseChannle();
                     break;

@@ -13,7 +13,7 @@ namespace TALVEBEX._894D
 
                 System.Text.RegularExpressions.Regex r;
                 System.Text.RegularExpressions.Match m;
-                string T = Str.Replace(" ", "");
+                string T = Str;
                 string S = "";
 
                 r = new System.Text.RegularExpressions.Regex(@"工具名称=([^\r\n]*)");  //    define regular expression

@@ -31,14 +31,15 @@ namespace TALVEBEX._894D
                     if (AtCmdIsOK("\r\nOK\r\n", 4000))
                     {
                         // (.*) is greedy but does not cross a line break, so it captures up to the
-                        // last quote on that response line. The four patterns differ only in the
-                        // mode digit: 1 CA, 2 client, 3 key, 4 password. Each one is run over the
-                        // whole strComRecv buffer. On success the group count is always 4.
+                        // last quote on that response line. The first number is the certificate
+                        // channel; the four patterns differ only in the mode digit after it: 1 CA,
+                        // 2 client, 3 key, 4 password. Each one is run over the whole strComRecv
+                        // buffer. On success the group count is always 4.
                         regex = new Regex(@"\+CERTIFICATE: (\d),1,(\d+),\""(.*)\""");
                         match = regex.Match(strComRecv);
                         if (match.Success && match.Groups.Count == 4)
                         {
-                            bOP.CboApnEncryptMOde = Convert.ToInt32(match.Groups[1].Value);
+                            bOP.CboCertificateChannel = Convert.ToInt32(match.Groups[1].Value);
                             // A certificate is kept only when the declared length equals the
                             // length of the quoted text. Example: +CERTIFICATE: 1,1,5,"ABCDE"
                             // declares 5 and captures 5 characters, so it is stored. A mismatch

@@ -24,10 +24,10 @@ namespace TALVEBEX._894D
                 System.Text.RegularExpressions.Regex rex;
                 System.Text.RegularExpressions.Match mch;
 
-                // Every space is removed before matching, so none of the patterns below contain
-                // spaces and an imported value can never keep an inner space. For example, an APN
-                // password "a b" comes back as "ab".
-                string ttt = Str.Replace(" ", "");
+                // Spaces are kept, so an imported value keeps its inner spaces. For example, an APN
+                // password "a b" comes back as "a b". The patterns below contain no spaces, as
+                // the export writes none around its separators.
+                string ttt = Str;
 
                 string err = "";
 

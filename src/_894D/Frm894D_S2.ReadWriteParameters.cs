@@ -27,14 +27,14 @@ namespace TALVEBEX._894D
             // The regexes below parse strComRecv as it stands after both waits.
             if (AtCmdIsOK("+CERTIFICATE: ", 4000) && AtCmdIsOK("\r\nOK\r\n", 4000))
             {
-                // The first number on the CA line (slot 1) is also taken as the APN encryption
-                // mode. "." does not cross a newline, so certificate text can only be captured if
+                // The first number on the CA line (slot 1) is the certificate channel. "." does
+                // not cross a newline, so certificate text can only be captured if
                 // the device sends it on a single line.
                 regex = new Regex(@"\+CERTIFICATE: (\d),1,(\d+),\""(.*)\""");
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    bOP.CboApnEncryptMOde = Convert.ToInt32(match.Groups[1].Value);
+                    bOP.CboCertificateChannel = Convert.ToInt32(match.Groups[1].Value);
                     // Slot content is kept only when the length the device reports equals the
                     // captured text length. For example, 5,"abcde" gives 5 == 5 and is accepted.
                     // On a mismatch the field is cleared rather than left with its old value.

@@ -24,10 +24,10 @@ namespace TALVEBEX._894D
                 Regex rx;
                 Match m;
 
-                // All spaces are stripped before any matching, so values such as topics, URLs,
-                // passwords or manual input strings lose their inner spaces on import. The \r\n
-                // separators survive, and several patterns below rely on them.
-                string str = Str.Replace(" ", "");
+                // Spaces are kept, so values such as topics, URLs, passwords or manual input
+                // strings keep their inner spaces on import. Several patterns below rely on the
+                // \r\n separators.
+                string str = Str;
                 string Err = "";
 
                 // The tool name is checked first, so a text exported for another model is rejected

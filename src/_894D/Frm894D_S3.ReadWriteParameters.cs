@@ -26,14 +26,14 @@ namespace TALVEBEX._894D
             // strComRecv.
             if (AtCmdIsOK("+CERTIFICATE: ", 4000) && AtCmdIsOK("\r\nOK\r\n",4000))
             {
-                // Each reply line has the form +CERTIFICATE: <mode>,<type>,<length>,"<text>". Type
-                // 1 is the CA certificate, 2 the client certificate, 3 the key and 4 the password.
-                // Only the type 1 line supplies CboApnEncryptMOde.
+                // Each reply line has the form +CERTIFICATE: <channel>,<type>,<length>,"<text>".
+                // Type 1 is the CA certificate, 2 the client certificate, 3 the key and 4 the
+                // password. Only the type 1 line supplies CboCertificateChannel.
                 regex = new Regex(@"\+CERTIFICATE: (\d),1,(\d+),\""(.*)\""");
                 match = regex.Match(strComRecv);
                 if (match.Groups.Count == 4)
                 {
-                    bOP.CboApnEncryptMOde = Convert.ToInt32(match.Groups[1].Value.ToString());
+                    bOP.CboCertificateChannel = Convert.ToInt32(match.Groups[1].Value.ToString());
                     // The text is accepted only when the declared length equals the captured
                     // length. For example, 1,1,5,"ABCDE" is accepted, while a length of 6 with
                     // five characters clears the field and adds an error.

@@ -26,11 +26,10 @@ namespace TALVEBEX._894D1
 
                 System.Text.RegularExpressions.Regex r;
                 System.Text.RegularExpressions.Match m;
-                // Every space is removed before matching, so no pattern below needs to allow for
-                // spaces, and text values such as URLs, topics, passwords or heartbeat data lose
-                // any spaces they had. For example, "APN参数 = cmnet , , , 0" becomes
-                // "APN参数=cmnet,,,0".
-                string T = Str.Replace(" ", "");
+                // Spaces are kept, so text values such as URLs, topics, passwords or heartbeat
+                // data keep theirs. No pattern below allows for spaces around "=" or ",", which
+                // the export never writes.
+                string T = Str;
                 string S = "";
 
                 r = new System.Text.RegularExpressions.Regex(@"工具名称=([^\r\n]*)");  //    define regular expression

@@ -9,7 +9,7 @@
 // <MODEL> is models/<MODEL>.txt beside this file (or the bin folder's models/), or a path.
 // [log] (or env STANDIN_LOG): every received command is appended to it, one per line.
 // Env STANDIN_IP: UDP bind address (default 127.0.0.2; must be 127.x). STANDIN_UDP_DELAY_MS:
-// delay before a UDP reply (default 50; the windows clear their buffer just after sending).
+// delay before a UDP reply (default 50).
 //
 // Behaviour: "+++", "ATO", "AT", "AT&W", "AT+CFUN=..." -> OK; "AT&F" -> back to the start
 // values, OK; "AT+CGMR"/"AT+CGMR?" -> the Revision line, OK; "AT+ALL?" -> every body line,

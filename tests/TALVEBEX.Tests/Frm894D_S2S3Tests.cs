@@ -292,12 +292,14 @@ namespace TALVEBEX.Tests
             OpenPort(w, product);
             Job(w, "Read_All");
             Show(w, product, 3);
+            ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtHttpHead").Text = "Content-Type: json");
             // The export shows its save dialog inside the click, so the click is queued.
             Button export = Ui.Get<Button>(w, "button3");
             w.BeginInvoke(new Action(() => Ui.Click(export)));
             ui.AnswerFileDialog(file);
             Assert.Contains("导出成功", ui.CloseMessageBox());
             ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text = "changed");
+            ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtHttpHead").Text = "changed");
             Show(w, product, 0);
             ui.Run(() => Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text = "changed");
             ui.ClickOn(Ui.Get<Button>(w, "button2"));
@@ -306,6 +308,7 @@ namespace TALVEBEX.Tests
             Assert.Equal("20240001", ui.Run(() => Page<TextBox>(w, "UC894DBasic", "TxtDeviceId").Text));
             Show(w, product, 3);
             Assert.Equal("203.0.113.12", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtTcpIp").Text));
+            Assert.Equal("Content-Type: json", ui.Run(() => Page<TextBox>(w, "UC894DChannel", "TxtHttpHead").Text));
             ui.Close(w);
         }
 

@@ -375,7 +375,7 @@ namespace TALVEBEX.Tests
                 Click(w, "BtnSub2");
                 SetText(w, "UC894DCollect", "TxtKeyStr", "key2");
                 Click(w, "BtnBasic");
-                SetText(w, "UC894DBasic", "TxtApnPoint", "apnexport");
+                SetText(w, "UC894DBasic", "TxtApnPoint", "apn export");
                 // the export shows its dialog inside the click, so the click is posted, not awaited
                 ui.Run(() => w.BeginInvoke(new Action(() => Ui.Click(Ui.Get<Control>(w, "button3")))));
                 ui.AnswerFileDialog(file);
@@ -386,7 +386,7 @@ namespace TALVEBEX.Tests
                 Click(w, "button2");
                 ui.AnswerFileDialog(file);
                 Assert.Contains("导入成功", ui.CloseMessageBox());
-                Ui.Wait(() => Text(w, "UC894DBasic", "TxtApnPoint") == "apnexport");
+                Ui.Wait(() => Text(w, "UC894DBasic", "TxtApnPoint") == "apn export");
                 Click(w, "BtnNet");
                 Assert.Equal("10123", Text(w, "UC894DChannel", "TxtTcpPort"));
                 Assert.NotEqual("hb2", Text(w, "UC894DChannel", "TxtHeartData"));

@@ -51,10 +51,12 @@ namespace TALVEBEX.Tests
             string path = Path.Combine(Path.GetTempPath(), "lte363-" + Guid.NewGuid().ToString("N"));
             try
             {
-                SetText(w, "pUControl", "DeviceID", "363001");
+                SetText(w, "pUControl", "DeviceID", "363 001");
                 Click(w, "labelchannel2");
                 SetText(w, "chanControl", "targetip1", "203.0.113.22");
                 SetText(w, "chanControl", "targetport1", "10122");
+                // The cloud block's 屏蔽订阅 differs from the MQTT one.
+                ui.Run(() => { Page<ComboBox>(w, "chanControl", "CloseSubtopic1").SelectedIndex = 0; Page<ComboBox>(w, "chanControl", "ALYCloseSubtopic").SelectedIndex = 1; });
                 Click(w, "labeldatapoint");
                 ui.Run(() => { Page<ComboBox>(w, "dataPoint1", "CboEn").SelectedIndex = 1; });
                 SetText(w, "dataPoint1", "TxtKeyStr", "temp");
@@ -70,19 +72,21 @@ namespace TALVEBEX.Tests
                 SetText(w, "dataPoint1", "TxtKeyStr", "y");
                 Click(w, "labelchannel2");
                 SetText(w, "chanControl", "targetip1", "198.51.100.1");
+                ui.Run(() => { Page<ComboBox>(w, "chanControl", "ALYCloseSubtopic").SelectedIndex = 0; });
                 Click(w, "label2");
                 ui.AnswerFileDialog(path + ".txt");
                 Assert.Contains("导入成功", ui.CloseMessageBox());
                 Assert.Equal("203.0.113.22", Text(w, "chanControl", "targetip1"));
                 Assert.Equal("10122", Text(w, "chanControl", "targetport1"));
-                Assert.Equal("363001", Text(w, "pUControl", "DeviceID"));
+                Assert.Equal(1, ui.Run(() => Page<ComboBox>(w, "chanControl", "ALYCloseSubtopic").SelectedIndex));
+                Assert.Equal("363 001", Text(w, "pUControl", "DeviceID"));
                 Assert.Equal("temp", Text(w, "dataPoint1", "TxtKeyStr"));
 
                 File.WriteAllText(path, "工具名称=DRANOVAN-LTE-892F\r\n设备ID=1\r\n");
                 Click(w, "label2");
                 ui.AnswerFileDialog(path);
                 Assert.Contains("工具错误", Ui.Wait(() => { string t = ui.Run(() => Ui.Get<RichTextBox>(w, "textBox_comrev").Text); return t.Contains("工具错误") ? t : null; }, 5000));
-                Assert.Equal("363001", Text(w, "pUControl", "DeviceID"));
+                Assert.Equal("363 001", Text(w, "pUControl", "DeviceID"));
             }
             finally
             {

@@ -323,19 +323,25 @@ namespace TALVEBEX.Tests
             string path = Path.Combine(Path.GetTempPath(), "s2-export-" + Guid.NewGuid().ToString("N"));
             try
             {
+                // the cloud block's 屏蔽订阅 differs from the MQTT one
+                f.Click("labelchannel1");
+                ui.Run(() => { f.Page<ComboBox>("chanControl", "CloseSubtopic1").SelectedIndex = 0; f.Page<ComboBox>("chanControl", "ALYCloseSubtopic").SelectedIndex = 1; });
                 f.Click("labelpublic");
-                ui.Run(() => f.Page<TextBox>("pUControl", "DeviceID").Text = "S2-FILE-1");
+                ui.Run(() => f.Page<TextBox>("pUControl", "DeviceID").Text = "S2 FILE 1");
                 f.Click("label1");
                 ui.AnswerFileDialog(path);
                 Assert.Contains("导出成功", ui.CloseMessageBox());
                 string text = File.ReadAllText(path + ".txt", System.Text.Encoding.Default);
-                Assert.StartsWith("工具名称=TAS-LTE-364-S2\r\n设备ID=S2-FILE-1\r\n", text);
+                Assert.StartsWith("工具名称=TAS-LTE-364-S2\r\n设备ID=S2 FILE 1\r\n", text);
 
                 ui.Run(() => f.Page<TextBox>("pUControl", "DeviceID").Text = "other");
+                f.Click("labelchannel1");
+                ui.Run(() => f.Page<ComboBox>("chanControl", "ALYCloseSubtopic").SelectedIndex = 0);
                 f.Click("label2");
                 ui.AnswerFileDialog(path + ".txt");
                 Assert.Contains("导入成功", ui.CloseMessageBox());
-                Assert.Equal("S2-FILE-1", ui.Run(() => f.Page<TextBox>("pUControl", "DeviceID").Text));
+                Assert.Equal("S2 FILE 1", ui.Run(() => f.Page<TextBox>("pUControl", "DeviceID").Text));
+                Assert.Equal(1, ui.Run(() => f.Page<ComboBox>("chanControl", "ALYCloseSubtopic").SelectedIndex));
             }
             finally
             {

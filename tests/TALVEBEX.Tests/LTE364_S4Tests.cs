@@ -368,7 +368,7 @@ namespace TALVEBEX.Tests
             try
             {
                 ReadAll(w);
-                SetText(w, "pUControl", "DeviceID", "EXPORTED1");
+                SetText(w, "pUControl", "DeviceID", "EXPORTED 1");
                 Click(w, "labelchannel1");
                 SetText(w, "chanControl", "ClientID1", "exportclient");
                 Click(w, "labeldatapoint");
@@ -385,7 +385,7 @@ namespace TALVEBEX.Tests
                 Click(w, "label2");
                 ui.AnswerFileDialog(path);
                 Assert.Contains("导入成功", ui.CloseMessageBox());
-                Assert.Equal("EXPORTED1", Text(w, "pUControl", "DeviceID"));
+                Assert.Equal("EXPORTED 1", Text(w, "pUControl", "DeviceID"));
                 Assert.Equal("25", Text(w, "dataPoint1", "PollingTime"));
                 Assert.Equal("203.0.113.11", Text(w, "chanControl", "targetip1"));
                 Click(w, "labelchannel1");

@@ -232,7 +232,7 @@ namespace TALVEBEX.Tests
                     Ui.Get<TextBox>(w, "targetip2").Text = "203.0.113.77";
                     Ui.Get<TextBox>(w, "PhoneNumber").Text = "13800000000";
                     Ui.Get<TextBox>(w, "str3").Text = "0103000A0002";
-                    Ui.Get<TextBox>(w, "willtopic4").Text = "will/4";
+                    Ui.Get<TextBox>(w, "willtopic4").Text = "will 4";
                     Ui.Get<CheckBox>(w, "SubEn1").Checked = true;
                 });
                 Click(w, "button2");
@@ -256,7 +256,7 @@ namespace TALVEBEX.Tests
                 Assert.Equal("203.0.113.77", Text(w, "targetip2"));
                 Assert.Equal("13800000000", Text(w, "PhoneNumber"));
                 Assert.Equal("0103000A0002", Text(w, "str3"));
-                Assert.Equal("will/4", Text(w, "willtopic4"));
+                Assert.Equal("will 4", Text(w, "willtopic4"));
                 Assert.True(Checked(w, "SubEn1"));
             }
             finally
@@ -329,6 +329,11 @@ namespace TALVEBEX.Tests
                 Assert.Equal(4, Index(w, "workmode1"));
                 ui.Run(() => Ui.Get<ComboBox>(w, "Dtucloud1").SelectedIndex = 0);
                 Assert.Equal(1, Index(w, "workmode1"));
+                // a work mode that is no cloud mode stays as the user chose it
+                ui.Run(() => Ui.Get<ComboBox>(w, "Dtucloud1").SelectedIndex = 1);
+                ui.Run(() => Ui.Get<ComboBox>(w, "workmode1").SelectedIndex = 2);
+                Assert.Equal(0, Index(w, "Dtucloud1"));
+                Assert.Equal(2, Index(w, "workmode1"));
             }
             finally
             {

@@ -206,6 +206,48 @@ namespace TALVEBEX.Tests
             }
         }
 
+        [Fact]
+        public void SettingsTheDeviceRefusesAreReported()
+        {
+            // a device whose firmware refuses the poll strings and the first data point
+            string model = Path.Combine(Path.GetTempPath(), "lte892f-refusing-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(model, File.ReadAllText(Path.Combine(StandIn.RepoRoot, "stubs", "DeviceStandIn", "models", "LTE-892F.txt")) + "\n@error AT+POLLSTR\n@error AT+JSONCFG=1,\n");
+            using (StandIn refusing = StandIn.Serial(model))
+            {
+                LTE892F w = ui.Open<LTE892F>("LTE-892F");
+                try
+                {
+                    ui.Run(() =>
+                    {
+                        ComboBox port = Ui.Get<ComboBox>(w, "comboBox_comport");
+                        if (!port.Items.Contains(refusing.PortName)) port.Items.Add(refusing.PortName);
+                        port.SelectedIndex = port.Items.IndexOf(refusing.PortName);
+                    });
+                    Click(w, "OPenPort");
+                    Ui.Wait(() => Ui.Get<bool>(w, "isSerialPortOpen"), 5000);
+                    Click(w, "labeldatapoint");
+                    ui.Run(() => { Page<ComboBox>(w, "dataPoint1", "PollMode").SelectedIndex = 1; });
+                    SetText(w, "dataPoint1", "PollingTime", "10");
+                    Click(w, "Save_Config");
+                    Idle(w);
+                    Assert.Contains("字串1 设置失败", Received(w));
+                    Assert.Contains("字串2 设置失败", Received(w));
+                    Assert.DoesNotContain("AT+POLLSTR=3,", refusing.Log);
+                    // the data point's error is not wiped by the poll setup that follows it
+                    ui.Run(() => { Page<ComboBox>(w, "dataPoint1", "PollMode").SelectedIndex = 2; Page<ComboBox>(w, "dataPoint1", "CboEn").SelectedIndex = 1; });
+                    SetText(w, "dataPoint1", "TxtKeyStr", "t1");
+                    Click(w, "Save_Config");
+                    Idle(w);
+                    Assert.Contains("第1路Json设置", Received(w));
+                }
+                finally
+                {
+                    Back(w);
+                    File.Delete(model);
+                }
+            }
+        }
+
         void ResetDevice(LTE892F w)
         {
             if (ui.Run(() => w.IsDisposed)) return;
@@ -286,15 +328,22 @@ namespace TALVEBEX.Tests
                 ReadAll(w);
                 Click(w, "labelchannel2");
                 SetText(w, "chanControl", "targetip1", "203.0.113.77");
+                // a value with a space, and a cloud 屏蔽订阅 that differs from the MQTT one
+                SetText(w, "chanControl", "willmessage1", "gone away");
+                ui.Run(() => { Page<ComboBox>(w, "chanControl", "CloseSubtopic1").SelectedIndex = 0; Page<ComboBox>(w, "chanControl", "ALYCloseSubtopic").SelectedIndex = 1; });
                 Click(w, "label1");
                 ui.AnswerFileDialog(path);
                 Assert.Contains("导出成功", ui.CloseMessageBox());
                 Assert.Contains("工具名称=DRANOVAN-LTE-892F", File.ReadAllText(path + ".txt"));
                 SetText(w, "chanControl", "targetip1", "198.51.100.1");
+                SetText(w, "chanControl", "willmessage1", "x");
+                ui.Run(() => Page<ComboBox>(w, "chanControl", "ALYCloseSubtopic").SelectedIndex = 0);
                 Click(w, "label2");
                 ui.AnswerFileDialog(path + ".txt");
                 Assert.Contains("导入成功", ui.CloseMessageBox());
                 Assert.Equal("203.0.113.77", Text(w, "chanControl", "targetip1"));
+                Assert.Equal("gone away", Text(w, "chanControl", "willmessage1"));
+                Assert.Equal(1, ui.Run(() => Page<ComboBox>(w, "chanControl", "ALYCloseSubtopic").SelectedIndex));
 
                 File.WriteAllText(path, "工具名称=TAS-LTE-363\r\n");
                 Click(w, "label2");

@@ -282,16 +282,16 @@ namespace TALVEBEX.Tests
             try
             {
                 ui.ClickOn(Get<Label>(publicTab));
-                ui.Run(() => Page<TextBox>("pUControl1", "TxtDeviceid").Text = "EXPORTED");
+                ui.Run(() => Page<TextBox>("pUControl1", "TxtDeviceid").Text = "EXPORTED 1");
                 ui.ClickOn(Get<Label>("label1"));
                 ui.AnswerFileDialog(path);
                 Assert.Contains("导出成功", ui.CloseMessageBox());
-                Assert.Contains("+DEVICEID:\"EXPORTED\"", File.ReadAllText(path + ".txt"));
+                Assert.Contains("+DEVICEID:\"EXPORTED 1\"", File.ReadAllText(path + ".txt"));
                 ui.Run(() => Page<TextBox>("pUControl1", "TxtDeviceid").Text = "");
                 ui.ClickOn(Get<Label>("label2"));
                 ui.AnswerFileDialog(path + ".txt");
                 Assert.Contains("导入成功", ui.CloseMessageBox());
-                Assert.Equal("EXPORTED", Ui.Wait(() => { string t = Text("pUControl1", "TxtDeviceid"); return t == "" ? null : t; }));
+                Assert.Equal("EXPORTED 1", Ui.Wait(() => { string t = Text("pUControl1", "TxtDeviceid"); return t == "" ? null : t; }));
             }
             finally
             {

@@ -28,15 +28,17 @@ namespace TALVEBEX.Tests
             device = fixture.Device;
         }
 
-        // The window as the start window opens it, with the stand-in's port chosen (not opened).
-        LTE892F Open()
+        // The window as the start window opens it, with the stand-in's port chosen (not opened);
+        // another stand-in than the class's one may be given.
+        LTE892F Open(StandIn dev = null)
         {
             LTE892F w = ui.Open<LTE892F>("LTE-892F");
+            string name = (dev ?? device).PortName;
             ui.Run(() =>
             {
                 ComboBox port = Ui.Get<ComboBox>(w, "comboBox_comport");
-                if (!port.Items.Contains(device.PortName)) port.Items.Add(device.PortName);
-                port.SelectedIndex = port.Items.IndexOf(device.PortName);
+                if (!port.Items.Contains(name)) port.Items.Add(name);
+                port.SelectedIndex = port.Items.IndexOf(name);
             });
             return w;
         }
@@ -214,15 +216,9 @@ namespace TALVEBEX.Tests
             File.WriteAllText(model, File.ReadAllText(Path.Combine(StandIn.RepoRoot, "stubs", "DeviceStandIn", "models", "LTE-892F.txt")) + "\n@error AT+POLLSTR\n@error AT+JSONCFG=1,\n");
             using (StandIn refusing = StandIn.Serial(model))
             {
-                LTE892F w = ui.Open<LTE892F>("LTE-892F");
+                LTE892F w = Open(refusing);
                 try
                 {
-                    ui.Run(() =>
-                    {
-                        ComboBox port = Ui.Get<ComboBox>(w, "comboBox_comport");
-                        if (!port.Items.Contains(refusing.PortName)) port.Items.Add(refusing.PortName);
-                        port.SelectedIndex = port.Items.IndexOf(refusing.PortName);
-                    });
                     Click(w, "OPenPort");
                     Ui.Wait(() => Ui.Get<bool>(w, "isSerialPortOpen"), 5000);
                     Click(w, "labeldatapoint");
